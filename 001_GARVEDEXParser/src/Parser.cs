@@ -1,6 +1,7 @@
 using GARVEDEX.Common;
 using System;
 using System.Diagnostics;
+using Debug = GARVEDEX.Common.Debug;
 using System.Globalization;
 using System.IO;
 

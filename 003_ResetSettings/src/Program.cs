@@ -5,7 +5,7 @@ using System.Diagnostics;
 
 namespace ResetSettings
 {
-    class Program
+    public class Program
     {
         private static void deleteFiles(string[] dir)
         {

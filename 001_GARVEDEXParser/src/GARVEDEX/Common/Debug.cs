@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 
 namespace GARVEDEX.Common {
+    public enum DEBUG_TYPE { INFO, ERROR, WARN }
     /// <summary>
     /// Tracing is switched on once, in the static constructor, and only if some
     /// TextWriterTraceListener is registered at that moment. Listeners added later never enable it.
