@@ -30,6 +30,8 @@ namespace GARVEDEX.Parser
         // This is to select an item from VirtualListView
         [DllImport("user32.dll", EntryPoint = "SendMessage", CharSet = CharSet.Auto)]
         private static extern IntPtr SendMessage(HandleRef hWnd, int Msg, int wParam, [In, Out] ref LVITEM lvi);
+        // Under Mono the message does nothing, so rows are selected through SelectedIndices there.
+        private static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
 
         public DummyListView()
         {
@@ -374,6 +376,7 @@ namespace GARVEDEX.Parser
                 lvItem.state = ListViewItemStates.SELECTED;
                 lvItem.stateMask = ListViewItemStates.SELECTED;
                 SendMessage(handleRef, ListViewMessages.LVM_SETITEMSTATE, index, ref lvItem);
+                if (IsMono) SelectedIndices.Add(index);
             }
         }
 
@@ -398,6 +401,7 @@ namespace GARVEDEX.Parser
                         lvItem.state = ListViewItemStates.SELECTED;
                         lvItem.stateMask = ListViewItemStates.SELECTED;
                         SendMessage(handleRef, ListViewMessages.LVM_SETITEMSTATE, index, ref lvItem);
+                        if (IsMono) SelectedIndices.Add(index);
                     }
                 }
                 finally

@@ -36,7 +36,7 @@ namespace GARVEDEX.Parser
             }
             catch (Exception e)
             {
-                Common.Debug.Error(Parser.Library.Exception_loading_hlcriteria + e.Message);
+                Common.Debug.Error(Library.Exception_loading_hlcriteria + e.Message);
                 return null;
             }
         }
@@ -58,7 +58,7 @@ namespace GARVEDEX.Parser
             }
             catch (Exception e)
             {
-                Common.Debug.Error(Parser.Library.Exception_saving_hlcriteria + e.Message);
+                Common.Debug.Error(Library.Exception_saving_hlcriteria + e.Message);
                 return false;
             }
             return true;

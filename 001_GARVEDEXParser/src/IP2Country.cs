@@ -127,14 +127,15 @@ namespace GARVEDEX.Parser
             try
             {
                 // A 32-bit process always maps the file into memory instead of loading it whole.
-                // On 64-bit, only the city database is read fully into memory.
+                // On 64-bit, only the city database is read fully into memory (not under Mono, which
+                // aborts on the unnamed memory map that MaxMind.Db's Memory mode creates).
                 if (IntPtr.Size == 4)
                 {
                     countryReader = new DatabaseReader(fname, MaxMind.Db.FileAccessMode.MemoryMapped);
                 }
                 else
                 {
-                    if (cityInformation)
+                    if (cityInformation && Type.GetType("Mono.Runtime") == null)
                         countryReader = new DatabaseReader(fname, MaxMind.Db.FileAccessMode.Memory);
                     else
                         countryReader = new DatabaseReader(fname, MaxMind.Db.FileAccessMode.MemoryMapped);

@@ -59,7 +59,7 @@ namespace GARVEDEX.Parser
             this.log_position = 0;
             this.loglines = new List<LogLine>();
 
-            this.format = CommonEntries.LOG_W3C_EXAMPLE;
+            this.format = LogTypes.W3C;
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace GARVEDEX.Parser
             this.log_position = lp;
             this.loglines = new List<LogLine>();
 
-            this.format = CommonEntries.LOG_W3C_EXAMPLE;
+            this.format = LogTypes.W3C;
             this.logtype = (int)LogType.IIS_ELF;
         }
 
@@ -88,27 +88,27 @@ namespace GARVEDEX.Parser
 
             // logtype is set only when the format is exactly one of these known strings. Any other
             // format leaves logtype at its default of 0.
-            if (this.format == CommonEntries.LOG4NET)
+            if (this.format == LogTypes.LOG4NET)
             {
                 this.logtype = (int)LogType.APP_LOG4NET;
             }
-            else if (this.format == CommonEntries.LOG_COMMON)
+            else if (this.format == LogTypes.COMMON)
             {
                 logtype = 2;
             }
-            else if (this.format == CommonEntries.LOG_Apache_Common)
+            else if (this.format == LogTypes.CVH1)
             {
                 logtype = (int)LogType.NCSA_COMMON_APACHE;
 
             }
-            else if (this.format == CommonEntries.LOG4J)
+            else if (this.format == LogTypes.LOG4J)
             {
                 this.logtype = (int)LogType.APP_LOG4J;
             }
             
         }
 
-        static string[] _split = { "\" \"" };
+        static string[] _split = { " " };
         [System.Xml.Serialization.XmlIgnore]
         public string[] Formats
         {
@@ -240,7 +240,7 @@ namespace GARVEDEX.Parser
                                 this._llc_formats[x] = LogLineComponents.HOST2;
                                 break;
                             case "%b":
-                                this._llc_formats[x] = LogLineComponents.HOSTXFF;
+                                this._llc_formats[x] = LogLineComponents.SIZE;
                                 break;
                             case "%{XFF}i":
                                 this._llc_formats[x] = LogLineComponents.HOSTXFF2;
@@ -285,6 +285,7 @@ namespace GARVEDEX.Parser
                             case "%r":
                                 this._llc_formats[x] = LogLineComponents.REQUEST1;
                                 break;
+                            case "\"%r\"":
                             case "%U%q":
                                 this._llc_formats[x] = LogLineComponents.REQUEST2;
 
@@ -355,9 +356,11 @@ namespace GARVEDEX.Parser
                                 this._llc_formats[x] = LogLineComponents.Unknown;
                                 break;
                             case "cs(Referer)":
+                            case "\"%{Referer}i\"":
                                 this._llc_formats[x] = LogLineComponents.REFERER;
                                 break;
                             case "cs(User-Agent)":
+                            case "\"%{User-Agent}i\"":
                                 this._llc_formats[x] = LogLineComponents.USERAGENT;
                                 break;
                             case "c-referrer":
@@ -412,13 +415,14 @@ namespace GARVEDEX.Parser
                                 this._llc_formats[x] = LogLineComponents.USER;
                                 break;
                             case "%V":
+                            case "%v":
                                 this._llc_formats[x] = LogLineComponents.VIRTUALHOST;
                                 break;
                             case "c-ip":
                                 this._llc_formats[x] = LogLineComponents.HOST;
                                 break;
                             case "%l":
-                                this._llc_formats[x] = LogLineComponents.HOST;
+                                this._llc_formats[x] = LogLineComponents.LOGNAME;
                                 break;
                             case "%Sh":
                                 this._llc_formats[x] = LogLineComponents.HOST;
@@ -432,7 +436,7 @@ namespace GARVEDEX.Parser
                             case "%b ":
                                 this._llc_formats[x] = LogLineComponents.SIZE;
                                 break;
-                            case "%>s ":
+                            case "%>s":
                                 this._llc_formats[x] = LogLineComponents.STATUS;
                                 break;
                             case "%T": // seconds

@@ -41,9 +41,9 @@ namespace GARVEDEX.Parser
         }
 
         /// <summary>
-        /// Characters stripped around nginx fields: spaces, commas and quotes.
+        /// Characters stripped around nginx fields: spaces, commas, quotes and the label colon.
         /// </summary>
-        private static char[] splitsChars = { ' ', ',', '"' };
+        private static char[] splitsChars = { ' ', ',', '"', ':' };
         /// <summary>
         /// Characters stripped around access log values; this includes '-', so a "-" placeholder
         /// trims down to an empty string.
@@ -99,8 +99,9 @@ namespace GARVEDEX.Parser
         /// <summary>
         /// Detects the error log type from the first line only. The formats are tried in the order
         /// Apache 2.2, Apache 2.4, nginx; the next parser is used only when the previous one
-        /// returned null. A format is accepted when the line has a known level, an address, a
-        /// message and a year after 2000. Any exception, including an unreadable file, gives NA.
+        /// returned null (or, for Apache 2.2, no known level). A format is accepted when the line
+        /// has a known level, an address, a message and a year after 2000. Any exception, including
+        /// an unreadable file, gives NA.
         /// </summary>
         public ErrorLogType IsErrorLogT(string filename)
         {
@@ -116,7 +117,7 @@ namespace GARVEDEX.Parser
                     var line = sr.ReadLine();
                     var li = new LoggerInfo();
                     var l = parseErrorLogEntry(ref line, li);
-                    if (l != null)
+                    if (l != null && l.code != 0)
                     {
                         if ((l.code != 0) && (!string.IsNullOrEmpty(l.ipaddr)) && (!string.IsNullOrEmpty(l.request)) && (l.dt.Year > 2000))
                             errorLogType = ErrorLogType.Apache22;
@@ -245,7 +246,7 @@ namespace GARVEDEX.Parser
                 var first = line.IndexOf(']', 5);
                 var ds = line.Substring(0, first).Trim(new[] { '[', ']', ' ' });
 
-                if (!System.DateTime.TryParseExact(ds, "ddd MMM dd HH:mm:ss.ffffff yyyy", CultureInfo.InvariantCulture.DateTimeFormat, System.Globalization.DateTimeStyles.None, out ll.dt))
+                if (!System.DateTime.TryParseExact(ds, new[] { "ddd MMM dd HH:mm:ss.ffffff yyyy", "ddd MMM dd HH:mm:ss yyyy" }, CultureInfo.InvariantCulture.DateTimeFormat, System.Globalization.DateTimeStyles.None, out ll.dt))
                 {
                     var fm = line.IndexOf(']', first + 1);
                     ds = line.Substring(first + 1, fm - (first + 1)).Trim(new[] { '[', ']', ' ' });
@@ -447,15 +448,14 @@ namespace GARVEDEX.Parser
             LogLine ll = new LogLine();
             try
             {
-                var nlevel = line.IndexOf(", client: ");
+                var nlevel = line.IndexOf('[');
                 if (nlevel > 0)
                 {
                     var res = line.Substring(0, nlevel).Trim(splitsChars);
                     DateTime.TryParseExact(res, "yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture.DateTimeFormat, System.Globalization.DateTimeStyles.None, out ll.dt);
                 }
 
-                // Only searches from the client label onwards; with no client label nlevel is -1
-                // and the search starts at the beginning.
+                // Only searches from the level bracket onwards.
                 var levelst = line.IndexOf(", request: ", nlevel);
                 if (levelst > 0)
                 {
@@ -1283,6 +1283,7 @@ namespace GARVEDEX.Parser
                             }
                         case LogLineComponents.REQUEST3:
                             {
+                                i = (j == 0) ? 0 : j + 1;
                                 j = nextChr(ref line, split, j + 1);
                                 request = line.Substring(i, j - i);
                                 break;

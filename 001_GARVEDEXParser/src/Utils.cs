@@ -48,6 +48,14 @@ namespace GARVEDEX.Parser
     }
 
     /// <summary>
+    /// LoggerInfo.logtype values set from the format; 2 (common), 6 and 7 (IIS 7 W3C) are set as numbers.
+    /// </summary>
+    public static class LogType
+    {
+        public const int NCSA_COMMON_APACHE = 1, IIS_ELF = 3, APP_LOG4NET = 4, APP_LOG4J = 5;
+    }
+
+    /// <summary>
     /// Status text for different status codes in status bar
     /// </summary>
     public static class StatusToolStripCodes
@@ -124,7 +132,10 @@ namespace GARVEDEX.Parser
         // We divide this by 8 within the code below to get the equivalent number of bytes.
         private const int Keysize = 256;
 
-        private static readonly byte[] InitVectorBytes = System.Text.Encoding.ASCII.GetBytes(b.ax(1156477964));
+        // The pass phrase the program encrypts remote passwords with (MainForm.2.cs).
+        public const string Passphrase = "<REMOTE_PASSWORD_KEY>";
+
+        private static readonly byte[] InitVectorBytes = System.Text.Encoding.ASCII.GetBytes(b.ax(1156477964).PadRight(16)); // the hidden IV text is 16 characters; its placeholder is padded to that
 
         public static string Encrypt(string plainText, string passPhrase = "PASSPHRASE_PLACEHOLDER")
         {
@@ -199,4 +210,9 @@ namespace GARVEDEX.Parser
         public int cColumns;
         public IntPtr puColumns;
     };
+
+    // Win32 list-view values used with SendMessage (commctrl.h).
+    internal static class ListViewMessages { public const int LVM_SETITEMSTATE = 0x102B; }
+    internal static class ListViewItemFlags { public const int LVIF_STATE = 0x8; }
+    internal static class ListViewItemStates { public const int SELECTED = 0x2; }
 }

@@ -9,7 +9,7 @@ using GARVEDEX.Parser;
 internal static class AppSettings
 {
     public static volatile bool LowMemoryRequested;
-    public static volatile bool VerboseRequested;
+    public static volatile bool clearRegKeys;
     
     public static List<string> FilePaths;
     public static volatile bool SilentRequested;
@@ -39,7 +39,7 @@ internal static class AppSettings
                 LowMemoryRequested = true;
             }
             else if (string.Equals(s, ResourceStrings.ResolveString(-1626686137), StringComparison.InvariantCultureIgnoreCase))
-                VerboseRequested = true;
+                clearRegKeys = true;
             else if (string.Equals(s, ResourceStrings.ResolveString(-1626686133), StringComparison.InvariantCultureIgnoreCase))
                 return;
             else if (string.Equals(s, ResourceStrings.ResolveString(-1626686115), StringComparison.InvariantCultureIgnoreCase))

@@ -13,8 +13,16 @@ internal sealed class AppDataPaths
         // OS.
         string libDir = IntPtr.Size > 4 ? Path.Combine(appDir, "x64") : Path.Combine(appDir, "x86");
 
-        LoadDll(libDir, "msvcr90.dll");
-        LoadDll(libDir, "gdiplus.dll");
+        try
+        {
+            LoadDll(libDir, "msvcr90.dll");
+            LoadDll(libDir, "gdiplus.dll");
+        }
+        catch (TypeLoadException)
+        {
+            // Mono has no kernel32 LoadLibrary (DllNotFound/EntryPointNotFound): its own
+            // libgdiplus stands in for these DLLs.
+        }
     }
 
     static void LoadDll(string dllDir, string dllName)

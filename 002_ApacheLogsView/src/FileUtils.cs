@@ -339,7 +339,7 @@ public sealed class FileUtils
                 {
                     Debug.Info("Restart file from zero.");
                     remoteInfo.restart = 0;
-                    FileUtils.DeleteWithRetry(localFile);
+                    FileUtils.DeleteFile(localFile);
                 }
 
                 // Downloads only from scratch or when the remote file grew. Example: restart 1000,
@@ -426,7 +426,7 @@ public sealed class FileUtils
                 {
                     Debug.Info("Restart file from zero.");
                     remoteInfo.restart = 0;
-                    FileUtils.DeleteWithRetry(localFile);
+                    FileUtils.DeleteFile(localFile);
                 }
 
                 if (remoteInfo.restart == 0 || fileSize > remoteInfo.restart)
@@ -483,7 +483,7 @@ public sealed class FileUtils
     /// Makes up to 5 attempts, 100 ms apart, in case the file is briefly held open. After the fifth
     /// failure it returns without throwing. File.Delete does not treat a missing file as an error.
     /// </summary>
-    static public void DeleteWithRetry(string fileName)
+    static public void DeleteFile(string fileName)
     {
         int tryCount = 0;
 
@@ -509,4 +509,17 @@ public sealed class FileUtils
     private int m_Protocol;
     private FtpClient m_FtpClient = null;
     private Renci.SshNet.SftpClient m_SftpClient = null;
+}
+
+/// <summary>
+/// Protocol numbers kept in RemoteInfo.Protocol and FtpHistory.Protocol; they are the indexes of
+/// the choices in RemoteLoginForm's protocol box. FileUtils runs 2 with explicit and 3 with
+/// implicit TLS.
+/// </summary>
+public static class ProtocolConstants
+{
+    public const int PROTOCOL_FTP = 0;
+    public const int PROTOCOL_SFTP = 1;
+    public const int PROTOCOL_FTPS = 2;
+    public const int PROTOCOL_FTPES = 3;
 }

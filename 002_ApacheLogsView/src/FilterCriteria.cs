@@ -8,11 +8,11 @@ using System.Windows.Forms;
 /// </summary>
 public sealed class FilterCriteria
 {
-    public string SearchText;
-    public string SecondaryText;
-    public DateTime Timestamp;
-    public CompareOperator Mode;
-    public string Source;
+    public string SearchText;      // request text, used when IsNegated is set
+    public string SecondaryText;   // IP address prefix, used when IsInverted is set
+    public DateTime Timestamp;     // date, used when IsCaseSensitive is set
+    public CompareOperator Mode;   // how the line's date compares with Timestamp
+    public string Source;          // referrer, used when IsExact is set
     public string Pattern;
     public bool IsCaseSensitive;
     public bool IsNegated;
@@ -23,7 +23,7 @@ public sealed class FilterCriteria
     public bool IsDistinct;
     public bool IsSelected;
     /// <summary>
-    /// Active by default. Every other flag starts false and Mode starts as Equal.
+    /// Active (search downward) by default. Every other flag starts false and Mode starts as Equal.
     /// </summary>
     public bool IsActive = true;
     public FilterCriteria()

@@ -41,6 +41,40 @@ public sealed partial class FilterForm : Form {
         operatorComboBox.SelectedItem = CompareOperator.Equal;
     }
 
+    /// <summary>
+    /// Opens the find dialog. A given request or IP address is filled in and switched on; the
+    /// referrer can be searched only when the log's columns hold one. Returns null on Cancel.
+    /// </summary>
+    public static FilterCriteria ShowFilter(bool newColumns, string request = null, string ip = null) {
+        using (FilterForm form = new FilterForm()) {
+            if (request != null) {
+                form.firstTextEdit.Text = request;
+                form.firstCheckBox.Checked = true;
+            }
+            if (ip != null) {
+                form.secondTextEdit.Text = ip;
+                form.secondCheckBox.Checked = true;
+            }
+            form.fourthCheckBox.Enabled = newColumns;
+            form.thirdTextEdit.Enabled = newColumns;
+            if (form.ShowDialog() != DialogResult.OK) {
+                return null;
+            }
+            FilterCriteria criteria = new FilterCriteria();
+            criteria.IsNegated = form.firstCheckBox.Checked;
+            criteria.SearchText = form.firstTextEdit.Text;
+            criteria.IsInverted = form.secondCheckBox.Checked;
+            criteria.SecondaryText = form.secondTextEdit.Text;
+            criteria.IsExact = form.fourthCheckBox.Checked;
+            criteria.Source = form.thirdTextEdit.Text;
+            criteria.IsCaseSensitive = form.thirdCheckBox.Checked;
+            criteria.Timestamp = form.datePicker.Value;
+            criteria.Mode = (CompareOperator)form.operatorComboBox.SelectedItem;
+            criteria.IsActive = form.firstRadioButton.Checked;
+            return criteria;
+        }
+    }
+
     protected override void Dispose(bool e) {
         if (e && components != null) {
             components.Dispose();

@@ -9,14 +9,14 @@ public static class LogFilter
         // l is set to null first so every early return leaves the caller with no list rather than
         // a partial one.
         l = null;
-        List<GARVEDEX.Parser.LogLine> curLogLines = f.GetCurrentFile();
+        List<GARVEDEX.Parser.LogLine> curLogLines = f.GetReportLines();
         // A null list means nothing is loaded. Callers get a message box instead of an empty
         // result.
         if (curLogLines == null)
         {
             // Every message box and cursor change goes through f.Invoke, which runs it on the
             // form's UI thread, so the filter can be called from a worker thread.
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
 
@@ -28,7 +28,7 @@ public static class LogFilter
         {
             // Shows the busy cursor during the scan. The finally block puts the default cursor
             // back on every path, including an exception.
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.AppStarting);
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.AppStarting);
             foreach (GARVEDEX.Parser.LogLine ll in  curLogLines)
             {
                 // With b set, only the first line of each UniqueTuple that matches is kept, in
@@ -59,20 +59,20 @@ public static class LogFilter
                 // Any exception, including one from a null field on a line, ends the filter. It
                 // logs the stack trace, shows the message and returns false with l still null.
                 GARVEDEX.Common.Debug.Error("Exception occcurred: " + e.StackTrace);
-                f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
+                f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
 
                 return false;
             }
             finally
             {
-                f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.Default);
+                f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.Default);
             }
 
         // Finding no match counts as a failure: the caller gets false and a message box, never an
         // empty list.
         if (ret.Count == 0)
         {
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
         
@@ -87,10 +87,10 @@ public static class LogFilter
     public static bool FilterByUser(MainForm f, bool b, string s, out List<GARVEDEX.Parser.LogLine> l)
     {
         l = null;
-        List<GARVEDEX.Parser.LogLine> curLogLines = f.GetCurrentFile();
+        List<GARVEDEX.Parser.LogLine> curLogLines = f.GetReportLines();
         if (curLogLines == null)
         {
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
 
@@ -98,7 +98,7 @@ public static class LogFilter
         List<GARVEDEX.Parser.LogLine> ret = new List<GARVEDEX.Parser.LogLine>();
         try
         {
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.AppStarting);
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.AppStarting);
             foreach (GARVEDEX.Parser.LogLine ll in curLogLines)
             {
                 // With b set, each UniqueTuple is kept once, as its first matching line.
@@ -123,18 +123,18 @@ public static class LogFilter
         catch (Exception e)
         {
             GARVEDEX.Common.Debug.Error("Exception occcurred: " + e.StackTrace);
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
 
             return false;
         }
         finally
         {
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.Default);
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.Default);
         }
 
         if (ret.Count == 0)
         {
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
 
@@ -149,10 +149,10 @@ public static class LogFilter
     public static bool FilterByIpAddressAndRequest(MainForm f, bool b, string s0, string s1, out List<GARVEDEX.Parser.LogLine> l)
     {
         l = null;
-        List<GARVEDEX.Parser.LogLine> curLogLines = f.GetCurrentFile();
+        List<GARVEDEX.Parser.LogLine> curLogLines = f.GetReportLines();
         if (curLogLines == null)
         {
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
 
@@ -160,7 +160,7 @@ public static class LogFilter
         List<GARVEDEX.Parser.LogLine> ret = new List<GARVEDEX.Parser.LogLine>();
         try
         {
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.AppStarting);
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.AppStarting);
             foreach (GARVEDEX.Parser.LogLine ll in curLogLines)
             {
                 if (b)
@@ -186,17 +186,17 @@ public static class LogFilter
         catch (Exception e)
         {
             GARVEDEX.Common.Debug.Error("Exception occcurred: " + e.StackTrace);
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
             
             return false;
         }
         finally
         {
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.Default);
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.Default);
         }
         if (ret.Count == 0)
         {
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
         l = ret;
@@ -210,10 +210,10 @@ public static class LogFilter
     public static bool FilterByRequest(MainForm f, bool b, string s, out List<GARVEDEX.Parser.LogLine> l)
     {
         l = null;
-        List<GARVEDEX.Parser.LogLine> curLogLines = f.GetCurrentFile();
+        List<GARVEDEX.Parser.LogLine> curLogLines = f.GetReportLines();
         if (curLogLines == null)
         {
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
         
@@ -221,7 +221,7 @@ public static class LogFilter
         List<GARVEDEX.Parser.LogLine> ret = new List<GARVEDEX.Parser.LogLine>();
         try
         {
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.AppStarting);
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.AppStarting);
             foreach (GARVEDEX.Parser.LogLine ll in curLogLines)
             {
                 if (b)
@@ -245,17 +245,17 @@ public static class LogFilter
         catch (Exception e)
         {
             GARVEDEX.Common.Debug.Error("Exception occcurred: " + e.StackTrace);
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
             
             return false;
         }
         finally
         {
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.Default);
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.Default);
         }
         if (ret.Count == 0)
         {
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
         
@@ -270,10 +270,10 @@ public static class LogFilter
     public static bool FilterByRequestAndUserAgent(MainForm f, bool b, string s0, string s1, out List<GARVEDEX.Parser.LogLine> l)
     {
         l = null;
-        List<GARVEDEX.Parser.LogLine> curLogLines = f.GetCurrentFile();
+        List<GARVEDEX.Parser.LogLine> curLogLines = f.GetReportLines();
         if (curLogLines == null)
         {
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
         
@@ -281,7 +281,7 @@ public static class LogFilter
         List<GARVEDEX.Parser.LogLine> ret = new List<GARVEDEX.Parser.LogLine>();
         try
         {
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.AppStarting);
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.AppStarting);
             foreach (GARVEDEX.Parser.LogLine ll in curLogLines)
             {
                 if (b)
@@ -305,18 +305,18 @@ public static class LogFilter
         catch (Exception e)
         {
             GARVEDEX.Common.Debug.Error("Exception occcurred: " + e.StackTrace);
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
             
             return false;
         }
         finally
         {
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.Default);
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.Default);
         }
 
         if (ret.Count == 0)
         {
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
 
@@ -331,10 +331,10 @@ public static class LogFilter
     public static bool FilterByReferrer(MainForm f, bool b, string s, out List<GARVEDEX.Parser.LogLine> l)
     {
         l = null;
-        List<GARVEDEX.Parser.LogLine> curLogLines = f.GetCurrentFile();
+        List<GARVEDEX.Parser.LogLine> curLogLines = f.GetReportLines();
         if (curLogLines == null)
         {
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
         
@@ -342,7 +342,7 @@ public static class LogFilter
         List<GARVEDEX.Parser.LogLine> ret = new List<GARVEDEX.Parser.LogLine>();
         try
         {
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.AppStarting);
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.AppStarting);
             foreach (GARVEDEX.Parser.LogLine ll in curLogLines)
             {
                 if (b)
@@ -368,18 +368,18 @@ public static class LogFilter
         catch (Exception e)
         {
             GARVEDEX.Common.Debug.Error("Exception occcurred: " + e.StackTrace);
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
             
             return false;
         }
         finally
         {
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.Default);
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.Default);
         }
 
         if (ret.Count == 0)
         {
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
 
@@ -399,11 +399,11 @@ public static class LogFilter
         List<GARVEDEX.Parser.LogLine> ret = new List<GARVEDEX.Parser.LogLine>();
         try
         {
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.AppStarting);
-            List<GARVEDEX.Parser.LogLine> curLogLines = f.GetCurrentFile();
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.AppStarting);
+            List<GARVEDEX.Parser.LogLine> curLogLines = f.GetReportLines();
             if (curLogLines == null)
             {
-                f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
+                f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
                 return false;
             }
 
@@ -432,18 +432,18 @@ public static class LogFilter
         catch (Exception e)
         {
             GARVEDEX.Common.Debug.Error("Exception occcurred: " + e.StackTrace);
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
             
             return false;
         }
         finally
         {
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.Default);
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.Default);
         }
 
         if (ret.Count == 0)
         {
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
         
@@ -457,10 +457,10 @@ public static class LogFilter
     public static bool FilterByCountryAndRequest(MainForm f, bool b, string s0,string s1, out List<GARVEDEX.Parser.LogLine> l)
     {
         l = null;
-        List<GARVEDEX.Parser.LogLine> curLogLines = f.GetCurrentFile();
+        List<GARVEDEX.Parser.LogLine> curLogLines = f.GetReportLines();
         if (curLogLines == null)
         {
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
         
@@ -468,7 +468,7 @@ public static class LogFilter
         List<GARVEDEX.Parser.LogLine> ret = new List<GARVEDEX.Parser.LogLine>();
         try
         {
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.AppStarting);
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.AppStarting);
             foreach (GARVEDEX.Parser.LogLine ll in curLogLines)
             {
                 if (b)
@@ -492,17 +492,17 @@ public static class LogFilter
         catch (Exception e)
         {
             GARVEDEX.Common.Debug.Error("Exception occcurred: " + e.StackTrace);
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
             
             return false;
         }
         finally
         {
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.Default);
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.Default);
         }
         if (ret.Count == 0)
         {
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
         l = ret;
@@ -516,10 +516,10 @@ public static class LogFilter
     public static bool FilterByUserAgent(MainForm f, bool b, string s, out List<GARVEDEX.Parser.LogLine> l)
     {
         l = null;
-        List<GARVEDEX.Parser.LogLine> curLogLines = f.GetCurrentFile();
+        List<GARVEDEX.Parser.LogLine> curLogLines = f.GetReportLines();
         if (curLogLines == null)
         {
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString126(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
         
@@ -527,7 +527,7 @@ public static class LogFilter
         List<GARVEDEX.Parser.LogLine> ret = new List<GARVEDEX.Parser.LogLine>();
         try
         {
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.AppStarting);
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.AppStarting);
             foreach (GARVEDEX.Parser.LogLine ll in curLogLines)
             {
                 if (b)
@@ -551,18 +551,18 @@ public static class LogFilter
         catch (Exception e)
         {
             GARVEDEX.Common.Debug.Error("Exception occcurred: " + e.StackTrace);
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + e.Message, LocalizedResources.ResourceString098());
             
             return false;
         }
         finally
         {
-            f.Invoke(new MainForm.GarvedexCursorDelegate(f.SetCursor), Cursors.Default);
+            f.Invoke(new MainForm.CursorHandler(f.SetCursor), Cursors.Default);
         }
 
         if (ret.Count == 0)
         {
-            f.Invoke(new MainForm.GraphInvoker(f.ShowBox), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
+            f.Invoke(new MainForm.GraphInvoker(f.ShowError), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
             return false;
         }
         

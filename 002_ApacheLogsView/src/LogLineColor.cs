@@ -140,7 +140,7 @@ public sealed class LogLineColor : Form
 	public static DialogResult EditCriteria(ref HighlightColorCriteria criteria, bool allowAllColumns)
 	{
 		LogLineColor dialog = new LogLineColor();
-		if (criteria.Column == LogLineCriteria.IPAddress)
+		if (criteria.Column == LogLineCriteria.IP)
 		{
 			dialog.btnIPColor.BackColor = criteria.ColorCode;
 			dialog.tBoxIP.Text = criteria.Criteria;
@@ -177,7 +177,7 @@ public sealed class LogLineColor : Form
 		{
 			if (dialog.cBoxIP.Checked)
 			{
-				criteria.Column = LogLineCriteria.IPAddress;
+				criteria.Column = LogLineCriteria.IP;
 				criteria.ColorCode = dialog.btnIPColor.BackColor;
 				criteria.Criteria = dialog.tBoxIP.Text;
 				criteria.IncludeType = GetIncludeType(dialog.cBoxIP, dialog.cBoxRegexIPAddress);

@@ -189,7 +189,7 @@ public sealed class LogSplitterForm : Form
                         break;
                     }
 
-                    output.Write(buffer, 0, lastNewLine > -1 ? lastNewLine : bytesRead);
+                    output.Write(buffer, 0, lastNewLine > -1 ? lastNewLine + 1 : bytesRead);
                 }
                 catch
                 {
@@ -245,7 +245,7 @@ public sealed class LogSplitterForm : Form
 
                     if (line != null)
                     {
-                        if (logType == ErrorLogType.Apache)
+                        if (logType == ErrorLogType.Apache22)
                         {
                             entry = parser.parseErrorLogEntry(ref line, loggerInfo);
                         }

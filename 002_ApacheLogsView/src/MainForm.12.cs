@@ -411,7 +411,7 @@ public sealed partial class MainForm : Form
                 {
                     // One bucket per calendar day. The time of day is dropped.
                     DateTime key = new DateTime(line.dt.Year, line.dt.Month, line.dt.Day);
-                    GetBandwidthCount(counts, key).IncrementBW(line.size);
+                    GetBandwidthCount(counts, key).AddBytes(line.size);
                 }
             }
             catch (Exception ex)
@@ -453,7 +453,7 @@ public sealed partial class MainForm : Form
                     {
                         // One bucket per clock hour inside the range.
                         DateTime key = new DateTime(line.dt.Year, line.dt.Month, line.dt.Day, line.dt.Hour, 0, 1);
-                        GetBandwidthCount(counts, key).IncrementBW(line.size);
+                        GetBandwidthCount(counts, key).AddBytes(line.size);
                     }
                 }
             }

@@ -7,7 +7,6 @@ using System.Drawing;
 
 using GARVEDEX.Parser;
 using GARVEDEX.Common;
-using GARVEDEX.ReportLibrary;
 using GARVEDEX.WinStore;
 
 using ApacheLogsView;
@@ -64,7 +63,7 @@ public sealed partial class MainForm : Form
 			}
 			Debug.Info("Loading Columns");
 			preferenceColumns = PrefsColumns.Load(PrefsColumns.Filename);
-			InitFilterToolbars();
+			ResetAllFilters(this, EventArgs.Empty);
 
 			DummyListView.prefs = lastPrefs;
 			Debug.Info("Preparing Data");
@@ -72,7 +71,7 @@ public sealed partial class MainForm : Form
 			ip2Country = new IP2Country(true, preferences.useCity);
 			logParser = new Parser(ip2Country);
 			logParser.ParseCustomColumns = preferences.parseCustomColumns;
-			ApacheLogsView.Statistics.TopNumber = preferences.topNumber;
+			ApacheLogsView.Statistics.DefaultResultLimit = preferences.topNumber;
 
 			try
 			{
@@ -88,21 +87,21 @@ public sealed partial class MainForm : Form
 						try
 						{
 							LogWin_AddLogByLoggerInfo(item);
-							if (AppSettings.garbageCollect)
+							if (AppSettings.LowMemoryRequested)
 								GC.Collect();
 						}
 						catch { }
 					}
 				}
-				if (AppSettings.autoOpen != null)
+				if (AppSettings.FilePaths != null)
 				{
-					foreach (string arg in AppSettings.autoOpen)
+					foreach (string arg in AppSettings.FilePaths)
 					{
 						try
 						{
 							bool isErrorLog = logParser.IsErrorLog(arg);
 							LoadLogFile(arg, !isErrorLog, false);
-							if (AppSettings.garbageCollect)
+							if (AppSettings.LowMemoryRequested)
 								GC.Collect();
 						}
 						catch { }
@@ -159,7 +158,7 @@ public sealed partial class MainForm : Form
 			}
 
 			Debug.Info("Ending LoadStartupLogs");
-			LogWin_ShowFilter_Refresh(false);
+			SetFilterActive(false);
 			UpdateColumnMenus();
 
 			Debug.Info("OPENING LOGS ENDED");
@@ -195,7 +194,7 @@ public sealed partial class MainForm : Form
 					// Invalid license Key
 					System.Windows.Forms.MessageBox.Show(this, LocalizedResources.ResourceString051(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					preferences.Key = string.Empty;
-					unregisterToolStripMenuItem_Click(this, null);
+					EnterRegistrationKey(this, null);
 					if (System.IO.File.Exists(GARVEDEX.Parser.Prefs.Filename + ".lastversion"))
 					{
 						if (hasHighlightsApplied)
@@ -243,8 +242,8 @@ public sealed partial class MainForm : Form
 	private void OnRefreshFocus(object sender, EventArgs e)
 	{
 		ApacheLogsView.Utilities.FreeMem(true);
-		if (AppSettings.fake4)
-			aboutToolStripMenuItem_Click(sender, e);
+		if (AppSettings.SilentRequested)
+			OnMinimiseToTray(sender, e);
 		else
 			this.Focus();
 	}
@@ -264,8 +263,8 @@ public sealed partial class MainForm : Form
 	}
 
 	/// <summary>
-	/// The Referer column controls the agent filter controls, and the Status column controls the
-	/// status filter controls. These are shown only if that column is visible.
+	/// The User column controls the user filter controls, and the virtual host column controls the
+	/// virtual host filter controls. These are shown only if that column is visible.
 	/// </summary>
 	private void UpdateColumnMenus()
 	{
@@ -274,17 +273,17 @@ public sealed partial class MainForm : Form
 
 		foreach (var l in preferences.logColumns)
 		{
-			if ((l.Column == LogColumnDef.Referer) && (l.Show > 0))
+			if ((l.Column == LogColumnDef.USER) && (l.Show > 0))
 			{
 				anyAgentColumn = true;
 			}
-			else if ((l.Column == LogColumnDef.Status) && (l.Show > 0))
+			else if ((l.Column == LogColumnDef.VIRTUALHOST) && (l.Show > 0))
 			{
 				anyErrorColumn = true;
 			}
 		}
 		// Agents
-		age.Visible = anyAgentColumn;
+		sixthToolLabel01.Visible = anyAgentColumn;
 		sixthDropDown01.Visible = anyAgentColumn;
 		sixthTextBox01.Visible = anyAgentColumn;
 		sixthSeparator01.Visible = anyAgentColumn;
@@ -392,7 +391,7 @@ public sealed partial class MainForm : Form
 		manualMenuItem.Enabled = true;
 
 		// The first four items of this menu are left as they are.
-		SetSubItemsEnabled(all, registered, 4);
+		SetSubItemsEnabled(eighthMenuItem31, registered, 4);
 
 		clearFilterMenuItem.Enabled = registered;
 		clearFilterMenuItem.ToolTipText = LocalizedResources.ResourceString036();
@@ -453,7 +452,7 @@ public sealed partial class MainForm : Form
 	{
 		// With no current log, this falls back to the variant that prompts for the log type on the
 		// first file.
-		if (Generic_GetLoggerInfo_Current() == null)
+		if (GetCurrentLoggerInfo() == null)
 		{
 			OpenLogFilesAndRefresh(sender, e);
 			return;
@@ -520,7 +519,7 @@ public sealed partial class MainForm : Form
 
 	private void WarnIfNoLines()
 	{
-		List<LogLine> log = LogWin_Current_LogLines();
+		List<LogLine> log = GetCurrentLogLines();
 		// A null list means there is no current log, so the warning appears only for a log that
 		// loaded with zero lines.
 		if ((log != null) && (log.Count <= 0))
@@ -663,7 +662,7 @@ public sealed partial class MainForm : Form
 				this.Cursor = Cursors.WaitCursor;
 				// The unpacked copy sits beside the source as name.UNCOMPRESSED, and a stale one
 				// is deleted first.
-				string uncompressed = Path.GetDirectoryName(path) + "\\" + Path.GetFileNameWithoutExtension(path) + ".UNCOMPRESSED";
+				string uncompressed = Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + ".UNCOMPRESSED");
 				if (System.IO.File.Exists(uncompressed))
 					System.IO.File.Delete(uncompressed);
 				bool uncompressOk = false;
@@ -704,7 +703,7 @@ public sealed partial class MainForm : Form
 		}
 		else
 		{
-			if (LogFilterDialog.Prompt(out logType, out readAll, out dateRestart, out dateEnd, out hours, preferences) == false)
+			if (LogImportDialog.PromptForPrefs(out logType, out readAll, out dateRestart, out dateEnd, out hours, preferences) == false)
 				return false;
 			// The filter dialog's readAll answer is overridden; only the monitor path keeps it.
 			readAll = true;
@@ -739,7 +738,7 @@ public sealed partial class MainForm : Form
 		{
 			// Combined reuses the current tab's LoggerInfo when there is one. Its position and
 			// partial flag are reset so the new file is read from the start.
-			newLog = Generic_GetLoggerInfo_Current();
+			newLog = GetCurrentLoggerInfo();
 			if (newLog == null)
 			{
 				newLog = new LoggerInfo(path, 0);
@@ -809,11 +808,11 @@ public sealed partial class MainForm : Form
 			// The second count is 0 when nothing is selected.
 			if ((log_window_lv.SelectedIndices != null) && (log_window_lv.SelectedIndices.Count > 0))
 			{
-				SummaryData_Change_Update_Label(log_window_lv.TotalItems, log_window_lv.SelectedIndices.Count);
+				UpdateItemCounts(log_window_lv.TotalItems, log_window_lv.SelectedIndices.Count);
 			}
 			else
 			{
-				SummaryData_Change_Update_Label(log_window_lv.TotalItems, 0);
+				UpdateItemCounts(log_window_lv.TotalItems, 0);
 			}
 		}
 	}
@@ -840,25 +839,25 @@ public sealed partial class MainForm : Form
 				if (clickedCol.SortOrder == "Date")
 					colToFilter = LogLineCriteria.Date;
 				else if (clickedCol.SortOrder == "File")
-					colToFilter = LogLineCriteria.File;
+					colToFilter = LogLineCriteria.Request;
 				else if (clickedCol.SortOrder == "Time")
-					colToFilter = LogLineCriteria.DateTime;
+					colToFilter = LogLineCriteria.Date;
 				else if (clickedCol.SortOrder == "Hits")
-					colToFilter = LogLineCriteria.Hits;
+					colToFilter = LogLineCriteria.IP;
 				else if (clickedCol.SortOrder == "Sent")
-					colToFilter = LogLineCriteria.Sent;
+					colToFilter = LogLineCriteria.Size;
 				else if (clickedCol.SortOrder == "Methods")
-					colToFilter = LogLineCriteria.Method;
+					colToFilter = LogLineCriteria.Request;
 				else if (clickedCol.SortOrder == "Country")
 					colToFilter = LogLineCriteria.Country;
 				else if (clickedCol.SortOrder == "Status")
-					colToFilter = LogLineCriteria.Status;
+					colToFilter = LogLineCriteria.StatusCode;
 				else if (clickedCol.SortOrder == "IP")
 					colToFilter = LogLineCriteria.IP;
 				else if (clickedCol.SortOrder == "Agent")
-					colToFilter = LogLineCriteria.Agent;
+					colToFilter = LogLineCriteria.UserAgent;
 				else if (clickedCol.SortOrder == "IO OutSent")
-					colToFilter = LogLineCriteria.IOSent;
+					colToFilter = LogLineCriteria.BytesSent;
 
 				// Clicking the same column again flips isLoaded, which is passed to SortColumn as
 				// the direction. A new column always starts with true. An unknown SortOrder falls
@@ -874,12 +873,11 @@ public sealed partial class MainForm : Form
 				logLineCriteria = colToFilter;
 
 				log_window_lv.SortColumn(colToFilter, isLoaded);
-				LoggerInfo loggerinfocur = Generic_GetLoggerInfo_Current();
+				LoggerInfo loggerinfocur = GetCurrentLoggerInfo();
 				// An active filter is reapplied after the sort so the shown rows stay filtered.
 				if (loggerinfocur.filter != null)
 				{
-					FilterLog(loggerinfocur.filter);
-					LogWin_ShowFilter_Refresh(true);
+					LoadFilterIntoControls(loggerinfocur.filter);
 				}
 
 				(log_window_lv as Control).Refresh();
@@ -890,4 +888,587 @@ public sealed partial class MainForm : Form
 			}
 		}
 	}
+
+	#region Current log, tabs and closing
+
+	/// <summary>
+	/// The list view of the selected tab, or null when no tab is open.
+	/// </summary>
+	internal DummyListView GetCurrentListView()
+	{
+		XtraTabPage page = logTabs.SelectedTabPage;
+		if (page == null)
+			return null;
+		foreach (Control control in page.Controls)
+		{
+			DummyListView listView = control as DummyListView;
+			if (listView != null)
+				return listView;
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// The log of the selected tab (kept in the page's Tag), or null when no tab is open.
+	/// </summary>
+	internal LoggerInfo GetCurrentLoggerInfo()
+	{
+		XtraTabPage page = logTabs.SelectedTabPage;
+		if (page == null)
+			return null;
+		return (LoggerInfo)page.Tag;
+	}
+
+	/// <summary>
+	/// The rows the current view shows (all, filtered or sorted), or null when no tab is open.
+	/// </summary>
+	internal List<LogLine> GetCurrentLogLines()
+	{
+		DummyListView listView = GetCurrentListView();
+		if (listView == null)
+			return null;
+		return listView.CurrentItems;
+	}
+
+	/// <summary>
+	/// Every line read for the current log, whatever the view shows; null when no tab is open.
+	/// </summary>
+	internal List<LogLine> GetProcessedData()
+	{
+		LoggerInfo loggerInfo = GetCurrentLoggerInfo();
+		if (loggerInfo == null)
+			return null;
+		return loggerInfo.loglines;
+	}
+
+	internal List<LogLine> GetReportLines()
+	{
+		return GetReportLines(preferences.repFull);
+	}
+
+	/// <summary>
+	/// A copy of the lines a report works on: every line of the current log when full is set,
+	/// else the rows of the current view. Null when no tab is open.
+	/// </summary>
+	internal List<LogLine> GetReportLines(bool full)
+	{
+		List<LogLine> lines = full ? GetProcessedData() : GetCurrentLogLines();
+		if (lines == null)
+			return null;
+		return new List<LogLine>(lines);
+	}
+
+	internal string GetCurrentFileName()
+	{
+		LoggerInfo loggerInfo = GetCurrentLoggerInfo();
+		if (loggerInfo == null)
+			return string.Empty;
+		return loggerInfo.filename;
+	}
+
+	/// <summary>
+	/// Shows the selected and total row counts in the status bar, for example [2/150].
+	/// </summary>
+	internal void UpdateItemCounts(int total, int selected)
+	{
+		eighthStatusLabel01.Text = string.Format("[{0}/{1}]", selected, total);
+	}
+
+	/// <summary>
+	/// Shows a filter in the filter tool strips and applies it to the current view.
+	/// </summary>
+	internal void LoadFilterIntoControls(Filter filter)
+	{
+		ShowFilterInControls(filter);
+		ApplyFilter(this, EventArgs.Empty);
+	}
+
+	/// <summary>
+	/// Fills the filter tool strips from a filter, in the form BuildFilterFromControls reads back.
+	/// </summary>
+	private void ShowFilterInControls(Filter filter)
+	{
+		fourthComboBox.Text = filter.Status;
+		SetFilterField(fourthDropDown01, fourthComboBox, filter.StatusInclude);
+		// The box shows at most 600 characters of a long address list; Tag keeps the whole list.
+		fourthTextBox01.Text = (filter.IPAddress != null && filter.IPAddress.Length > 600) ? filter.IPAddress.Substring(0, 600) : filter.IPAddress;
+		fourthTextBox01.Tag = filter.IPAddress;
+		SetFilterField(fourthDropDown02, fourthTextBox01, filter.IPAddressInclude);
+		seventhMenuItem28.Checked = filter.UniqueIPs;
+		SetFilterField(fifthDropDown05, null, filter.DtRangeInclude);
+		if (filter.DtRangeInclude != IncludeExcludeIgnore.Ignore)
+		{
+			fifthDropDown05.Tag = fifthDropDown05.Tag + "|" + filter.DtStart.Ticks + "|" + filter.DtEnd.Ticks;
+			fifthDropDown05.ToolTipText = filter.DtStart.ToString("g") + " - " + filter.DtEnd.ToString("g");
+		}
+		else
+			fifthDropDown05.ToolTipText = string.Empty;
+		if (filter.RequestTypeInclude == IncludeExcludeIgnore.Ignore)
+		{
+			fourthDropDown04.Text = LocalizedResources.ResourceString039();
+			fourthDropDown04.Tag = "0";
+		}
+		else
+		{
+			fourthDropDown04.Text = filter.RequestType;
+			fourthDropDown04.Tag = filter.RequestTypeB.ToString();
+		}
+		fifthTextBox01.Text = filter.Request;
+		SetFilterField(encodingDropDown, fifthTextBox01, filter.RequestInclude);
+		fifthTextBox03.Text = filter.Referer;
+		SetFilterField(fifthDropDown03, fifthTextBox03, filter.RefererInclude);
+		fifthTextBox02.Text = filter.UserAgent;
+		SetFilterField(fifthDropDown02, fifthTextBox02, filter.UserAgentInclude);
+		sixthTextBox01.Text = filter.User;
+		SetFilterField(sixthDropDown01, sixthTextBox01, filter.UserInclude);
+		seventhTextBox01.Text = filter.VHost;
+		SetFilterField(seventhDropDown01, seventhTextBox01, filter.VHostInclude);
+	}
+
+	/// <summary>
+	/// Sets a filter drop-down as choosing the menu item of the mode would (ApplyDropDownItem):
+	/// Tag holds the item's text, the button its image, and the box turns green for include and
+	/// red for exclude. Ignore leaves no Tag and a white box.
+	/// </summary>
+	private void SetFilterField(ToolStripDropDownButton button, ToolStripItem box, IncludeExcludeIgnore mode)
+	{
+		string text = null;
+		if (mode == IncludeExcludeIgnore.Include)
+			text = LocalizedResources.ResourceString110();
+		else if (mode == IncludeExcludeIgnore.Exclude)
+			text = LocalizedResources.ResourceString089();
+		else if (mode == IncludeExcludeIgnore.IncludeRegex)
+			text = LocalizedResources.ResourceString111();
+		else if (mode == IncludeExcludeIgnore.ExcludeRegex)
+			text = LocalizedResources.ResourceString090();
+		button.Tag = text;
+		button.Image = LocalizedResources.ResourceBitmap005();
+		foreach (ToolStripItem item in button.DropDownItems)
+		{
+			if (text != null && item.Text == text)
+				button.Image = item.Image;
+		}
+		if (box != null)
+			box.BackColor = (text == null) ? Color.White : ((mode == IncludeExcludeIgnore.Include || mode == IncludeExcludeIgnore.IncludeRegex) ? Color.LightGreen : Color.IndianRed);
+	}
+
+	/// <summary>
+	/// Reads the lines left in the reader into the log, with the parser that fits its type: 1 and
+	/// 4 Apache error logs, 5 nginx error log, 2 W3C, 6 IIS, 7 GlassFish, any other an access log.
+	/// A log limited to a date range keeps only the lines inside it.
+	/// </summary>
+	private void ParseLogLines(StreamReader reader, LoggerInfo loggerInfo)
+	{
+		string line;
+		while ((line = reader.ReadLine()) != null)
+		{
+			LogLine logLine;
+			if (loggerInfo.logtype == 1)
+				logLine = logParser.parseErrorLogEntry(ref line, loggerInfo);
+			else if (loggerInfo.logtype == 4)
+				logLine = logParser.parseError24LogEntry(ref line, loggerInfo);
+			else if (loggerInfo.logtype == 5)
+				logLine = logParser.parseNginxErrorLogEntry(ref line, loggerInfo);
+			else if (loggerInfo.logtype == 2)
+				logLine = logParser.parseAccessLogEntryW3C(ref line, loggerInfo);
+			else if (loggerInfo.logtype == 6)
+				logLine = logParser.parseAccessLogEntryIIS6(ref line, loggerInfo);
+			else if (loggerInfo.logtype == 7)
+				logLine = logParser.parseAccessLogEntryGlassFish(ref line, loggerInfo);
+			else
+				logLine = logParser.parseAccessLogEntry(ref line, loggerInfo);
+
+			if (logLine != null && (loggerInfo.readAll || (logLine.dt > loggerInfo.dtStart && logLine.dt < loggerInfo.dtEnd)))
+			{
+				loggerInfo.loglines.Add(logLine);
+				if (loggerInfo.Highlight != null)
+					ApplyLineColors(logLine, loggerInfo.Highlight);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Reads a log and shows it in a tab of its own. The list view, its columns and the row menu
+	/// are made on the first load only; a later load (a combined log) reads the file into the
+	/// same lines and view. Returns false when the file is missing or cannot be read.
+	/// </summary>
+	private bool LogWin_AddLogByLoggerInfo(LoggerInfo loggerInfo)
+	{
+		string filename = loggerInfo.filename;
+		if (loggerInfo.remoteInfo != null)
+		{
+			try
+			{
+				// The local copy of a remote log is started empty when missing or older than one
+				// day, so stale content is not mixed with the next download.
+				if (!File.Exists(filename) || (DateTime.Now - File.GetLastWriteTime(filename)).TotalDays > 1.0)
+				{
+					Directory.CreateDirectory(Path.GetDirectoryName(filename));
+					File.WriteAllText(filename, string.Empty);
+					loggerInfo.log_position = 0;
+				}
+			}
+			catch (Exception ex)
+			{
+				Debug.Error("Failed to cleanup file on open " + ex.Message);
+			}
+		}
+		if (!File.Exists(filename))
+			return false;
+
+		this.Cursor = Cursors.WaitCursor;
+		try
+		{
+			// A missing or zero truncate size falls back to 1 MiB.
+			if (preferences.truncateSize <= 0)
+				preferences.truncateSize = 0x100000;
+			// Only a full read is truncated to the file's tail; a date range reads the whole file.
+			bool truncate = preferences.trunctateLogs && loggerInfo.readAll && new FileInfo(filename).Length > preferences.truncateSize;
+
+			DummyListView listView = loggerInfo.lv;
+			if (listView == null)
+			{
+				listView = new DummyListView();
+				listView.Click += new EventHandler(UpdateStatusCounts);
+				listView.ColumnClick += new ColumnClickEventHandler(SortByColumn);
+				listView.ContextMenuStrip = trayContextMenu;
+				listView.ErrorLogFMode = (loggerInfo.logtype == 1) || (loggerInfo.logtype == 4) || (loggerInfo.logtype == 5);
+				listView.LogType = loggerInfo.logtype;
+				listView.SuspendLayout();
+				listView.View = View.Details;
+				listView.Dock = DockStyle.Fill;
+				listView.AllowColumnReorder = true;
+				listView.FullRowSelect = true;
+				listView.Font = this.Font;
+				if (!string.IsNullOrWhiteSpace(preferences.font))
+				{
+					try
+					{
+						listView.Font = (Font)System.ComponentModel.TypeDescriptor.GetConverter(typeof(Font)).ConvertFromString(preferences.font);
+					}
+					catch
+					{
+					}
+				}
+
+				// A W3C log names its fields in a "#Fields:" header line, which replaces the format.
+				if (loggerInfo.logtype == 2)
+				{
+					foreach (string header in File.ReadLines(filename))
+					{
+						if (header.StartsWith("#Fields:", StringComparison.OrdinalIgnoreCase))
+						{
+							loggerInfo.ResetFormats(header.Substring(8).Trim());
+							break;
+						}
+					}
+				}
+
+				if (listView.ErrorLogFMode)
+					listView.ColumnsVisible = LogColumn.ColumnsToAddError(preferences.logColumns, loggerInfo.logtype == 5);
+				else
+					listView.ColumnsVisible = LogColumn.ColumnsToAdd(preferences.logColumns, loggerInfo.LLC_Formats);
+				// The list view fills the cells of a row in the order CheckLogColumns gives, the
+				// address first, so the headers are added in that order.
+				List<LogColumn> columns = new List<LogColumn>(preferences.logColumns);
+				LogColumn.CheckLogColumns(ref columns);
+				foreach (LogColumn column in columns)
+				{
+					if ((column.Column != LogColumnDef.HOST) && ((listView.ColumnsVisible & (int)column.Column) == 0))
+						continue;
+					DLVColumnHeader columnHeader = new DLVColumnHeader(LogColumn.GetColumnName(column.Column), column.Size, column.LeftA ? HorizontalAlignment.Left : HorizontalAlignment.Right);
+					columnHeader.SortOrder = LogColumn.GetColumnSortOrder(column.Column);
+					columnHeader.Tag = column.Column;
+					listView.Columns.Add(columnHeader);
+				}
+				loggerInfo.lv = listView;
+			}
+
+			using (FileStream stream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 20480, FileOptions.SequentialScan))
+			{
+				StreamReader reader = new StreamReader(stream);
+				if (truncate)
+				{
+					// Only the tail is read; the first, cut line is skipped.
+					stream.Seek(-preferences.truncateSize, SeekOrigin.End);
+					reader.ReadLine();
+					loggerInfo.partialLoaded = true;
+				}
+				lock (loggerInfo.loglines)
+				{
+					ParseLogLines(reader, loggerInfo);
+					loggerInfo.log_position = stream.Position;
+				}
+			}
+			listView.AllItems = loggerInfo.loglines;
+			listView.SetMode(DummyListViewMode.All);
+
+			// A tab is added on the first load only.
+			if (!loggerInfos.Contains(loggerInfo))
+			{
+				loggerInfos.Add(loggerInfo);
+				XtraTabPage page = new XtraTabPage();
+				page.Text = Path.GetFileName(filename);
+				page.Tag = loggerInfo;
+				page.Controls.Add(listView);
+				if (!loggerInfo.readAll)
+					page.Tooltip = page.Text + " " + loggerInfo.dtStart.ToShortDateString() + " - " + loggerInfo.dtEnd.ToShortDateString();
+				else if (loggerInfo.partialLoaded)
+					page.Tooltip = page.Text + " (partial)";
+				else
+					page.Tooltip = page.Text;
+				logTabs.TabPages.Add(page);
+				logTabs.SelectedTabPage = page;
+			}
+			listView.SelectLast();
+			listView.ResumeLayout();
+			listView.Focus();
+			ip2Country.ClearCache();
+		}
+		catch (Exception ex)
+		{
+			Debug.Error("error:addLog " + ex.Message);
+			return false;
+		}
+		finally
+		{
+			this.Cursor = Cursors.Default;
+		}
+		return true;
+	}
+
+	/// <summary>
+	/// A newly selected tab gets the status codes of its log type in the filter box, and the
+	/// filter tool strips show the tab's filter, or are reset when it has none.
+	/// </summary>
+	private void TabSelectedIndexChanged(object sender, TabPageChangedEventArgs e)
+	{
+		if (e.Page == null)
+			return;
+		LoggerInfo loggerInfo = (LoggerInfo)e.Page.Tag;
+		bool errorLog = (loggerInfo.logtype == 1) || (loggerInfo.logtype == 4) || (loggerInfo.logtype == 5);
+		fourthComboBox.Items.Clear();
+		fourthComboBox.Items.AddRange(errorLog ? StatusToolStripCodes.ErrorCodes : StatusToolStripCodes.AccessCodes);
+		fourthDropDown04.Enabled = !errorLog;
+
+		if (loggerInfo.filter != null)
+		{
+			ShowFilterInControls(loggerInfo.filter);
+			SetFilterActive(true);
+		}
+		else
+			ResetAllFilters(this, EventArgs.Empty);
+		if (loggerInfo.lv != null)
+			UpdateItemCounts(loggerInfo.lv.TotalItems, 0);
+	}
+
+	private void TabCloseButtonClick(object sender, EventArgs e)
+	{
+		// The page whose close button was clicked is selected, then closed like File > Close.
+		logTabs.SelectedTabPage = (XtraTabPage)((ClosePageButtonEventArgs)e).Page;
+		OnMainMenuItem09Click(sender, e);
+	}
+
+	/// <summary>
+	/// Closes the selected tab and forgets its log, so it is not reopened at the next start.
+	/// </summary>
+	private void OnMainMenuItem09Click(object sender, EventArgs e)
+	{
+		XtraTabPage page = logTabs.SelectedTabPage;
+		if (page == null)
+			return;
+		logTabs.TabPages.Remove(page);
+		loggerInfos.Remove((LoggerInfo)page.Tag);
+		page.Dispose();
+
+		// This frees the closed log's lines right away rather than leaving them to a later
+		// collection.
+		GC.Collect();
+		ApacheLogsView.Utilities.FreeMem(false);
+	}
+
+	/// <summary>
+	/// Keeps the column widths of the current view and the selected tab for the next start.
+	/// </summary>
+	private void HandleFormClosing(object sender, FormClosingEventArgs e)
+	{
+		try
+		{
+			DummyListView listView = GetCurrentListView();
+			if (listView != null)
+			{
+				// Each header holds its column in Tag; a width of 1 or less is not kept.
+				foreach (ColumnHeader header in listView.Columns)
+				{
+					foreach (LogColumn column in preferences.logColumns)
+					{
+						if ((header.Tag is LogColumnDef) && (column.Column == (LogColumnDef)header.Tag))
+						{
+							if (header.Width > 1)
+								column.Size = header.Width;
+							break;
+						}
+					}
+				}
+				preferences.selTab = logTabs.SelectedTabPageIndex;
+			}
+		}
+		catch (Exception ex)
+		{
+			Debug.Error("Failed to set column/tab settings: " + ex.Message);
+		}
+		refreshTimer.Stop();
+	}
+
+	/// <summary>
+	/// Saves the window place, the logs to reopen, the preferences, the columns, the country cache
+	/// and the tool strip layout. Unpacked archives are deleted when the preferences ask for it.
+	/// </summary>
+	private void HandleFormClosed(object sender, FormClosedEventArgs e)
+	{
+		if (WindowState == FormWindowState.Maximized)
+		{
+			preferences.maximised = true;
+		}
+		else if (WindowState == FormWindowState.Normal)
+		{
+			preferences.maximised = false;
+			// Small sizes and negative places are not kept, so the next start is not off screen.
+			if (Width > 10)
+				preferences.sizex = Width;
+			if (Height > 10)
+				preferences.sizey = Height;
+			if (Location.X >= 0)
+				preferences.x = Location.X;
+			if (Location.Y >= 0)
+				preferences.y = Location.Y;
+		}
+
+		preferences.logsToView.Clear();
+		foreach (LoggerInfo loggerInfo in loggerInfos)
+		{
+			if (loggerInfo.compressed && preferences.cleancompressed)
+			{
+				try
+				{
+					File.Delete(loggerInfo.filename);
+				}
+				catch
+				{
+				}
+				continue;
+			}
+			// Logs read for a date range only, or with no lines, are not reopened.
+			if (loggerInfo.readAll && loggerInfo.loglines.Count > 1)
+				preferences.logsToView.Add(loggerInfo);
+		}
+
+		Prefs.Save(Prefs.Filename, preferences);
+		PrefsColumns.Save(PrefsColumns.Filename, preferenceColumns);
+		try
+		{
+			ip2Country.Close();
+		}
+		catch (Exception ex)
+		{
+			Debug.Error("IP2Country " + ex.Message);
+		}
+		try
+		{
+			// The same key as ToolStripManager.LoadSettings in the constructor.
+			ToolStripManager.SaveSettings(this, ResourceStrings.ResolveString(-1626726585));
+		}
+		catch (Exception ex)
+		{
+			Debug.Error(ex.Message);
+		}
+	}
+
+	#endregion
+
+	#region Options, About, update and licence checks
+
+	/// <summary>
+	/// Edits the preferences; the result is copied to the places other classes read it from.
+	/// </summary>
+	private void OnToolsMenuItem04Click(object sender, EventArgs e)
+	{
+		preferences = OptionsForm.Edit(preferences, hasHighlightsApplied);
+		ApacheLogsView.Statistics.DefaultResultLimit = preferences.topNumber;
+		DummyListView.prefs = preferences;
+		scrollLastButton.CheckState = preferences.scroll_last ? CheckState.Checked : CheckState.Unchecked;
+		autoRefreshButton.CheckState = preferences.refreshAuto ? CheckState.Checked : CheckState.Unchecked;
+		// The options can reset the column file, so it is read again.
+		preferenceColumns = PrefsColumns.Load(PrefsColumns.Filename);
+		UpdateColumnMenus();
+	}
+
+	private void OnViewOptionsClick(object sender, EventArgs e)
+	{
+		AboutForm about = new AboutForm();
+		about.ShowDialog(this);
+	}
+
+	/// <summary>
+	/// Runs on its own thread: asks the update site for the current version and offers the
+	/// download when it is newer than this one. Network and parse failures are ignored.
+	/// </summary>
+	private void CheckNewVersionAuto()
+	{
+		try
+		{
+			string res;
+			using (System.Net.WebClient wc = new System.Net.WebClient())
+			{
+				res = wc.DownloadString("http://www.product-updates.example/currentver5.php?v=" + AboutForm.Version
+					+ (hasHighlightsApplied ? "&r1=U&id=" : "&r1=F&id=") + preferences.InstallID);
+			}
+			double webVersion;
+			if (!double.TryParse(res, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out webVersion) || (webVersion <= AboutForm.Version))
+				return;
+			this.Invoke(new MethodInvoker(delegate
+			{
+				if (MessageBox.Show(this, "v" + res.Trim() + " is available. Download it now?", ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+					System.Diagnostics.Process.Start("http://www.product-updates.example/download.php?up=1");
+			}));
+		}
+		catch (Exception)
+		{
+		}
+	}
+
+	/// <summary>
+	/// Runs on its own thread: the update site checks the stored key (or the store install). A
+	/// key it refuses leaves "0.0.0" in the .lastversion file, which unregisters at the next
+	/// start, and the program closes; an accepted key removes the file.
+	/// </summary>
+	private void RunRegisteredCheck()
+	{
+		try
+		{
+			string res;
+			using (System.Net.WebClient wc = new System.Net.WebClient())
+			{
+				res = wc.DownloadString("http://www.product-updates.example/k/c5.php?k=" + (isBusy ? "winStore" : preferences.Key) + "&id=" + preferences.InstallID);
+			}
+			if (res.StartsWith("failed", StringComparison.OrdinalIgnoreCase))
+			{
+				File.WriteAllText(Prefs.Filename + ".lastversion", "0.0.0");
+				this.Invoke(new MethodInvoker(delegate
+				{
+					MessageBox.Show(this, LocalizedResources.ResourceString051(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					Application.Exit();
+				}));
+			}
+			else if (File.Exists(Prefs.Filename + ".lastversion"))
+			{
+				File.Delete(Prefs.Filename + ".lastversion");
+			}
+		}
+		catch (Exception)
+		{
+		}
+	}
+
+	#endregion
 }

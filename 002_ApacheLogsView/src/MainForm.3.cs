@@ -13,11 +13,11 @@ public sealed partial class MainForm : Form
     /// Resumes the current search on its own view, or opens the find dialog when no search is
     /// running.
     /// </summary>
-    private void OnFind( object sender, System.EventArgs e )
+    private void ContinueSearch( object sender, System.EventArgs e )
     {
         if (statusModel == null)
         {
-            OnShowFindDialog(sender, e);
+            StartNewSearch(sender, e);
             return;
         }
 
@@ -57,6 +57,57 @@ public sealed partial class MainForm : Form
         }
         catch
         {
+        }
+        finally
+        {
+            // hourglass cursor
+            this.Cursor = Cursors.Default;
+        }
+    }
+
+    /// <summary>
+    /// Asks for the search criteria and selects the first matching line of the current view. The
+    /// search is kept only when it finds a match, so Find next can resume from it.
+    /// </summary>
+    private void StartNewSearch(object sender, System.EventArgs e)
+    {
+        if (logTabs.TabPages.Count == 0)
+        {
+            MessageBox.Show(this, LocalizedResources.ResourceString138(), ResourceStrings.ResolveString(-1626720142),
+                MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return;
+        }
+
+        LoggerInfo li = GetCurrentLoggerInfo();
+        if (li == null)
+            return;
+
+        // As in Find all, log types 1 and 4 use the older column layout.
+        bool oldLogTypeColumns = (li.logtype == 1) || (li.logtype == 4);
+        FilterCriteria fd = FilterForm.ShowFilter(!oldLogTypeColumns);
+        if (fd == null)
+            return;
+
+        DummyListView view = GetCurrentListView();
+        if (view == null)
+            return;
+
+        try
+        {
+            // hourglass cursor
+            this.Cursor = Cursors.WaitCursor;
+            Application.DoEvents();
+
+            LogSearcher searcher = new LogSearcher(view, fd);
+            if (!searcher.FindFirst())
+            {
+                MessageBox.Show(this, LocalizedResources.ResourceString133(), ResourceStrings.ResolveString(-1626720142),
+                    MessageBoxButtons.OK, MessageBoxIcon.Information);
+                statusModel = null;
+                return;
+            }
+            view.Focus();
+            statusModel = searcher;
         }
         finally
         {
@@ -404,10 +455,10 @@ public sealed partial class MainForm : Form
 
         foreach (LogLineComponents zype in GetCurrentLoggerInfo().LLC_Formats)
         {
-            if (zype == LogLineComponents.Referrer) combined_referrer = true;
-            else if (zype == LogLineComponents.Useragent) combined_referrer = true;
-            else if (zype == LogLineComponents.Referrer_Plus_Useragent) combined_referrer = true;
-            else if (zype == LogLineComponents.Vhost) combined_useragent = true;
+            if (zype == LogLineComponents.TIMETAKEN) combined_referrer = true;
+            else if (zype == LogLineComponents.TIMETAKEN_MS) combined_referrer = true;
+            else if (zype == LogLineComponents.TIMETAKEN_COMB) combined_referrer = true;
+            else if (zype == LogLineComponents.VIRTUALHOST) combined_useragent = true;
         }
 
         try
@@ -642,7 +693,7 @@ public sealed partial class MainForm : Form
         System.Diagnostics.Process.Start(ResourceStrings.ResolveString(-1626719512));
     }
 
-    private void OnDemonstrationsPage(object sender, System.EventArgs e)
+    private void OnCommonMenuClick(object sender, System.EventArgs e)
     {
         System.Diagnostics.Process.Start(ResourceStrings.ResolveString(-1626733442));
     }
@@ -667,7 +718,7 @@ public sealed partial class MainForm : Form
         Activate();
     }
 
-    private void RestoreGarvedexWindow(object sender, System.EventArgs e)
+    private void OnTrayIconDoubleClick(object sender, System.EventArgs e)
     {
         this.Visible = true;
         Activate();
@@ -681,7 +732,7 @@ public sealed partial class MainForm : Form
 
     private void OnDragInfo(object sender, System.EventArgs e)
     {
-        ShowDownloadInformation();
+        ShowAbout(sender, e);
     }
 
     private void OnViewRowMenuReferrer(object sender, System.EventArgs e)

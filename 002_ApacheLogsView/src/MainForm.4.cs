@@ -15,7 +15,7 @@ public sealed partial class MainForm : Form
         job.Owner = this;
         // Lines are read on the UI thread and handed to the job, and a null result stops with a
         // warning.
-        job.Lines = ReadLogLines();
+        job.Lines = GetReportLines();
         if (job.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142),
@@ -250,7 +250,7 @@ public sealed partial class MainForm : Form
     {
         // The lines are read here only as a check, so the warning appears before any thread
         // starts. The job does not receive this list.
-        if (ReadLogLines() == null)
+        if (GetReportLines() == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142),
                                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -268,7 +268,7 @@ public sealed partial class MainForm : Form
             return;
         // The key is asked for first, so a read failure shows up only after the user has typed a
         // filter. The list read here is not handed to the job.
-        if (ReadLogLines() == null)
+        if (GetReportLines() == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142),
                                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -399,7 +399,7 @@ public sealed partial class MainForm : Form
             // Cursor changes go through Invoke because this runs off the UI thread. The finally
             // block restores the default cursor on every path out of the try.
             this.Invoke(new CursorHandler(SetCursor), new object[] { Cursors.AppStarting });
-            List<LogLine> lines = ReadLogLines();
+            List<LogLine> lines = GetReportLines();
             if (lines == null)
             {
                 MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142),
@@ -572,7 +572,7 @@ public sealed partial class MainForm : Form
         try
         {
             this.Invoke(new CursorHandler(SetCursor), new object[] { Cursors.AppStarting });
-            List<LogLine> lines = ReadLogLines();
+            List<LogLine> lines = GetReportLines();
             if (lines == null)
             {
                 MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142),
@@ -667,7 +667,7 @@ public sealed partial class MainForm : Form
         try
         {
             this.Invoke(new CursorHandler(SetCursor), new object[] { Cursors.AppStarting });
-            List<LogLine> lines = ReadLogLines();
+            List<LogLine> lines = GetReportLines();
             if (lines == null)
             {
                 MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142),
@@ -760,7 +760,7 @@ public sealed partial class MainForm : Form
         job.Source = sender;
         // Lines are read on the UI thread before the job starts. A null result stops the command
         // with a warning, and no thread is started.
-        job.Lines = ReadLogLines();
+        job.Lines = GetReportLines();
         if (job.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142),
@@ -784,7 +784,7 @@ public sealed partial class MainForm : Form
     {
         MonthTruncateJob job = new MonthTruncateJob();
         job.Owner = this;
-        job.Lines = ReadLogLines();
+        job.Lines = GetReportLines();
         if (job.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142),
@@ -800,7 +800,7 @@ public sealed partial class MainForm : Form
     {
         LineListCarrier job = new LineListCarrier();
         job.Owner = this;
-        job.Lines = ReadLogLines();
+        job.Lines = GetReportLines();
         if (job.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142),
@@ -814,7 +814,7 @@ public sealed partial class MainForm : Form
     {
         IpStatisticsFilterJob job = new IpStatisticsFilterJob();
         job.Owner = this;
-        job.Lines = ReadLogLines();
+        job.Lines = GetReportLines();
         if (job.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142),
@@ -828,7 +828,7 @@ public sealed partial class MainForm : Form
     {
         CodeChartState job = new CodeChartState();
         job.Owner = this;
-        job.Lines = ReadLogLines();
+        job.Lines = GetReportLines();
         if (job.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142),
@@ -932,7 +932,7 @@ public sealed partial class MainForm : Form
     private static bool PromptStartDate(int days, out DateTime fromDate)
     {
         fromDate = DateTime.Now.Subtract(new TimeSpan(days, 0, 0, 0));
-        if (DateRangeForm.GetParameters(LocalizedResources.ResourceString053(), LocalizedResources.ResourceString241(), ref fromDate) != System.Windows.Forms.DialogResult.OK)
+        if (DateTimeForm.Show(LocalizedResources.ResourceString053(), LocalizedResources.ResourceString241(), ref fromDate) != System.Windows.Forms.DialogResult.OK)
             return false;
         return true;
     }
@@ -944,7 +944,7 @@ public sealed partial class MainForm : Form
     {
         fromDate = DateTime.Now.Subtract(new TimeSpan(days, 0, 0, 0));
         toDate = DateTime.Now;
-        if (DateRangeForm.GetParameters(LocalizedResources.ResourceString054(), LocalizedResources.ResourceString241(), LocalizedResources.ResourceString240(), ref fromDate, ref toDate) != System.Windows.Forms.DialogResult.OK)
+        if (DateTimeForm.Show(LocalizedResources.ResourceString054(), LocalizedResources.ResourceString241(), LocalizedResources.ResourceString240(), ref fromDate, ref toDate) != System.Windows.Forms.DialogResult.OK)
             return false;
         return true;
     }
@@ -956,7 +956,7 @@ public sealed partial class MainForm : Form
     {
         fromDate = DateTime.Now;
         if (
-            DateRangeForm.GetParameters(LocalizedResources.ResourceString053(), LocalizedResources.ResourceString242(), ref fromDate) !=
+            DateTimeForm.Show(LocalizedResources.ResourceString053(), LocalizedResources.ResourceString242(), ref fromDate) !=
             System.Windows.Forms.DialogResult.OK)
             return false;
         return true;
@@ -985,7 +985,7 @@ public sealed partial class MainForm : Form
     {
         DetailedReportState job = new DetailedReportState();
         job.Owner = this;
-        job.Lines = ReadLogLines();
+        job.Lines = GetReportLines();
         if (job.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142),
@@ -1005,7 +1005,7 @@ public sealed partial class MainForm : Form
     {
         ExtendedReportState job = new ExtendedReportState();
         job.Owner = this;
-        job.Lines = ReadLogLines();
+        job.Lines = GetReportLines();
         if (job.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142),
@@ -1025,7 +1025,7 @@ public sealed partial class MainForm : Form
     {
         MonthReport job = new MonthReport();
         job.Owner = this;
-        job.Lines = ReadLogLines();
+        job.Lines = GetReportLines();
         if (job.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142),

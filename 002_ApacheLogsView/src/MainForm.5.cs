@@ -20,161 +20,161 @@ public sealed partial class MainForm : Form
     private void OnSummaryReportClick(object sender, EventArgs e)
     {
         IpReportWorker worker = new IpReportWorker();
-        worker.form = this;
+        worker.Owner = this;
         // A null result means there is nothing to report on, and the handler stops after the
         // message.
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.TruncateToWeekStart));
     }
 
     private void OnIpReportClick(object sender, EventArgs e)
     {
         IpLogWorker worker = new IpLogWorker();
-        worker.form = this;
+        worker.Owner = this;
         // results starts out empty here, before the thread starts, so the worker never sees it as
         // null.
-        worker.results = new List<LogLine>();
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Ipv6Lines = new List<LogLine>();
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.FilterIpv6Lines));
     }
 
     private void OnRequestReportClick(object sender, EventArgs e)
     {
         RequestLogWorker worker = new RequestLogWorker();
-        worker.form = this;
-        worker.results = new List<LogLine>();
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Ipv6Lines = new List<LogLine>();
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.FilterIpv6Addresses));
     }
 
     private void OnStatusReportClick(object sender, EventArgs e)
     {
         RequestWorker worker = new RequestWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.ReferrerCriteria));
     }
 
     private void OnHourlyReportClick(object sender, EventArgs e)
     {
         PathWorker worker = new PathWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.SearchTermsByDay));
     }
 
     private void OnDailyReportClick(object sender, EventArgs e)
     {
         RefererWorker worker = new RefererWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.UserAgentCriteria));
     }
 
     private void OnMonthlyReportClick(object sender, EventArgs e)
     {
         AgentWorker worker = new AgentWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.StatusClassCriteria));
     }
 
     private void OnRefererReportClick(object sender, EventArgs e)
     {
         StatusWorker worker = new StatusWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.StatusCodeCriteria));
     }
 
     private void OnAgentReportClick(object sender, EventArgs e)
     {
         HourWorker worker = new HourWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.Execute));
     }
 
     private void OnFileReportClick(object sender, EventArgs e)
     {
         DayWorker worker = new DayWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.Execute));
     }
 
     private void OnErrorReportClick(object sender, EventArgs e)
     {
         BandwidthWorker worker = new BandwidthWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.Execute));
     }
 
     /// <summary>
@@ -184,121 +184,121 @@ MessageBoxIcon.Error);
     private void OnRangeReportClick(object sender, EventArgs e)
     {
         RangeWorker worker = new RangeWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        // worker.range is filled directly by the out parameter; a false result leaves the worker
+        // worker.Day is filled directly by the out parameter; a false result leaves the worker
         // unused.
-        if (!RequestRange(out worker.range))
+        if (!PromptEndDate(out worker.Day))
         {
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.Execute));
     }
 
     private void OnRangeDetailClick(object sender, EventArgs e)
     {
         RangeDetailWorker worker = new RangeDetailWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        if (!RequestRange(out worker.range))
+        if (!PromptEndDate(out worker.Day))
         {
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.Execute));
     }
 
     private void OnBotReportClick(object sender, EventArgs e)
     {
         BotWorker worker = new BotWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.Execute));
     }
 
     private void OnBandwidthReportClick(object sender, EventArgs e)
     {
         TrafficWorker worker = new TrafficWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.Execute));
     }
 
     private void OnTrafficReportClick(object sender, EventArgs e)
     {
         VisitorWorker worker = new VisitorWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.Execute));
     }
 
     private void OnVisitorReportClick(object sender, EventArgs e)
     {
         PageWorker worker = new PageWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.Execute));
     }
 
     private void OnPageReportClick(object sender, EventArgs e)
     {
         SearchWorker worker = new SearchWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        if (!RequestRange(out worker.range))
+        if (!PromptEndDate(out worker.Day))
         {
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.Execute));
     }
 
     private void OnSearchReportClick(object sender, EventArgs e)
     {
         FileWorker worker = new FileWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
@@ -306,12 +306,39 @@ MessageBoxIcon.Error);
         }
         // An empty answer or a cancelled prompt both end the handler, so the worker never runs
         // with an empty filter.
-        worker.filter = InputDialog.Prompt(LocalizedResources.ResourceString075(), LocalizedResources.ResourceString087(), string.Empty);
-        if (string.IsNullOrEmpty(worker.filter))
+        worker.Category = InputDialog.Prompt(LocalizedResources.ResourceString075(), LocalizedResources.ResourceString087(), string.Empty);
+        if (string.IsNullOrEmpty(worker.Category))
         {
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.Execute));
+    }
+
+    // The country and traffic-source reports start the jobs of MainView.dev.cs through their
+    // starters in MainForm.3.cs.
+    private void OnSixthMenuItem32Click(object sender, EventArgs e)
+    {
+        OnSummaryHits(sender, e);
+    }
+
+    private void OnSixthMenuItem33Click(object sender, EventArgs e)
+    {
+        OnSummarizeIPs(sender, e);
+    }
+
+    private void OnSeventhMenuItem27Click(object sender, EventArgs e)
+    {
+        OnSummarizeURLS(sender, e);
+    }
+
+    private void OnSixthMenuItem38Click(object sender, EventArgs e)
+    {
+        OnSummaryFiles(sender, e);
+    }
+
+    private void OnMainMenuItem22Click(object sender, EventArgs e)
+    {
+        OnSummaryAgents(sender, e);
     }
 
     #endregion
@@ -412,41 +439,41 @@ MessageBoxIcon.Error);
     private void OnChartIpClick(object sender, EventArgs e)
     {
         ChartIpWorker worker = new ChartIpWorker();
-        worker.form = this;
+        worker.Owner = this;
         // The clicked item is passed on with the worker, so one worker type can serve more than
         // one menu entry.
-        worker.sender = sender;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Mode = sender;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.Execute));
     }
 
     private void OnChartRequestClick(object sender, EventArgs e)
     {
         ChartRequestWorker worker = new ChartRequestWorker();
-        worker.form = this;
-        worker.sender = sender;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Owner = this;
+        worker.Mode = sender;
+        worker.Lines = GetReportLines();
+        if (worker.Lines == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        StartStaThread(new ThreadStart(worker.Run));
+        StartStaThread(new ThreadStart(worker.Execute));
     }
 
     private void OnChartPathClick(object sender, EventArgs e)
     {
         ChartPathWorker worker = new ChartPathWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Form = this;
+        worker.Logs = GetReportLines();
+        if (worker.Logs == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
@@ -454,8 +481,8 @@ MessageBoxIcon.Error);
         }
         // The filter text is required; an empty or cancelled prompt aborts before any thread
         // starts.
-        worker.filter = InputDialog.Prompt(LocalizedResources.ResourceString067(), LocalizedResources.ResourceString143(), string.Empty);
-        if (string.IsNullOrEmpty(worker.filter))
+        worker.VhostFilter = InputDialog.Prompt(LocalizedResources.ResourceString067(), LocalizedResources.ResourceString143(), string.Empty);
+        if (string.IsNullOrEmpty(worker.VhostFilter))
         {
             return;
         }
@@ -465,16 +492,16 @@ MessageBoxIcon.Error);
     private void OnChartRefererClick(object sender, EventArgs e)
     {
         ChartRefererWorker worker = new ChartRefererWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Form = this;
+        worker.Logs = GetReportLines();
+        if (worker.Logs == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
             return;
         }
-        worker.filter = InputDialog.Prompt(LocalizedResources.ResourceString068(), LocalizedResources.ResourceString144(), string.Empty);
-        if (string.IsNullOrEmpty(worker.filter))
+        worker.VhostFilter = InputDialog.Prompt(LocalizedResources.ResourceString068(), LocalizedResources.ResourceString144(), string.Empty);
+        if (string.IsNullOrEmpty(worker.VhostFilter))
         {
             return;
         }
@@ -484,9 +511,9 @@ MessageBoxIcon.Error);
     private void OnChartAgentClick(object sender, EventArgs e)
     {
         ChartAgentWorker worker = new ChartAgentWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Form = this;
+        worker.Logs = GetReportLines();
+        if (worker.Logs == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
@@ -498,9 +525,9 @@ MessageBoxIcon.Error);
     private void OnChartStatusClick(object sender, EventArgs e)
     {
         ChartStatusWorker worker = new ChartStatusWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Form = this;
+        worker.Logs = GetReportLines();
+        if (worker.Logs == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
@@ -512,9 +539,9 @@ MessageBoxIcon.Error);
     private void OnChartHourClick(object sender, EventArgs e)
     {
         ChartHourWorker worker = new ChartHourWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Form = this;
+        worker.Logs = GetReportLines();
+        if (worker.Logs == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
@@ -526,9 +553,9 @@ MessageBoxIcon.Error);
     private void OnChartDayClick(object sender, EventArgs e)
     {
         ChartDayWorker worker = new ChartDayWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Form = this;
+        worker.Logs = GetReportLines();
+        if (worker.Logs == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
@@ -540,9 +567,9 @@ MessageBoxIcon.Error);
     private void OnChartRangeClick(object sender, EventArgs e)
     {
         ChartRangeWorker worker = new ChartRangeWorker();
-        worker.form = this;
-        worker.lines = GetReportLines();
-        if (worker.lines == null)
+        worker.Form = this;
+        worker.Logs = GetReportLines();
+        if (worker.Logs == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK,
 MessageBoxIcon.Error);
@@ -550,7 +577,7 @@ MessageBoxIcon.Error);
         }
         // The first argument is passed through as given. Both ends of the range must be confirmed
         // before the chart thread is started.
-        if (!RequestDateRange(2, out worker.start, out worker.end))
+        if (!PromptDateRange(2, out worker.RangeStart, out worker.RangeEnd))
         {
             return;
         }
@@ -584,7 +611,7 @@ MessageBoxIcon.Error);
             // Failures are logged with their stack trace. The message box is then sent through
             // Invoke, so it is shown on the main form's thread rather than this worker thread.
             GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626703116) + ex.StackTrace);
-            this.Invoke(new GraphInvoker(this.ShowErrorMessage), new object[] { LocalizedResources.ResourceString096() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString097() });
+            this.Invoke(new GraphInvoker(this.ShowError), new object[] { LocalizedResources.ResourceString096() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString097() });
         }
     }
 
@@ -610,7 +637,7 @@ MessageBoxIcon.Error);
         catch (Exception ex)
         {
             GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626703182) + ex.StackTrace);
-            this.Invoke(new GraphInvoker(this.ShowErrorMessage), new object[] { LocalizedResources.ResourceString096() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString097() });
+            this.Invoke(new GraphInvoker(this.ShowError), new object[] { LocalizedResources.ResourceString096() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString097() });
         }
     }
 
@@ -637,7 +664,7 @@ MessageBoxIcon.Error);
         catch (Exception ex)
         {
             GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626703267) + ex.StackTrace);
-            this.Invoke(new GraphInvoker(this.ShowErrorMessage), new object[] { LocalizedResources.ResourceString096() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString097() });
+            this.Invoke(new GraphInvoker(this.ShowError), new object[] { LocalizedResources.ResourceString096() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString097() });
         }
     }
 
@@ -663,7 +690,7 @@ MessageBoxIcon.Error);
         catch (Exception ex)
         {
             GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626703339) + ex.StackTrace);
-            this.Invoke(new GraphInvoker(this.ShowErrorMessage), new object[] { LocalizedResources.ResourceString096() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString097() });
+            this.Invoke(new GraphInvoker(this.ShowError), new object[] { LocalizedResources.ResourceString096() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString097() });
         }
     }
 
@@ -675,7 +702,7 @@ MessageBoxIcon.Error);
     {
         // These selection tools act on whichever list view is in front and do nothing when there
         // is none.
-        DummyListView _this = this.GetFrontListView();
+        DummyListView _this = this.GetCurrentListView();
         if (_this == null)
         {
             return;
@@ -689,7 +716,7 @@ MessageBoxIcon.Error);
     /// </summary>
     private void OnInvertSelectionClick(object sender, EventArgs e)
     {
-        DummyListView _this = this.GetFrontListView();
+        DummyListView _this = this.GetCurrentListView();
         if (_this == null)
         {
             return;
@@ -726,7 +753,7 @@ MessageBoxIcon.Error);
 
     private void OnShowSelectionCountClick(object sender, EventArgs e)
     {
-        DummyListView _this = this.GetFrontListView();
+        DummyListView _this = this.GetCurrentListView();
         if (_this == null)
         {
             return;
@@ -756,7 +783,7 @@ MessageBoxIcon.Information);
             }
             return new Statistics(data);
         }
-        DummyListView _this = this.GetFrontListView();
+        DummyListView _this = this.GetCurrentListView();
         if (_this == null)
         {
             return null;
@@ -776,7 +803,7 @@ MessageBoxIcon.Error);
 
         // Each entry becomes one text line; the int array passed on with it gives the two column
         // widths.
-        Dictionary<string, int> statistics1 = statistics.calculateTopNIP();
+        Dictionary<string, int> statistics1 = statistics.CountTopClientIps();
 
         StringBuilder str = new StringBuilder(100);
         str.AppendLine(ResourceStrings.ResolveString(-1626703297));
@@ -784,7 +811,7 @@ MessageBoxIcon.Error);
         {
             str.AppendFormat(ResourceStrings.ResolveString(-1626702889), key, statistics1[key]);
         }
-        ChartHost.ShowReport(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626702874), str.ToString(),
+        ChartHost.ShowCountsByDate(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626702874), str.ToString(),
             new int[] { 50, 15 }, //column_widths
             statistics1, false);
     }
@@ -799,7 +826,7 @@ MessageBoxIcon.Error);
             return;
         }
 
-        Dictionary<string, int> statistics1 = statistics.ReportRequestsByURI(false);
+        Dictionary<string, int> statistics1 = statistics.CountErrorClientIps(false);
 
         StringBuilder str = new StringBuilder(100);
         str.Append(ResourceStrings.ResolveString(-1626702852));
@@ -807,7 +834,7 @@ MessageBoxIcon.Error);
         {
             str.AppendFormat(ResourceStrings.ResolveString(-1626702889), key, statistics1[key]);
         }
-        ChartHost.ShowReport(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626702952), str.ToString(),
+        ChartHost.ShowCountsByDate(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626702952), str.ToString(),
             new int[] { 50, 20 }, //column_widths
             statistics1, false);
     }
@@ -822,7 +849,7 @@ MessageBoxIcon.Error);
             return;
         }
 
-        Dictionary<string, int> statistics1 = statistics.ReportRequestsByStatus();
+        Dictionary<string, int> statistics1 = statistics.CountRequests();
 
         // The builder sizes are only starting capacities, and the text grows past them as needed.
         StringBuilder str = new StringBuilder(500);
@@ -831,7 +858,7 @@ MessageBoxIcon.Error);
         {
             str.AppendFormat(ResourceStrings.ResolveString(-1626702889), key, statistics1[key]);
         }
-        ChartHost.ShowReport(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626703017), str.ToString(),
+        ChartHost.ShowCountsByDate(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626703017), str.ToString(),
             new int[] { 70, 15 }, //column_widths
             statistics1, false);
     }
@@ -846,7 +873,7 @@ MessageBoxIcon.Error);
             return;
         }
 
-        Dictionary<string, int> statistics1 = statistics.ReportRequestsByHour();
+        Dictionary<string, int> statistics1 = statistics.CountClientErrorRequests();
 
         StringBuilder str = new StringBuilder(500);
         str.AppendLine(ResourceStrings.ResolveString(-1626702916));
@@ -854,7 +881,7 @@ MessageBoxIcon.Error);
         {
             str.AppendFormat(ResourceStrings.ResolveString(-1626702889), key, statistics1[key]);
         }
-        ChartHost.ShowReport(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626703006), str.ToString(),
+        ChartHost.ShowCountsByDate(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626703006), str.ToString(),
             new int[] { 80, 15 }, //column_widths
             statistics1, false);
     }
@@ -869,7 +896,7 @@ MessageBoxIcon.Error);
             return;
         }
 
-        Dictionary<string, int> statistics1 = statistics.ReportBandwidth();
+        Dictionary<string, int> statistics1 = statistics.CountCountries();
 
         StringBuilder str = new StringBuilder(100);
         str.AppendLine(ResourceStrings.ResolveString(-1626703097));
@@ -877,7 +904,7 @@ MessageBoxIcon.Error);
         {
             str.AppendFormat(ResourceStrings.ResolveString(-1626702889), key, statistics1[key]);
         }
-        ChartHost.ShowReport(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626703086), str.ToString(),
+        ChartHost.ShowCountsByDate(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626703086), str.ToString(),
             new int[] { 70, 15 }, //column_widths
             statistics1, false);
     }
@@ -896,11 +923,11 @@ MessageBoxIcon.Error);
             return;
         }
         DateTime dtStart, dtEnd;
-        if (!RequestDateRange(7, out dtStart, out dtEnd))
+        if (!PromptDateRange(7, out dtStart, out dtEnd))
         {
             return;
         }
-        Dictionary<DateTime, int> statistics1 = statistics.ReportRequestsByDate(dtStart, dtEnd);
+        Dictionary<DateTime, int> statistics1 = statistics.CountDailyHits(dtStart, dtEnd);
 
         StringBuilder str = new StringBuilder(100);
         str.AppendLine(ResourceStrings.ResolveString(-1626703061));
@@ -910,7 +937,7 @@ MessageBoxIcon.Error);
             // list their days alike.
             str.AppendFormat(ResourceStrings.ResolveString(-1626702889), key.ToString(ResourceStrings.ResolveString(-1626703047)), statistics1[key]);
         }
-        ChartHost.ShowReport(ResourceStrings.ResolveString(-1626703672), str.ToString(),
+        ChartHost.ShowCountsByDate(ResourceStrings.ResolveString(-1626703672), str.ToString(),
             new int[] { 50, 15 }, //column_widths
             statistics1, false);
     }
@@ -929,14 +956,14 @@ MessageBoxIcon.Error);
         }
 
         DateTime dtStart, dtEnd;
-        if (!RequestDateRange(7, out dtStart, out dtEnd))
+        if (!PromptDateRange(7, out dtStart, out dtEnd))
         {
             return;
         }
 
         // Every inner dictionary must contain all five keys read below, because the indexer throws
         // KeyNotFoundException for any key that is missing.
-        Dictionary<DateTime, Dictionary<string, int>> statistics1 = statistics.ReportRequestsByTimeAndIP3XY(dtStart, dtEnd);
+        Dictionary<DateTime, Dictionary<string, int>> statistics1 = statistics.StatusClassesByDay(dtStart, dtEnd);
 
         StringBuilder str = new StringBuilder(100);
         str.AppendLine(ResourceStrings.ResolveString(-1626703648));
@@ -953,7 +980,7 @@ MessageBoxIcon.Error);
                 );
         }
         // No column widths are passed for this report, unlike the others.
-        ChartHost.ShowReport(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString248(), str.ToString(),
+        ChartHost.ShowCountsByDate(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString248(), str.ToString(),
             null, //column_widths
             statistics1, false);
     }

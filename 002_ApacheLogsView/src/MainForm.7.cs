@@ -24,7 +24,7 @@ public sealed partial class MainForm : Form
         }
         DateTime start, end;
         // A false result ends the report without any message.
-        if (!this.PromptDateRange(7, out start, out end))
+        if (!PromptDateRange(7, out start, out end))
         {
             return;
         }
@@ -50,7 +50,7 @@ public sealed partial class MainForm : Form
             return;
         }
         DateTime start, end;
-        if (!this.PromptDateRange(7, out start, out end))
+        if (!PromptDateRange(7, out start, out end))
         {
             return;
         }
@@ -120,7 +120,7 @@ public sealed partial class MainForm : Form
             return;
         }
         DateTime start, end;
-        if (!this.PromptDateRange(7, out start, out end))
+        if (!PromptDateRange(7, out start, out end))
         {
             return;
         }
@@ -144,7 +144,7 @@ public sealed partial class MainForm : Form
             return;
         }
         DateTime start, end;
-        if (!this.PromptDateRange(7, out start, out end))
+        if (!PromptDateRange(7, out start, out end))
         {
             return;
         }
@@ -167,7 +167,7 @@ public sealed partial class MainForm : Form
             return;
         }
         DateTime start, end;
-        if (!this.PromptDateRange(7, out start, out end))
+        if (!PromptDateRange(7, out start, out end))
         {
             return;
         }
@@ -190,7 +190,7 @@ public sealed partial class MainForm : Form
             return;
         }
         DateTime start, end;
-        if (!this.PromptDateRange(7, out start, out end))
+        if (!PromptDateRange(7, out start, out end))
         {
             return;
         }
@@ -213,7 +213,7 @@ public sealed partial class MainForm : Form
             return;
         }
         DateTime start, end;
-        if (!this.PromptDateRange(7, out start, out end))
+        if (!PromptDateRange(7, out start, out end))
         {
             return;
         }
@@ -236,7 +236,7 @@ public sealed partial class MainForm : Form
             return;
         }
         DateTime start, end;
-        if (!this.PromptDateRange(7, out start, out end))
+        if (!PromptDateRange(7, out start, out end))
         {
             return;
         }
@@ -259,7 +259,7 @@ public sealed partial class MainForm : Form
             return;
         }
         DateTime start, end;
-        if (!this.PromptDateRange(7, out start, out end))
+        if (!PromptDateRange(7, out start, out end))
         {
             return;
         }
@@ -314,7 +314,7 @@ public sealed partial class MainForm : Form
             return;
         }
         DateTime start, end;
-        if (!this.PromptDateRange(7, out start, out end))
+        if (!PromptDateRange(7, out start, out end))
         {
             return;
         }
@@ -337,7 +337,7 @@ public sealed partial class MainForm : Form
             return;
         }
         DateTime start, end;
-        if (!this.PromptDateRange(7, out start, out end))
+        if (!PromptDateRange(7, out start, out end))
         {
             return;
         }
@@ -360,7 +360,7 @@ public sealed partial class MainForm : Form
             return;
         }
         DateTime start, end;
-        if (!this.PromptDateRange(7, out start, out end))
+        if (!PromptDateRange(7, out start, out end))
         {
             return;
         }
@@ -445,6 +445,15 @@ public sealed partial class MainForm : Form
         // Runs for accepted, rejected and failed keys alike. The blank case returned earlier after
         // making the same call.
         this.SetRegisteredState(this.hasHighlightsApplied);
+    }
+
+    /// <summary>
+    /// Runs the start-up check again on the stored key, so the registered flag follows the key
+    /// just stored. A key that fails to decode throws into the caller's catch.
+    /// </summary>
+    private void RefreshRegistration()
+    {
+        this.hasHighlightsApplied = LicenseKey.ValidateKey(LicenseKey.DecodeKey(this.preferences.Key));
     }
 
     protected override void OnKeyDown(KeyEventArgs e)
@@ -554,7 +563,7 @@ public sealed partial class MainForm : Form
                             filter.CheckUnlocked(this.hasHighlightsApplied);
                             if (filter != null)
                             {
-                                this.OpenFilter(filter);
+                                this.LoadFilterIntoControls(filter);
                             }
                         }
                         catch
@@ -606,7 +615,7 @@ public sealed partial class MainForm : Form
         try
         {
             this.Cursor = Cursors.WaitCursor;
-            List<LogLine> attachedLines = this.GetCurrentLines();
+            List<LogLine> attachedLines = this.GetCurrentLogLines();
             // Uses the same message as the reports when there is nothing to analyse. The finally
             // block restores the cursor.
             if (attachedLines == null)
@@ -619,7 +628,7 @@ public sealed partial class MainForm : Form
             if (sender == this.mainMenuItem23)
             {
                 DateTime time;
-                if (!this.PromptStartDate(7, out time))
+                if (!PromptStartDate(7, out time))
                 {
                     // Returning inside the try still runs the finally block, so the wait cursor is
                     // reset on cancel.
@@ -701,7 +710,7 @@ public sealed partial class MainForm : Form
         }
         // Shown after the finally block, so the cursor is already back to normal when the viewer
         // opens.
-        ImageViewerForm.ShowImage(world.BMP, ResourceStrings.ResolveString(-1626729049) + LocalizedResources.ResourceString230() + name);
+        WorldReport.ShowReport(world.BMP, ResourceStrings.ResolveString(-1626729049) + LocalizedResources.ResourceString230() + name);
     }
 
     private void BrowseLogFile(object sender, EventArgs e)
@@ -761,32 +770,32 @@ public sealed partial class MainForm : Form
         {
             return;
         }
-        // Ip is the fallback when the Tag matches none of the names below. The Tag must be a
+        // IP is the fallback when the Tag matches none of the names below. The Tag must be a
         // string or null, since it is cast before every comparison.
-        LogLineCriteria criteria = LogLineCriteria.Ip;
+        LogLineCriteria criteria = LogLineCriteria.IP;
         if ((string)this.secondSplitButton.Tag == ResourceStrings.ResolveString(-1626728690))
         {
-            criteria = LogLineCriteria.Ip;
+            criteria = LogLineCriteria.IP;
         }
         else if ((string)this.secondSplitButton.Tag == ResourceStrings.ResolveString(-1626728682))
         {
-            criteria = LogLineCriteria.Server;
+            criteria = LogLineCriteria.VirtualHost;
         }
         else if ((string)this.secondSplitButton.Tag == ResourceStrings.ResolveString(-1626728674))
         {
-            criteria = LogLineCriteria.Username;
+            criteria = LogLineCriteria.User;
         }
         else if ((string)this.secondSplitButton.Tag == ResourceStrings.ResolveString(-1626728666))
         {
-            criteria = LogLineCriteria.Method;
+            criteria = LogLineCriteria.Request;
         }
         else if ((string)this.secondSplitButton.Tag == ResourceStrings.ResolveString(-1626728658))
         {
-            criteria = LogLineCriteria.Query;
+            criteria = LogLineCriteria.StatusCode;
         }
         else if ((string)this.secondSplitButton.Tag == ResourceStrings.ResolveString(-1626728650))
         {
-            criteria = LogLineCriteria.Referrer;
+            criteria = LogLineCriteria.Referer;
         }
         else if ((string)this.secondSplitButton.Tag == ResourceStrings.ResolveString(-1626728642))
         {
@@ -794,23 +803,23 @@ public sealed partial class MainForm : Form
         }
         else if ((string)this.secondSplitButton.Tag == ResourceStrings.ResolveString(-1626729274))
         {
-            criteria = LogLineCriteria.Title;
+            criteria = LogLineCriteria.BytesSent;
         }
         else if ((string)this.secondSplitButton.Tag == ResourceStrings.ResolveString(-1626729266))
         {
-            criteria = LogLineCriteria.Time;
+            criteria = LogLineCriteria.Date;
         }
         else if ((string)this.secondSplitButton.Tag == ResourceStrings.ResolveString(-1626729258))
         {
-            criteria = LogLineCriteria.Agent;
+            criteria = LogLineCriteria.UserAgent;
         }
         else if ((string)this.secondSplitButton.Tag == ResourceStrings.ResolveString(-1626729251))
         {
-            criteria = LogLineCriteria.Cookie;
+            criteria = LogLineCriteria.BytesRec;
         }
         else if ((string)this.secondSplitButton.Tag == ResourceStrings.ResolveString(-1626705119))
         {
-            criteria = LogLineCriteria.Time_Taken;
+            criteria = LogLineCriteria.TimeTaken;
         }
         else if ((string)this.secondSplitButton.Tag == ResourceStrings.ResolveString(-1626705112))
         {
@@ -822,7 +831,7 @@ public sealed partial class MainForm : Form
         }
         else if ((string)this.secondSplitButton.Tag == ResourceStrings.ResolveString(-1626705722))
         {
-            criteria = LogLineCriteria.Port;
+            criteria = LogLineCriteria.BytesTran;
         }
         // The sort direction comes from the caller.
         listview.SortColumn(criteria, ascending);
@@ -838,7 +847,7 @@ public sealed partial class MainForm : Form
         // This Tag switches to simple mode without sorting or filtering.
         if ((string)this.secondSplitButton.Tag == ResourceStrings.ResolveString(-1626705715))
         {
-            listview.SetMode(DummyListViewMode.Simple);
+            listview.SetMode(DummyListViewMode.All);
             listview.Refresh();
             return;
         }
@@ -883,7 +892,7 @@ public sealed partial class MainForm : Form
         }
         if ((string)this.secondSplitButton.Tag == ResourceStrings.ResolveString(-1626705715))
         {
-            listview.SetMode(DummyListViewMode.Simple);
+            listview.SetMode(DummyListViewMode.All);
             listview.Refresh();
             return;
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using GARVEDEX.Parser;
@@ -16,8 +17,9 @@ public sealed partial class MainForm : Form
 {
 	#region EVENTS
 	//------------------------------------------------------- ^ 
-	private ToolStripTextBox ipAddressTextBox;
-	private ToolStripDropDownButton dateRangeDropDown;
+	// The address text box and the date-range button of the filter toolbar.
+	private ToolStripTextBox ipAddressTextBox { get { return fourthTextBox01; } }
+	private ToolStripDropDownButton dateRangeDropDown { get { return fifthDropDown05; } }
 	private void ToggleAutoRefresh(object e, EventArgs f) {
 		this.preferences.refreshAuto = !this.preferences.refreshAuto;
 		autoRefreshButton.CheckState = this.preferences.refreshAuto ? CheckState.Checked : CheckState.Unchecked;
@@ -26,11 +28,62 @@ public sealed partial class MainForm : Form
 	private void OnRefreshClick(object e, EventArgs f) {
 		RefreshActiveLog();
 	}
+	private void OnRefreshTimerTick(object e, EventArgs f) {
+		if (!this.preferences.refreshAuto) return;
+		RefreshActiveLog();
+	}
+	/// <summary>
+	/// Reads the lines added since the last read to every log that was read whole, from its saved
+	/// position. A remote log is first downloaded again from its saved offset on a thread of its
+	/// own, so its new lines show at the next refresh. One unreadable log does not stop the others.
+	/// </summary>
+	private void RefreshActiveLog() {
+		foreach (LoggerInfo _logInfo in loggerInfos) {
+			if (!_logInfo.readAll) continue;
+			if (_logInfo.remoteInfo != null) {
+				LoggerInfoWorker _worker = new LoggerInfoWorker();
+				_worker.Form = this;
+				_worker.LoggerInfo = _logInfo;
+				StartStaThread(new System.Threading.ThreadStart(_worker.ApplyLoggerInfo));
+			}
+			try {
+				bool _changed;
+				// ReadWrite sharing lets the server keep appending while the file is read.
+				using (FileStream _stream = new FileStream(_logInfo.filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 20480, FileOptions.SequentialScan)) {
+					_stream.Seek(_logInfo.log_position, SeekOrigin.Begin);
+					StreamReader _reader = new StreamReader(_stream);
+					lock (_logInfo.loglines) {
+						ParseLogLines(_reader, _logInfo);
+						_changed = _logInfo.log_position != _stream.Position;
+						_logInfo.log_position = _stream.Position;
+					}
+				}
+				// A filtered or sorted view keeps its rows; only the full view grows.
+				if (_logInfo.lv.ListMode == DummyListViewMode.All)
+					_logInfo.lv.TotalItems = _logInfo.loglines.Count;
+				if (this.preferences.scroll_last && _changed)
+					_logInfo.lv.SelectLast();
+				if (_logInfo.lv == GetCurrentListView())
+					UpdateItemCounts(_logInfo.lv.TotalItems, _logInfo.lv.SelectedIndices.Count);
+			} catch (Exception ex) {
+				GARVEDEX.Common.Debug.Error("Refresh: " + ex.Message);
+			}
+		}
+	}
+	/// <summary>
+	/// Appends what the remote log gained since the last download to its local copy (the download
+	/// resumes at remoteInfo.restart). Runs on a worker thread through LoggerInfoWorker.
+	/// </summary>
+	private void SetLoggerInfo(LoggerInfo e) {
+		lock (e) {
+			FileUtils.DownloadFile(e.filename, e.remoteInfo);
+		}
+	}
 	private void OnReloadClick(object e, EventArgs f) {
 		BrowseLogFile(e, f);
 	}
 	private void ShowCurrentItemCount(object e, EventArgs f) {
-		DummyListView _origItems = GetActiveListView();
+		DummyListView _origItems = GetCurrentListView();
 		if (_origItems == null) { return; }
 		// Counts CurrentItems, the same list RunFilter takes its lines from.
 		MessageBox.Show(this, "Total lines: " + _origItems.CurrentItems.Count, "Total lines", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -241,7 +294,7 @@ public sealed partial class MainForm : Form
 	}
 	private void SetDateRangeFromMenu(object e, EventArgs f) {
 		ToolStripMenuItem r = (e as ToolStripMenuItem);
-		LoggerInfo _activeLogInfo = GetActiveLogInfo();
+		LoggerInfo _activeLogInfo = GetCurrentLoggerInfo();
 		DateTime _dTinclStart, _dTinclEnd;
 		// The tag has the form "mode|startTicks|endTicks". The dialog starts from the chosen
 		// range, then from the active filter's range, and otherwise from the last seven days.
@@ -275,7 +328,7 @@ public sealed partial class MainForm : Form
 		// The item labelled ResourceString109 removes the date filter. Any other item asks for the
 		// range and stores it in Tag.
 		if (_newVal != LocalizedResources.ResourceString109()) {
-			DateRangeForm.GetDates(LocalizedResources.ResourceString074(), LocalizedResources.ResourceString246(), LocalizedResources.ResourceString066(), ref _dTinclStart, ref _dTinclEnd);
+			DateTimeForm.Show(LocalizedResources.ResourceString074(), LocalizedResources.ResourceString246(), LocalizedResources.ResourceString066(), ref _dTinclStart, ref _dTinclEnd);
 			dateRangeDropDown.Tag = _newVal + "|" + _dTinclStart.Ticks + "|" + _dTinclEnd.Ticks;
 			dateRangeDropDown.ToolTipText = _dTinclStart.ToString("g") + " - " + _dTinclEnd.ToString("g");
 		} else {
@@ -322,7 +375,7 @@ public sealed partial class MainForm : Form
 		// "0" goes with the ResourceString039 label, which BuildFilterFromControls reads as no
 		// request-type filter.
 		fourthDropDown04.Tag = "0";
-		LoggerInfo _activeLogInfo = GetActiveLogInfo();
+		LoggerInfo _activeLogInfo = GetCurrentLoggerInfo();
 		// The toolbar is reset even when no log is open; only the log-side state below needs one.
 		if (_activeLogInfo == null)
 			return;
@@ -334,7 +387,7 @@ public sealed partial class MainForm : Form
 			// Lets the wait cursor paint before the list is reworked.
 			Application.DoEvents();
 			_activeLogInfo.lv.SuspendLayout();
-			_activeLogInfo.lv.SetMode(DummyListViewMode.View);
+			_activeLogInfo.lv.SetMode(DummyListViewMode.All);
 			lock (_activeLogInfo) {
 				_activeLogInfo.filter = null;
 			}
@@ -444,7 +497,7 @@ public sealed partial class MainForm : Form
 		}
 		//Apply and show
 		this.RunFilter(_filter);
-		DummyListView _origItems = GetActiveListView();
+		DummyListView _origItems = GetCurrentListView();
 		if (_origItems != null) {
 			// An empty result leaves the filter indicator off and is only reported in the status
 			// bar.
@@ -474,13 +527,13 @@ public sealed partial class MainForm : Form
 		} else if (_val == LocalizedResources.ResourceString089()) {
 			return IncludeExcludeIgnore.Exclude;
 		} else if (_val == LocalizedResources.ResourceString090()) {
-			return IncludeExcludeIgnore.NotMatch;
+			return IncludeExcludeIgnore.ExcludeRegex;
 		} else if (_val == LocalizedResources.ResourceString111()) {
-			return IncludeExcludeIgnore.IncludeMatch;
+			return IncludeExcludeIgnore.IncludeRegex;
 		} else if (_val == "Include RegEx") {
-			return IncludeExcludeIgnore.IncludeMatch;
+			return IncludeExcludeIgnore.IncludeRegex;
 		} else if (_val == "Exclude RegEx") {
-			return IncludeExcludeIgnore.NotMatch;
+			return IncludeExcludeIgnore.ExcludeRegex;
 		} else {
 			// Unknown text, including the ResourceString109 label, means the field is not
 			// filtered.
@@ -503,8 +556,8 @@ public sealed partial class MainForm : Form
 					_collectIPs.Add(item, 1);
 			}
 		}
-		DummyListView _origItems = GetActiveListView();
-		LoggerInfo _activeLogInfo = GetActiveLogInfo();
+		DummyListView _origItems = GetCurrentListView();
+		LoggerInfo _activeLogInfo = GetCurrentLoggerInfo();
 		if (_origItems == null) {
 			MessageBox.Show(this, LocalizedResources.ResourceString128(), "No Log", MessageBoxButtons.OK, MessageBoxIcon.Hand); return;
 		}
@@ -521,7 +574,7 @@ public sealed partial class MainForm : Form
 			this.Cursor = Cursors.WaitCursor;
 			Application.DoEvents();
 			List<LogLine> source = _origItems.CurrentItems;
-			_origItems.SetMode(DummyListViewMode.Changes);
+			_origItems.SetMode(DummyListViewMode.None);
 			_origItems.FilterItems = new List<LogLine>();
 			// Written under the LoggerInfo lock, the same lock ResetAllFilters takes to clear it.
 			lock (_activeLogInfo) {
@@ -530,7 +583,7 @@ public sealed partial class MainForm : Form
 
 			// A line is kept only if every enabled test passes. Date and status ranges are
 			// inclusive at both ends. For text fields, Include and Exclude use a case-sensitive
-			// substring search, while IncludeMatch and NotMatch use a case-insensitive regex.
+			// substring search, while IncludeRegex and ExcludeRegex use a case-insensitive regex.
 			foreach (LogLine item in source)
 			{
 				//Date
@@ -570,12 +623,12 @@ public sealed partial class MainForm : Form
 								(_collectIPs.Count == 1 && item.ipaddr.StartsWith(e.IPAddress)))) {
 								continue;
 							}
-							if (e.IPAddressInclude == IncludeExcludeIgnore.IncludeMatch ||
-								e.IPAddressInclude == IncludeExcludeIgnore.NotMatch) {
+							if (e.IPAddressInclude == IncludeExcludeIgnore.IncludeRegex ||
+								e.IPAddressInclude == IncludeExcludeIgnore.ExcludeRegex) {
 								bool _ipMatch = Regex.IsMatch(item.ipaddr, e.IPAddress, RegexOptions.IgnoreCase);
-								if (e.IPAddressInclude == IncludeExcludeIgnore.IncludeMatch && !_ipMatch)
+								if (e.IPAddressInclude == IncludeExcludeIgnore.IncludeRegex && !_ipMatch)
 								continue;
-								if (e.IPAddressInclude == IncludeExcludeIgnore.NotMatch && _ipMatch)
+								if (e.IPAddressInclude == IncludeExcludeIgnore.ExcludeRegex && _ipMatch)
 								continue;
 							}
 						}
@@ -610,14 +663,14 @@ public sealed partial class MainForm : Form
 									(item.referrer == null || item.referrer.IndexOf(e.Referer) >= 0)) {
 									continue;
 								}
-								if (e.RefererInclude == IncludeExcludeIgnore.IncludeMatch ||
-									e.RefererInclude == IncludeExcludeIgnore.NotMatch) {
+								if (e.RefererInclude == IncludeExcludeIgnore.IncludeRegex ||
+									e.RefererInclude == IncludeExcludeIgnore.ExcludeRegex) {
 									if (item.referrer == null)
 									continue;
 									bool _matchRef = Regex.IsMatch(item.referrer, e.Referer, RegexOptions.IgnoreCase);
-									if (e.RefererInclude == IncludeExcludeIgnore.IncludeMatch && !_matchRef)
+									if (e.RefererInclude == IncludeExcludeIgnore.IncludeRegex && !_matchRef)
 									continue;
-									if (e.RefererInclude == IncludeExcludeIgnore.NotMatch && _matchRef)
+									if (e.RefererInclude == IncludeExcludeIgnore.ExcludeRegex && _matchRef)
 									continue;
 								}
 							}
@@ -631,14 +684,14 @@ public sealed partial class MainForm : Form
 									(item.request == null || item.request.IndexOf(e.Request) >= 0)) {
 									continue;
 								}
-								if (e.RequestInclude == IncludeExcludeIgnore.IncludeMatch ||
-									e.RequestInclude == IncludeExcludeIgnore.NotMatch) {
+								if (e.RequestInclude == IncludeExcludeIgnore.IncludeRegex ||
+									e.RequestInclude == IncludeExcludeIgnore.ExcludeRegex) {
 									if (item.request == null)
 									continue;
 									bool _matchRq = Regex.IsMatch(item.request, e.Request, RegexOptions.IgnoreCase);
-									if (e.RequestInclude == IncludeExcludeIgnore.IncludeMatch && !_matchRq)
+									if (e.RequestInclude == IncludeExcludeIgnore.IncludeRegex && !_matchRq)
 									continue;
-									if (e.RequestInclude == IncludeExcludeIgnore.NotMatch && _matchRq)
+									if (e.RequestInclude == IncludeExcludeIgnore.ExcludeRegex && _matchRq)
 									continue;
 								}
 							}
@@ -652,14 +705,14 @@ public sealed partial class MainForm : Form
 									(item.useragent == null || item.useragent.IndexOf(e.UserAgent) >= 0)) {
 									continue;
 								}
-								if (e.UserAgentInclude == IncludeExcludeIgnore.IncludeMatch ||
-									e.UserAgentInclude == IncludeExcludeIgnore.NotMatch) {
+								if (e.UserAgentInclude == IncludeExcludeIgnore.IncludeRegex ||
+									e.UserAgentInclude == IncludeExcludeIgnore.ExcludeRegex) {
 									if (item.useragent == null)
 									continue;
 									bool _matchUsrAgnt = Regex.IsMatch(item.useragent, e.UserAgent, RegexOptions.IgnoreCase);
-									if (e.UserAgentInclude == IncludeExcludeIgnore.IncludeMatch && !_matchUsrAgnt)
+									if (e.UserAgentInclude == IncludeExcludeIgnore.IncludeRegex && !_matchUsrAgnt)
 									continue;
-									if (e.UserAgentInclude == IncludeExcludeIgnore.NotMatch && _matchUsrAgnt)
+									if (e.UserAgentInclude == IncludeExcludeIgnore.ExcludeRegex && _matchUsrAgnt)
 									continue;
 								}
 							}
@@ -673,14 +726,14 @@ public sealed partial class MainForm : Form
 									(item.User == null || item.User.IndexOf(e.User) >= 0)) {
 									continue;
 								}
-								if (e.UserInclude == IncludeExcludeIgnore.IncludeMatch ||
-									e.UserInclude == IncludeExcludeIgnore.NotMatch) {
+								if (e.UserInclude == IncludeExcludeIgnore.IncludeRegex ||
+									e.UserInclude == IncludeExcludeIgnore.ExcludeRegex) {
 									if (item.User == null)
 									continue;
 									bool _matchIusr = Regex.IsMatch(item.User, e.User, RegexOptions.IgnoreCase);
-									if (e.UserInclude == IncludeExcludeIgnore.IncludeMatch && !_matchIusr)
+									if (e.UserInclude == IncludeExcludeIgnore.IncludeRegex && !_matchIusr)
 									continue;
-									if (e.UserInclude == IncludeExcludeIgnore.NotMatch && _matchIusr)
+									if (e.UserInclude == IncludeExcludeIgnore.ExcludeRegex && _matchIusr)
 									continue;
 								}
 							}
@@ -694,14 +747,14 @@ public sealed partial class MainForm : Form
 									(item.VHost == null || item.VHost.IndexOf(e.VHost) >= 0)) {
 									continue;
 								}
-								if (e.VHostInclude == IncludeExcludeIgnore.IncludeMatch ||
-									e.VHostInclude == IncludeExcludeIgnore.NotMatch) {
+								if (e.VHostInclude == IncludeExcludeIgnore.IncludeRegex ||
+									e.VHostInclude == IncludeExcludeIgnore.ExcludeRegex) {
 									if (item.VHost == null)
 									continue;
 									bool _matchVhost = Regex.IsMatch(item.VHost, e.VHost, RegexOptions.IgnoreCase);
-									if (e.VHostInclude == IncludeExcludeIgnore.IncludeMatch && !_matchVhost)
+									if (e.VHostInclude == IncludeExcludeIgnore.IncludeRegex && !_matchVhost)
 									continue;
-									if (e.VHostInclude == IncludeExcludeIgnore.NotMatch && _matchVhost)
+									if (e.VHostInclude == IncludeExcludeIgnore.ExcludeRegex && _matchVhost)
 									continue;
 								}
 							}
@@ -719,7 +772,7 @@ public sealed partial class MainForm : Form
 		}
 		// Reached only when the loop ends without an exception. The finally block above restores
 		// layout, cursor and status either way.
-		_origItems.SetMode(DummyListViewMode.Filtered);
+		_origItems.SetMode(DummyListViewMode.Filter);
 	}
 	//------------------------------------------------------- ^ 
 	private void ExportFilter(object e, EventArgs f) { // save filter (not applied)
@@ -776,11 +829,11 @@ public sealed partial class MainForm : Form
 	/// filter reference, view mode and indicator change.
 	/// </summary>
 	private void ClearFilter(object e, EventArgs f) {
-		LoggerInfo _activeLogInfo = GetActiveLogInfo();
+		LoggerInfo _activeLogInfo = GetCurrentLoggerInfo();
 		if (_activeLogInfo == null)
 			return;
 		_activeLogInfo.filter = null;
-		GetActiveListView().SetMode(DummyListViewMode.View);
+		GetCurrentListView().SetMode(DummyListViewMode.All);
 		SetFilterActive(false);
 		statusLabel.Text = LocalizedResources.ResourceString101();
 	}
@@ -797,7 +850,7 @@ public sealed partial class MainForm : Form
 			MessageBox.Show(this, LocalizedResources.ResourceString138(), "No Log", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			return;
 		}
-		LoggerInfo _activeLogInfo = GetActiveLogInfo();
+		LoggerInfo _activeLogInfo = GetCurrentLoggerInfo();
 		if (_activeLogInfo == null)
 			return;
 		HighlightColorCriteriaList _highLight = _activeLogInfo.Highlight;
@@ -805,7 +858,7 @@ public sealed partial class MainForm : Form
 		if (_highLight == null) {
 			_highLight = new HighlightColorCriteriaList();
 		}
-		if (HighlightCriteriaEditor.EditCriteria(ref _highLight, hasHighlightsApplied) == DialogResult.OK) {
+		if (LogLineColors.ShowHighlightEditor(ref _highLight, hasHighlightsApplied) == DialogResult.OK) {
 			// Confirming with no criteria clears the highlights instead of storing an empty list.
 			if (_highLight == null || _highLight.HighlightCriteria.Count == 0) {
 				ClearHighlights(e, f);

@@ -17,7 +17,7 @@ public sealed partial class MainForm : Form
         }
         // Returns quietly when no log is selected; the empty-tabs case above has already shown its
         // own warning.
-        LoggerInfo loggerInfo = caa();
+        LoggerInfo loggerInfo = GetCurrentLoggerInfo();
         if (loggerInfo == null)
         {
             return;
@@ -25,14 +25,14 @@ public sealed partial class MainForm : Form
         // Dropping the stored criteria keeps them from being applied to this log again after the
         // colours are cleared.
         loggerInfo.Highlight = null;
-        DummyListView listView = bzy();
+        DummyListView listView = GetCurrentListView();
         try
         {
             // Layout is suspended so the view is not reflowed once per line; the finally block
             // restores layout, repaints and resets the cursor even if the loop throws.
             listView.SuspendLayout();
             Cursor = Cursors.WaitCursor;
-            foreach (LogLine line in cab())
+            foreach (LogLine line in GetCurrentLogLines())
             {
                 line.IPAddressColor = Color.Empty;
                 line.RequestColor = Color.Empty;
@@ -57,7 +57,7 @@ public sealed partial class MainForm : Form
         // last matching criterion for a column decides it.
         foreach (HighlightColorCriteria criteria in criteriaList.HighlightCriteria)
         {
-            if (criteria.Column == LogLineCriteria.IPAddress)
+            if (criteria.Column == LogLineCriteria.IP)
             {
                 if (criteria.IncludeType != IncludeExcludeIgnore.Ignore)
                 {
@@ -74,10 +74,10 @@ public sealed partial class MainForm : Form
                             continue;
                         }
                     }
-                    if ((criteria.IncludeType == IncludeExcludeIgnore.Include) || (criteria.IncludeType == IncludeExcludeIgnore.RegExpInclude))
+                    if ((criteria.IncludeType == IncludeExcludeIgnore.Include) || (criteria.IncludeType == IncludeExcludeIgnore.IncludeRegex))
                     {
-                        // The pattern is run for both Include and RegExpInclude, but only Include
-                        // assigns a colour, so a RegExpInclude criterion never colours an address
+                        // The pattern is run for both Include and IncludeRegex, but only Include
+                        // assigns a colour, so an IncludeRegex criterion never colours an address
                         // here.
                         bool ipMatches = Regex.IsMatch(line.ipaddr, criteria.Criteria, RegexOptions.IgnoreCase);
                         if ((criteria.IncludeType == IncludeExcludeIgnore.Include) && ipMatches)
@@ -87,7 +87,7 @@ public sealed partial class MainForm : Form
                     }
                 }
             }
-            else if (criteria.Column == LogLineCriteria.Referrer)
+            else if (criteria.Column == LogLineCriteria.Referer)
             {
                 if (criteria.IncludeType != IncludeExcludeIgnore.Ignore)
                 {
@@ -98,7 +98,7 @@ public sealed partial class MainForm : Form
                     {
                         line.ReferrerColor = criteria.ColorCode;
                     }
-                    else if (((criteria.IncludeType == IncludeExcludeIgnore.Include) || (criteria.IncludeType == IncludeExcludeIgnore.RegExpInclude)) && (line.referrer != null))
+                    else if (((criteria.IncludeType == IncludeExcludeIgnore.Include) || (criteria.IncludeType == IncludeExcludeIgnore.IncludeRegex)) && (line.referrer != null))
                     {
                         bool referrerMatches = Regex.IsMatch(line.referrer, criteria.Criteria, RegexOptions.IgnoreCase);
                         if ((criteria.IncludeType == IncludeExcludeIgnore.Include) && referrerMatches)
@@ -116,7 +116,7 @@ public sealed partial class MainForm : Form
                     {
                         line.RequestColor = criteria.ColorCode;
                     }
-                    else if (((criteria.IncludeType == IncludeExcludeIgnore.Include) || (criteria.IncludeType == IncludeExcludeIgnore.RegExpInclude)) && (line.request != null))
+                    else if (((criteria.IncludeType == IncludeExcludeIgnore.Include) || (criteria.IncludeType == IncludeExcludeIgnore.IncludeRegex)) && (line.request != null))
                     {
                         bool requestMatches = Regex.IsMatch(line.request, criteria.Criteria, RegexOptions.IgnoreCase);
                         if ((criteria.IncludeType == IncludeExcludeIgnore.Include) && requestMatches)
@@ -132,7 +132,7 @@ public sealed partial class MainForm : Form
                 {
                     line.UserAgentColor = criteria.ColorCode;
                 }
-                else if (((criteria.IncludeType == IncludeExcludeIgnore.Include) || (criteria.IncludeType == IncludeExcludeIgnore.RegExpInclude)) && (line.useragent != null))
+                else if (((criteria.IncludeType == IncludeExcludeIgnore.Include) || (criteria.IncludeType == IncludeExcludeIgnore.IncludeRegex)) && (line.useragent != null))
                 {
                     bool agentMatches = Regex.IsMatch(line.useragent, criteria.Criteria, RegexOptions.IgnoreCase);
                     if ((criteria.IncludeType == IncludeExcludeIgnore.Include) && agentMatches)
@@ -149,7 +149,7 @@ public sealed partial class MainForm : Form
         DummyListView listView;
         foreach (HighlightColorCriteria criteria in criteriaList.HighlightCriteria)
         {
-            if (criteria.Column == LogLineCriteria.IPAddress)
+            if (criteria.Column == LogLineCriteria.IP)
             {
                 // An empty address criterion is turned into Ignore so it never matches every line
                 // through a prefix test against an empty string.
@@ -182,8 +182,8 @@ public sealed partial class MainForm : Form
         // With prepareOnly the criteria are only normalised and no line is recoloured.
         if (!prepareOnly)
         {
-            listView = bzy();
-            caa();
+            listView = GetCurrentListView();
+            GetCurrentLoggerInfo();
             if (listView == null)
             {
                 MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -198,7 +198,7 @@ public sealed partial class MainForm : Form
                     // Lets the status text and wait cursor paint before the loop over all lines
                     // blocks the UI thread.
                     Application.DoEvents();
-                    foreach (LogLine line in cab())
+                    foreach (LogLine line in GetCurrentLogLines())
                     {
                         ApplyLineColors(line, criteriaList);
                     }
@@ -216,10 +216,10 @@ public sealed partial class MainForm : Form
     private void HighlightAllAsync(object sender, EventArgs e)
     {
         HighlightWorker worker = new HighlightWorker();
-        worker.bwd = this;
-        worker.bwb = sender;
-        worker.bwc = caf();
-        if (worker.bwc == null)
+        worker.Form = this;
+        worker.Target = sender;
+        worker.Logs = GetReportLines(preferences.graphFull);
+        if (worker.Logs == null)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString128(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
@@ -234,7 +234,7 @@ public sealed partial class MainForm : Form
 
             // The worker runs on a separate STA thread so the form stays responsive while lines
             // are coloured.
-            StartStaThread(new ThreadStart(worker.bwe));
+            StartStaThread(new ThreadStart(worker.OpenBehaviourFlow));
         }
     }
 

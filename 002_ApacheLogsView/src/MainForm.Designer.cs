@@ -1500,13 +1500,13 @@ public sealed partial class MainForm : Form
         // 
         this.trayMenuItem03.Name = "ws";
         resources.ApplyResources(this.trayMenuItem03, "ws");
-        this.trayMenuItem03.Click += new System.EventHandler(this.OnTrayMenuItem03Click);
+        this.trayMenuItem03.Click += new System.EventHandler(this.OnSaveView);
         // 
         // trayMenuItem04
         // 
         this.trayMenuItem04.Name = "wt";
         resources.ApplyResources(this.trayMenuItem04, "wt");
-        this.trayMenuItem04.Click += new System.EventHandler(this.OnTrayMenuItem04Click);
+        this.trayMenuItem04.Click += new System.EventHandler(this.OnSaveSelected);
         // 
         // traySeparator02
         // 
@@ -1523,7 +1523,7 @@ public sealed partial class MainForm : Form
         // 
         this.trayMenuItem07.Name = "wy";
         resources.ApplyResources(this.trayMenuItem07, "wy");
-        this.trayMenuItem07.Click += new System.EventHandler(this.OnTrayMenuItem07Click);
+        this.trayMenuItem07.Click += new System.EventHandler(this.OnMinimiseToTray);
         // 
         // fileSeparator01
         // 
@@ -1572,7 +1572,7 @@ public sealed partial class MainForm : Form
         // 
         this.pageMenuItem03.Name = "xe";
         resources.ApplyResources(this.pageMenuItem03, "xe");
-        this.pageMenuItem03.Click += new System.EventHandler(this.OnPageMenuItem03Click);
+        this.pageMenuItem03.Click += new System.EventHandler(this.OnRefreshClick);
         // 
         // mainSeparator13
         // 
@@ -1606,19 +1606,19 @@ public sealed partial class MainForm : Form
         // 
         this.toolsMenuItem02.Name = "wk";
         resources.ApplyResources(this.toolsMenuItem02, "wk");
-        this.toolsMenuItem02.Click += new System.EventHandler(this.OnToolsMenuItem02Click);
+        this.toolsMenuItem02.Click += new System.EventHandler(this.StartNewSearch);
         // 
         // toolsMenuItem03
         // 
         this.toolsMenuItem03.Name = "wl";
         resources.ApplyResources(this.toolsMenuItem03, "wl");
-        this.toolsMenuItem03.Click += new System.EventHandler(this.OnToolsMenuItem03Click);
+        this.toolsMenuItem03.Click += new System.EventHandler(this.ContinueSearch);
         // 
         // toolsMenuItem05
         // 
         this.toolsMenuItem05.Name = "wo";
         resources.ApplyResources(this.toolsMenuItem05, "wo");
-        this.toolsMenuItem05.Click += new System.EventHandler(this.OnToolsMenuItem05Click);
+        this.toolsMenuItem05.Click += new System.EventHandler(this.OnFindNext);
         // 
         // thirdSeparator04
         // 
@@ -1798,7 +1798,7 @@ public sealed partial class MainForm : Form
         // 
         this.seventhMenuItem14.Name = "aid";
         resources.ApplyResources(this.seventhMenuItem14, "aid");
-        this.seventhMenuItem14.Click += new System.EventHandler(this.OnSeventhMenuItem14Click);
+        this.seventhMenuItem14.Click += new System.EventHandler(this.OnAnalyseByHits);
         // 
         // seventhSeparator02
         // 
@@ -1809,13 +1809,13 @@ public sealed partial class MainForm : Form
         // 
         this.seventhMenuItem15.Name = "aie";
         resources.ApplyResources(this.seventhMenuItem15, "aie");
-        this.seventhMenuItem15.Click += new System.EventHandler(this.OnSeventhMenuItem15Click);
+        this.seventhMenuItem15.Click += new System.EventHandler(this.OnFilterDesktopBrowsers);
         // 
         // seventhMenuItem16
         // 
         this.seventhMenuItem16.Name = "aig";
         resources.ApplyResources(this.seventhMenuItem16, "aig");
-        this.seventhMenuItem16.Click += new System.EventHandler(this.OnSeventhMenuItem16Click);
+        this.seventhMenuItem16.Click += new System.EventHandler(this.OnFilterMobileBrowsers);
         // 
         // seventhSeparator03
         // 
@@ -1826,13 +1826,13 @@ public sealed partial class MainForm : Form
         // 
         this.seventhMenuItem17.Name = "aii";
         resources.ApplyResources(this.seventhMenuItem17, "aii");
-        this.seventhMenuItem17.Click += new System.EventHandler(this.OnSeventhMenuItem17Click);
+        this.seventhMenuItem17.Click += new System.EventHandler(this.OnFilterRequestContains);
         // 
         // seventhMenuItem18
         // 
         this.seventhMenuItem18.Name = "aij";
         resources.ApplyResources(this.seventhMenuItem18, "aij");
-        this.seventhMenuItem18.Click += new System.EventHandler(this.OnSeventhMenuItem18Click);
+        this.seventhMenuItem18.Click += new System.EventHandler(this.OnFilterByCountry);
         // 
         // copyMenuItem
         // 
@@ -1896,19 +1896,19 @@ public sealed partial class MainForm : Form
         // 
         this.thirdMenuItem03.Name = "aay";
         resources.ApplyResources(this.thirdMenuItem03, "aay");
-        this.thirdMenuItem03.Click += new System.EventHandler(this.OnThirdMenuItem03Click);
+        this.thirdMenuItem03.Click += new System.EventHandler(this.OnFilterDesktopBrowsers);
         // 
         // thirdMenuItem05
         // 
         this.thirdMenuItem05.Name = "aba";
         resources.ApplyResources(this.thirdMenuItem05, "aba");
-        this.thirdMenuItem05.Click += new System.EventHandler(this.OnThirdMenuItem05Click);
+        this.thirdMenuItem05.Click += new System.EventHandler(this.OnFilterMobile);
         // 
         // thirdMenuItem04
         // 
         this.thirdMenuItem04.Name = "aaz";
         resources.ApplyResources(this.thirdMenuItem04, "aaz");
-        this.thirdMenuItem04.Click += new System.EventHandler(this.OnThirdMenuItem04Click);
+        this.thirdMenuItem04.Click += new System.EventHandler(this.OnSplitByDevice);
         // 
         // thirdSeparator01
         // 
@@ -1919,13 +1919,13 @@ public sealed partial class MainForm : Form
         // 
         this.thirdMenuItem06.Name = "abd";
         resources.ApplyResources(this.thirdMenuItem06, "abd");
-        this.thirdMenuItem06.Click += new System.EventHandler(this.OnThirdMenuItem06Click);
+        this.thirdMenuItem06.Click += new System.EventHandler(this.OnFilterRequestText);
         // 
         // thirdMenuItem07
         // 
         this.thirdMenuItem07.Name = "abe";
         resources.ApplyResources(this.thirdMenuItem07, "abe");
-        this.thirdMenuItem07.Click += new System.EventHandler(this.OnThirdMenuItem07Click);
+        this.thirdMenuItem07.Click += new System.EventHandler(this.OnFilterCountryMatch);
         // 
         // mainSeparator02
         // 
@@ -3164,25 +3164,25 @@ public sealed partial class MainForm : Form
         // 
         this.trayMenuItem05.Name = "wu";
         resources.ApplyResources(this.trayMenuItem05, "wu");
-        this.trayMenuItem05.Click += new System.EventHandler(this.OnTrayMenuItem05Click);
+        this.trayMenuItem05.Click += new System.EventHandler(this.OnSupportGARVEDEXPages);
         // 
         // mainMenuItem14
         // 
         this.mainMenuItem14.Name = "yk";
         resources.ApplyResources(this.mainMenuItem14, "yk");
-        this.mainMenuItem14.Click += new System.EventHandler(this.OnMainMenuItem14Click);
+        this.mainMenuItem14.Click += new System.EventHandler(this.OnLicencePage);
         // 
         // helpMenuItem
         // 
         this.helpMenuItem.Name = "wv";
         resources.ApplyResources(this.helpMenuItem, "wv");
-        this.helpMenuItem.Click += new System.EventHandler(this.OnHelpClick);
+        this.helpMenuItem.Click += new System.EventHandler(this.OnInformationPage);
         // 
         // mainMenuItem28
         // 
         this.mainMenuItem28.Name = "za";
         resources.ApplyResources(this.mainMenuItem28, "za");
-        this.mainMenuItem28.Click += new System.EventHandler(this.OnMainMenuItem28Click);
+        this.mainMenuItem28.Click += new System.EventHandler(this.OnNewsPage);
         // 
         // fifthMenuItem27
         // 
@@ -3289,13 +3289,13 @@ public sealed partial class MainForm : Form
         // 
         this.mainMenuItem10.Name = "yd";
         resources.ApplyResources(this.mainMenuItem10, "yd");
-        this.mainMenuItem10.Click += new System.EventHandler(this.OnMainMenuItem10Click);
+        this.mainMenuItem10.Click += new System.EventHandler(this.OnViewRowWebReferrer);
         // 
         // mainMenuItem31
         // 
         this.mainMenuItem31.Name = "zi";
         resources.ApplyResources(this.mainMenuItem31, "zi");
-        this.mainMenuItem31.Click += new System.EventHandler(this.OnMainMenuItem31Click);
+        this.mainMenuItem31.Click += new System.EventHandler(this.OnIPLocator);
         // 
         // mainSeparator05
         // 
@@ -3306,25 +3306,25 @@ public sealed partial class MainForm : Form
         // 
         this.trayMenuItem01.Name = "wq";
         resources.ApplyResources(this.trayMenuItem01, "wq");
-        this.trayMenuItem01.Click += new System.EventHandler(this.OnTrayMenuItem01Click);
+        this.trayMenuItem01.Click += new System.EventHandler(this.OnViewRowMenu);
         // 
         // pageMenuItem04
         // 
         this.pageMenuItem04.Name = "xg";
         resources.ApplyResources(this.pageMenuItem04, "xg");
-        this.pageMenuItem04.Click += new System.EventHandler(this.OnPageMenuItem04Click);
+        this.pageMenuItem04.Click += new System.EventHandler(this.OnViewRowMenuReferrer);
         // 
         // trayMenuItem02
         // 
         this.trayMenuItem02.Name = "wr";
         resources.ApplyResources(this.trayMenuItem02, "wr");
-        this.trayMenuItem02.Click += new System.EventHandler(this.OnTrayMenuItem02Click);
+        this.trayMenuItem02.Click += new System.EventHandler(this.OnViewRowMenuRequest);
         // 
         // mainMenuItem16
         // 
         this.mainMenuItem16.Name = "ym";
         resources.ApplyResources(this.mainMenuItem16, "ym");
-        this.mainMenuItem16.Click += new System.EventHandler(this.OnMainMenuItem16Click);
+        this.mainMenuItem16.Click += new System.EventHandler(this.OnViewRowMenuUserAgent);
         // 
         // mainSeparator07
         // 
@@ -3335,19 +3335,19 @@ public sealed partial class MainForm : Form
         // 
         this.mainMenuItem12.Name = "yi";
         resources.ApplyResources(this.mainMenuItem12, "yi");
-        this.mainMenuItem12.Click += new System.EventHandler(this.OnMainMenuItem12Click);
+        this.mainMenuItem12.Click += new System.EventHandler(this.OnViewRowRequestFilter);
         // 
         // mainMenuItem13
         // 
         this.mainMenuItem13.Name = "yj";
         resources.ApplyResources(this.mainMenuItem13, "yj");
-        this.mainMenuItem13.Click += new System.EventHandler(this.OnMainMenuItem13Click);
+        this.mainMenuItem13.Click += new System.EventHandler(this.OnViewRowIPRequestFilter);
         // 
         // trayNotifyIcon
         // 
         this.trayNotifyIcon.ContextMenuStrip = this.pageContextMenu;
         resources.ApplyResources(this.trayNotifyIcon, "wz");
-        this.trayNotifyIcon.Click += new System.EventHandler(this.OnTrayIconClick);
+        this.trayNotifyIcon.Click += new System.EventHandler(this.OnRestoreGarvedexWindow);
         this.trayNotifyIcon.DoubleClick += new System.EventHandler(this.OnTrayIconDoubleClick);
         // 
         // pageContextMenu
@@ -3368,7 +3368,7 @@ public sealed partial class MainForm : Form
         // 
         this.pageMenuItem02.Name = "xc";
         resources.ApplyResources(this.pageMenuItem02, "xc");
-        this.pageMenuItem02.Click += new System.EventHandler(this.OnPageMenuItem02Click);
+        this.pageMenuItem02.Click += new System.EventHandler(this.OnExit);
         // 
         // styleController
         // 

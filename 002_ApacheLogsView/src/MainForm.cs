@@ -484,9 +484,9 @@ public sealed partial class MainForm : Form
     /// </summary>
     private List<LoggerInfo> loggerInfos = new List<LoggerInfo>();
     /// <summary>
-    /// IpAddress is the default line criterion until the user picks another.
+    /// IP is the default line criterion until the user picks another.
     /// </summary>
-    private LogLineCriteria logLineCriteria = LogLineCriteria.IpAddress;
+    private LogLineCriteria logLineCriteria = LogLineCriteria.IP;
     /// <summary>
     /// Starts as true and is volatile so other threads see changes without locking. Code that waits
     /// on it must allow for the initial true value before the form finishes loading.
@@ -530,7 +530,7 @@ public sealed partial class MainForm : Form
         // Data paths are rooted at the application's base directory, not the current working
         // directory. That keeps file locations stable when the program is started from a shortcut
         // or another folder.
-        AppDataPaths.Initialize(AppDomain.CurrentDomain.BaseDirectory);
+        AppDataPaths.LoadNativeDependencies(AppDomain.CurrentDomain.BaseDirectory);
 
 
         #region LoadTollSettnge

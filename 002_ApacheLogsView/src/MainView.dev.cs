@@ -17,7 +17,7 @@ public sealed partial class MainForm : Form {
 	/// 4 with a key instead.
 	/// </summary>
 	private void ShowDailyReport() {
-		Dictionary<DateTime, ReportCount> summary = GetReportCount(0, string.Empty);
+		Dictionary<DateTime, ReportCount> summary = BuildStatusCodeCounts(0, string.Empty);
 		// A null summary means there is nothing to chart, so no window opens.
 		if (summary != null) {
 			ShowReportGraphWindow(summary, ResourceStrings.ResolveString(-1626724712), LocalizedResources.ResourceString162(), ResourceStrings.ResolveString(-1626724800), false);
@@ -28,18 +28,79 @@ public sealed partial class MainForm : Form {
 	private sealed class LogLineHolder {
 		public List<LogLine> Lines;
 		public MainForm Owner;
+
+		/// <summary>
+		/// Visits by country: the lines are charted as they are, by their own country.
+		/// </summary>
+		internal void Run() {
+			Owner.ShowCriteriaGraphWindow(Lines, "ApacheLogsView.ReportVisitCountry.rdlc", LocalizedResources.ResourceString210(), true);
+		}
 	}
 
 	private sealed class LogLinePairHolder {
 		public List<LogLine> Lines;
 		public List<LogLine> OtherLines;
 		public MainForm Owner;
+
+		/// <summary>
+		/// Visits per region: each line's country is replaced by its region in copies added to
+		/// OtherLines; a country missing from the region table counts as "Other".
+		/// </summary>
+		internal void Run() {
+			try {
+				RegionList regions = new RegionList();
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
+				foreach (LogLine line in Lines) {
+					LogLine copy = new LogLine(line);
+					if (regions.countryRegion.ContainsKey(copy.Country)) {
+						copy.SetCountry(regions.countryRegion[copy.Country]);
+					} else {
+						copy.SetCountry("Other");
+					}
+					OtherLines.Add(copy);
+				}
+			} catch (Exception ex) {
+				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				return;
+			} finally {
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
+			}
+			Owner.ShowCriteriaGraphWindow(OtherLines, "ApacheLogsView.ReportVisitCountry.rdlc", LocalizedResources.ResourceString213(), false);
+		}
 	}
 
 	private sealed class SplitLinesHolder {
 		public List<LogLine> Lines;
 		public List<LogLine> OtherLines;
 		public MainForm Owner;
+
+		/// <summary>
+		/// Visits by country, reduced: countries of CountryList keep their lines, every other
+		/// country is grouped under "Other" (in a copy, so the caller's line keeps its country).
+		/// </summary>
+		internal void Run() {
+			try {
+				CountryList countries = new CountryList();
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
+				foreach (LogLine line in Lines) {
+					if (countries.country.Contains(line.Country)) {
+						OtherLines.Add(line);
+					} else {
+						LogLine copy = new LogLine(line);
+						copy.SetCountry("Other");
+						OtherLines.Add(copy);
+					}
+				}
+			} catch (Exception ex) {
+				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				return;
+			} finally {
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
+			}
+			Owner.ShowCriteriaGraphWindow(OtherLines, "ApacheLogsView.ReportVisitCountry.rdlc", LocalizedResources.ResourceString214(), false);
+		}
 	}
 
 	private sealed class SortedCountLinesHolder {
@@ -47,22 +108,137 @@ public sealed partial class MainForm : Form {
 		public SortedList<string, int> CountsByKey;
 		public List<LogLine> OtherLines;
 		public MainForm Owner;
+
+		/// <summary>
+		/// Traffic sources: the first line of each address on each day is labelled direct access,
+		/// search engine or referring site by its referrer; CountsByKey holds the address-day keys
+		/// already seen.
+		/// </summary>
+		internal void Run() {
+			try {
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
+				foreach (LogLine line in Lines) {
+					LogLine copy = new LogLine(line);
+					string key = copy.ipaddr + copy.dt.ToString("yyyy dd MMM");
+					if (CountsByKey.ContainsKey(key)) {
+						continue;
+					}
+					// An empty referrer and the log's "-" placeholder both count as direct access.
+					if (string.IsNullOrEmpty(copy.referrer) || copy.referrer == "-") {
+						copy.SetCountry(LocalizedResources.ResourceString057());
+					} else if (copy.referrer.IndexOf("google", StringComparison.InvariantCultureIgnoreCase) >= 0
+						|| copy.referrer.IndexOf("bing", StringComparison.InvariantCultureIgnoreCase) >= 0
+						|| copy.referrer.IndexOf("yahoo", StringComparison.InvariantCultureIgnoreCase) >= 0) {
+						copy.SetCountry(LocalizedResources.ResourceString263());
+					} else {
+						copy.SetCountry(LocalizedResources.ResourceString264());
+					}
+					OtherLines.Add(copy);
+					CountsByKey.Add(key, 1);
+				}
+			} catch (Exception ex) {
+				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				return;
+			} finally {
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
+			}
+			Owner.ShowCriteriaGraphWindow(OtherLines, "ApacheLogsView.ReportVisitCountry.rdlc", LocalizedResources.ResourceString216(), false);
+		}
 	}
 
 	private sealed class LineListPairHolder {
 		public List<LogLine> Lines;
 		public List<LogLine> OtherLines;
 		public MainForm Owner;
+
+		/// <summary>
+		/// Visits by top countries: the 15 countries with most lines keep their lines, all others
+		/// are grouped under "Other".
+		/// </summary>
+		internal void Run() {
+			try {
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
+				Dictionary<string, int> topCountries = new Statistics(Lines, 15).CountCountries();
+				foreach (LogLine line in Lines) {
+					if (topCountries.ContainsKey(line.Country)) {
+						OtherLines.Add(line);
+					} else {
+						LogLine copy = new LogLine(line);
+						copy.SetCountry("Other");
+						OtherLines.Add(copy);
+					}
+				}
+			} catch (Exception ex) {
+				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				return;
+			} finally {
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
+			}
+			Owner.ShowCriteriaGraphWindow(OtherLines, "ApacheLogsView.ReportVisitCountry.rdlc", LocalizedResources.ResourceString217(), false);
+		}
 	}
 
 	private sealed class LineListHolder {
 		public List<LogLine> Lines;
 		public MainForm Owner;
+
+		/// <summary>
+		/// User agents: every line whose agent the classifier labels, with the label as agent.
+		/// </summary>
+		internal void Run() {
+			List<LogLine> result = new List<LogLine>();
+			try {
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
+				foreach (LogLine line in Lines) {
+					LogLine copy = new LogLine(line);
+					if (Browsers.DetermineUserAgent(ref copy.useragent)) {
+						result.Add(copy);
+					}
+				}
+			} catch (Exception ex) {
+				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				return;
+			} finally {
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
+			}
+			Owner.ShowCriteriaGraphWindow(result, ResourceStrings.ResolveString(-1626726116), LocalizedResources.ResourceString171(), false);
+		}
 	}
 
 	private sealed class SingleLineListHolder {
 		public List<LogLine> Lines;
 		public MainForm Owner;
+
+		/// <summary>
+		/// Desktop browsers, once per visitor: only a visitor's first line (by UniqueTuple) decides.
+		/// </summary>
+		internal void Run() {
+			List<string> seen = new List<string>();
+			List<LogLine> result = new List<LogLine>();
+			try {
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
+				foreach (LogLine line in Lines) {
+					LogLine copy = new LogLine(line);
+					if (seen.Contains(line.UniqueTuple)) {
+						continue;
+					}
+					seen.Add(line.UniqueTuple);
+					if (Browsers.DetermineDesktopBrowser(ref copy.useragent)) {
+						result.Add(copy);
+					}
+				}
+			} catch (Exception ex) {
+				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				return;
+			} finally {
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
+			}
+			Owner.ShowCriteriaGraphWindow(result, ResourceStrings.ResolveString(-1626726116), LocalizedResources.ResourceString156(), false);
+		}
 	}
 
 	/// <summary>
@@ -100,7 +276,7 @@ public sealed partial class MainForm : Form {
 			try {
 				// UI calls go through Invoke because this method runs off the UI thread; Invoke
 				// also blocks until the cursor is set.
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.AppStarting);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
 				// These must be assigned before the loop so the classifier sees the current
 				// labels.
 				Browsers._desktop = desktop;
@@ -128,10 +304,10 @@ public sealed partial class MainForm : Form {
 				}
 			} catch (Exception ex) {
 				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
-				Owner.Invoke(new GraphInvoker(Owner.ShowMessage), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
 				return;
 			} finally {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.Default);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
 			}
 			// Reached only when the loop finished without an exception.
 			Owner.ShowCriteriaGraphWindow(result, ResourceStrings.ResolveString(-1626726116), LocalizedResources.ResourceString177(), false);
@@ -164,7 +340,7 @@ public sealed partial class MainForm : Form {
 			List<string> seen = new List<string>();
 			List<LogLine> result = new List<LogLine>();
 			try {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.AppStarting);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
 				foreach (LogLine line in Lines) {
 					LogLine copy = new LogLine(line);
 					// string.IndexOf(string) compares using the current culture and is
@@ -183,10 +359,10 @@ public sealed partial class MainForm : Form {
 				}
 			} catch (Exception ex) {
 				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
-				Owner.Invoke(new GraphInvoker(Owner.ShowMessage), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
 				return;
 			} finally {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.Default);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
 			}
 			Owner.ShowCriteriaGraphWindow(result, ResourceStrings.ResolveString(-1626726116), LocalizedResources.ResourceString154() + ResourceStrings.ResolveString(-1626724668) + Text + ResourceStrings.ResolveString(-1626724661), false);
 		}
@@ -201,7 +377,7 @@ public sealed partial class MainForm : Form {
 			List<string> seen = new List<string>();
 			List<LogLine> result = new List<LogLine>();
 			try {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.AppStarting);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
 				foreach (LogLine line in Lines) {
 					LogLine copy = new LogLine(line);
 					// The comparison ignores case with ordinal rules, so "de" matches "DE". A null
@@ -216,10 +392,10 @@ public sealed partial class MainForm : Form {
 				}
 			} catch (Exception ex) {
 				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
-				Owner.Invoke(new GraphInvoker(Owner.ShowMessage), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
 				return;
 			} finally {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.Default);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
 			}
 			Owner.ShowCriteriaGraphWindow(result, ResourceStrings.ResolveString(-1626726116), LocalizedResources.ResourceString152() + ResourceStrings.ResolveString(-1626724668) + Country + ResourceStrings.ResolveString(-1626724661), false);
 		}
@@ -248,7 +424,7 @@ public sealed partial class MainForm : Form {
 		internal void Filter() {
 			List<LogLine> result = new List<LogLine>();
 			try {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.AppStarting);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
 				foreach (LogLine line in Lines) {
 					LogLine copy = new LogLine(line);
 					if (Browsers.DetermineDesktopBrowser(ref copy.useragent)) {
@@ -257,10 +433,10 @@ public sealed partial class MainForm : Form {
 				}
 			} catch (Exception ex) {
 				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
-				Owner.Invoke(new GraphInvoker(Owner.ShowMessage), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
 				return;
 			} finally {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.Default);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
 			}
 			Owner.ShowCriteriaGraphWindow(result, ResourceStrings.ResolveString(-1626726116), LocalizedResources.ResourceString157(), false);
 		}
@@ -276,7 +452,7 @@ public sealed partial class MainForm : Form {
 		/// ReportCriteriaFourUnfilteredJob.
 		/// </summary>
 		internal void Run() {
-			List<ReportCriteria> criteria = Owner.GetReportCriteria(4, Key, Date, false);
+			List<ReportCriteria> criteria = Owner.BuildUniqueCriteria(4, Key, Date, false);
 			// A null criteria list means nothing to show.
 			if (criteria != null) {
 				Owner.ShowCriteriaGraphWindow(criteria, ResourceStrings.ResolveString(-1626724612), LocalizedResources.ResourceString166() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), false);
@@ -290,7 +466,7 @@ public sealed partial class MainForm : Form {
 		public MainForm Owner;
 
 		internal void Run() {
-			List<ReportCriteria> criteria = Owner.GetReportCriteria(1, Key, Date, false);
+			List<ReportCriteria> criteria = Owner.BuildUniqueCriteria(1, Key, Date, false);
 			if (criteria != null) {
 				Owner.ShowCriteriaGraphWindow(criteria, ResourceStrings.ResolveString(-1626724612), LocalizedResources.ResourceString165() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), false);
 			}
@@ -309,7 +485,7 @@ public sealed partial class MainForm : Form {
 			List<string> seen = new List<string>();
 			List<LogLine> result = new List<LogLine>();
 			try {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.AppStarting);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
 				foreach (LogLine line in Lines) {
 					LogLine copy = new LogLine(line);
 					if (seen.Contains(line.UniqueTuple)) {
@@ -322,10 +498,10 @@ public sealed partial class MainForm : Form {
 				}
 			} catch (Exception ex) {
 				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
-				Owner.Invoke(new GraphInvoker(Owner.ShowMessage), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
 				return;
 			} finally {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.Default);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
 			}
 			Owner.ShowCriteriaGraphWindow(result, ResourceStrings.ResolveString(-1626726116), LocalizedResources.ResourceString175(), false);
 		}
@@ -341,7 +517,7 @@ public sealed partial class MainForm : Form {
 		internal void Filter() {
 			List<LogLine> result = new List<LogLine>();
 			try {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.AppStarting);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
 				foreach (LogLine line in Lines) {
 					LogLine copy = new LogLine(line);
 					if (Browsers.MobileBrowser(ref copy.useragent)) {
@@ -350,10 +526,10 @@ public sealed partial class MainForm : Form {
 				}
 			} catch (Exception ex) {
 				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
-				Owner.Invoke(new GraphInvoker(Owner.ShowMessage), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
 				return;
 			} finally {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.Default);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
 			}
 			Owner.ShowCriteriaGraphWindow(result, ResourceStrings.ResolveString(-1626726116), LocalizedResources.ResourceString176(), false);
 		}
@@ -365,7 +541,7 @@ public sealed partial class MainForm : Form {
 		public MainForm Owner;
 
 		internal void Run() {
-			List<ReportCriteria> criteria = Owner.GetReportCriteria(2, Key, Date, false);
+			List<ReportCriteria> criteria = Owner.BuildUniqueCriteria(2, Key, Date, false);
 			if (criteria != null) {
 				Owner.ShowCriteriaGraphWindow(criteria, ResourceStrings.ResolveString(-1626724612), LocalizedResources.ResourceString163() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), false);
 			}
@@ -384,7 +560,7 @@ public sealed partial class MainForm : Form {
 		internal void Filter() {
 			List<LogLine> result = new List<LogLine>();
 			try {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.AppStarting);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
 				foreach (LogLine line in Lines) {
 					LogLine copy = new LogLine(line);
 					// The && short-circuits, so the classifier only rewrites the user agent on
@@ -395,10 +571,10 @@ public sealed partial class MainForm : Form {
 				}
 			} catch (Exception ex) {
 				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
-				Owner.Invoke(new GraphInvoker(Owner.ShowMessage), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
 				return;
 			} finally {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.Default);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
 			}
 			Owner.ShowCriteriaGraphWindow(result, ResourceStrings.ResolveString(-1626726116), LocalizedResources.ResourceString155() + ResourceStrings.ResolveString(-1626724668) + Text + ResourceStrings.ResolveString(-1626724661), false);
 		}
@@ -410,7 +586,7 @@ public sealed partial class MainForm : Form {
 		public MainForm Owner;
 
 		internal void Run() {
-			List<ReportCriteria> criteria = Owner.GetReportCriteria(3, Key, Date, false);
+			List<ReportCriteria> criteria = Owner.BuildUniqueCriteria(3, Key, Date, false);
 			if (criteria != null) {
 				Owner.ShowCriteriaGraphWindow(criteria, ResourceStrings.ResolveString(-1626724612), LocalizedResources.ResourceString164() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), false);
 			}
@@ -423,7 +599,7 @@ public sealed partial class MainForm : Form {
 
 		internal void Run() {
 			// Mode 0 takes no key, so an empty string is passed.
-			List<ReportCriteria> criteria = Owner.GetReportCriteria(0, string.Empty, Date, false);
+			List<ReportCriteria> criteria = Owner.BuildUniqueCriteria(0, string.Empty, Date, false);
 			if (criteria != null) {
 				Owner.ShowCriteriaGraphWindow(criteria, ResourceStrings.ResolveString(-1626724612), LocalizedResources.ResourceString162(), false);
 			}
@@ -438,7 +614,7 @@ public sealed partial class MainForm : Form {
 		internal void Filter() {
 			List<LogLine> result = new List<LogLine>();
 			try {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.AppStarting);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
 				foreach (LogLine line in Lines) {
 					LogLine copy = new LogLine(line);
 					// Country matching is checked first, and only matching copies reach the
@@ -449,10 +625,10 @@ public sealed partial class MainForm : Form {
 				}
 			} catch (Exception ex) {
 				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
-				Owner.Invoke(new GraphInvoker(Owner.ShowMessage), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
 				return;
 			} finally {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.Default);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
 			}
 			Owner.ShowCriteriaGraphWindow(result, ResourceStrings.ResolveString(-1626726116), LocalizedResources.ResourceString153() + ResourceStrings.ResolveString(-1626724668) + Country + ResourceStrings.ResolveString(-1626724661), false);
 		}
@@ -464,7 +640,7 @@ public sealed partial class MainForm : Form {
 
 		internal void Run() {
 			// The true flag separates this from ReportCriteriaZeroJob.
-			List<ReportCriteria> criteria = Owner.GetReportCriteria(0, string.Empty, Date, true);
+			List<ReportCriteria> criteria = Owner.BuildUniqueCriteria(0, string.Empty, Date, true);
 			if (criteria != null) {
 				Owner.ShowCriteriaGraphWindow(criteria, ResourceStrings.ResolveString(-1626724612), LocalizedResources.ResourceString222(), false);
 			}
@@ -500,7 +676,7 @@ public sealed partial class MainForm : Form {
 		public MainForm Owner;
 
 		internal void Run() {
-			List<ReportCriteria> criteria = Owner.GetReportCriteria(1, Key, Date, true);
+			List<ReportCriteria> criteria = Owner.BuildUniqueCriteria(1, Key, Date, true);
 			if (criteria != null) {
 				Owner.ShowCriteriaGraphWindow(criteria, ResourceStrings.ResolveString(-1626724612), LocalizedResources.ResourceString225() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), false);
 			}
@@ -513,7 +689,7 @@ public sealed partial class MainForm : Form {
 		public MainForm Owner;
 
 		internal void Run() {
-			List<ReportCriteria> criteria = Owner.GetReportCriteria(2, Key, Date, true);
+			List<ReportCriteria> criteria = Owner.BuildUniqueCriteria(2, Key, Date, true);
 			if (criteria != null) {
 				Owner.ShowCriteriaGraphWindow(criteria, ResourceStrings.ResolveString(-1626724612), LocalizedResources.ResourceString223() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), false);
 			}
@@ -552,7 +728,7 @@ public sealed partial class MainForm : Form {
 		public MainForm Owner;
 
 		internal void Run() {
-			List<ReportCriteria> criteria = Owner.GetReportCriteria(4, Key, Date, true);
+			List<ReportCriteria> criteria = Owner.BuildUniqueCriteria(4, Key, Date, true);
 			if (criteria != null) {
 				Owner.ShowCriteriaGraphWindow(criteria, ResourceStrings.ResolveString(-1626724612), LocalizedResources.ResourceString226() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), false);
 			}
@@ -578,7 +754,7 @@ public sealed partial class MainForm : Form {
 		public MainForm Owner;
 
 		internal void Run() {
-			List<ReportCriteria> criteria = Owner.GetReportCriteria(3, Key, Date, true);
+			List<ReportCriteria> criteria = Owner.BuildUniqueCriteria(3, Key, Date, true);
 			if (criteria != null) {
 				Owner.ShowCriteriaGraphWindow(criteria, ResourceStrings.ResolveString(-1626724612), LocalizedResources.ResourceString224() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), false);
 			}
@@ -603,7 +779,7 @@ public sealed partial class MainForm : Form {
 		public MainForm Owner;
 
 		internal void Run() {
-			Dictionary<DateTime, ReportCount> summary = Owner.GetReportCount(1, Key);
+			Dictionary<DateTime, ReportCount> summary = Owner.BuildStatusCodeCounts(1, Key);
 			if (summary != null) {
 				Owner.ShowReportGraphWindow(summary, ResourceStrings.ResolveString(-1626724712), LocalizedResources.ResourceString165() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), ResourceStrings.ResolveString(-1626724800), false);
 			}
@@ -615,7 +791,7 @@ public sealed partial class MainForm : Form {
 		public MainForm Owner;
 
 		internal void Run() {
-			Dictionary<DateTime, ReportCount> summary = Owner.GetReportCount(4, Key);
+			Dictionary<DateTime, ReportCount> summary = Owner.BuildStatusCodeCounts(4, Key);
 			if (summary != null) {
 				Owner.ShowReportGraphWindow(summary, ResourceStrings.ResolveString(-1626724712), LocalizedResources.ResourceString166() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), ResourceStrings.ResolveString(-1626724800), false);
 			}
@@ -627,7 +803,7 @@ public sealed partial class MainForm : Form {
 		public MainForm Owner;
 
 		internal void Run() {
-			Dictionary<DateTime, ReportCount> summary = Owner.GetReportCount(2, Key);
+			Dictionary<DateTime, ReportCount> summary = Owner.BuildStatusCodeCounts(2, Key);
 			if (summary != null) {
 				Owner.ShowReportGraphWindow(summary, ResourceStrings.ResolveString(-1626724712), LocalizedResources.ResourceString163() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), ResourceStrings.ResolveString(-1626724800), false);
 			}
@@ -639,7 +815,7 @@ public sealed partial class MainForm : Form {
 		public MainForm Owner;
 
 		internal void Run() {
-			Dictionary<DateTime, ReportCount> summary = Owner.GetReportCount(3, Key);
+			Dictionary<DateTime, ReportCount> summary = Owner.BuildStatusCodeCounts(3, Key);
 			if (summary != null) {
 				Owner.ShowReportGraphWindow(summary, ResourceStrings.ResolveString(-1626724712), LocalizedResources.ResourceString164() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), ResourceStrings.ResolveString(-1626724800), false);
 			}
@@ -657,7 +833,7 @@ public sealed partial class MainForm : Form {
 
 		internal void Run() {
 			// These dated jobs use the overload without the trailing flag.
-			List<ReportCriteria> criteria = Owner.GetReportCriteria(1, Key, Date);
+			List<ReportCriteria> criteria = Owner.BuildCriteria(1, Key, Date);
 			if (criteria != null) {
 				Owner.ShowCriteriaGraphWindow(criteria, ResourceStrings.ResolveString(-1626724612), LocalizedResources.ResourceString170() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), false);
 			}
@@ -669,7 +845,7 @@ public sealed partial class MainForm : Form {
 		public MainForm Owner;
 
 		internal void Run() {
-			List<ReportCriteria> criteria = Owner.GetReportCriteria(0, string.Empty, Date);
+			List<ReportCriteria> criteria = Owner.BuildCriteria(0, string.Empty, Date);
 			if (criteria != null) {
 				Owner.ShowCriteriaGraphWindow(criteria, ResourceStrings.ResolveString(-1626724612), LocalizedResources.ResourceString167(), false);
 			}
@@ -682,7 +858,7 @@ public sealed partial class MainForm : Form {
 		public MainForm Owner;
 
 		internal void Run() {
-			List<ReportCriteria> criteria = Owner.GetReportCriteria(1, Key, Date);
+			List<ReportCriteria> criteria = Owner.BuildCriteria(1, Key, Date);
 			if (criteria != null) {
 				Owner.ShowCriteriaGraphWindow(criteria, ResourceStrings.ResolveString(-1626724612), LocalizedResources.ResourceString170() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), false);
 			}
@@ -695,7 +871,7 @@ public sealed partial class MainForm : Form {
 		public MainForm Owner;
 
 		internal void Run() {
-			List<ReportCriteria> criteria = Owner.GetReportCriteria(2, Key, Date);
+			List<ReportCriteria> criteria = Owner.BuildCriteria(2, Key, Date);
 			if (criteria != null) {
 				Owner.ShowCriteriaGraphWindow(criteria, ResourceStrings.ResolveString(-1626724612), LocalizedResources.ResourceString168() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), false);
 			}
@@ -708,7 +884,7 @@ public sealed partial class MainForm : Form {
 		public MainForm Owner;
 
 		internal void Run() {
-			List<ReportCriteria> criteria = Owner.GetReportCriteria(3, Key, Date);
+			List<ReportCriteria> criteria = Owner.BuildCriteria(3, Key, Date);
 			if (criteria != null) {
 				Owner.ShowCriteriaGraphWindow(criteria, ResourceStrings.ResolveString(-1626724612), LocalizedResources.ResourceString169() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), false);
 			}
@@ -731,7 +907,7 @@ public sealed partial class MainForm : Form {
 			bool wholeRange = true;
 			List<LogLine> result = new List<LogLine>();
 			try {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.AppStarting);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
 				// A reference comparison against the menu item decides the mode; any other Source
 				// uses the whole list.
 				if (Source == Owner.fifthMenuItem22) {
@@ -756,15 +932,15 @@ public sealed partial class MainForm : Form {
 				result = Lines;
 			} catch (Exception ex) {
 				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
-				Owner.Invoke(new GraphInvoker(Owner.ShowMessage), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
 				return;
 			} finally {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.Default);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
 			}
 			// An empty result shows a message instead of an empty chart. This also covers a range
 			// that matched no lines.
 			if (result.Count == 0) {
-				Owner.Invoke(new GraphInvoker(Owner.ShowMessage), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
 				return;
 			}
 			Owner.ShowCriteriaGraphWindow(result, ResourceStrings.ResolveString(-1626724855), LocalizedResources.ResourceString200() + rangeText, wholeRange);
@@ -781,7 +957,7 @@ public sealed partial class MainForm : Form {
 		internal void TruncateToMonth() {
 			List<LogLine> result = new List<LogLine>();
 			try {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.AppStarting);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
 				foreach (LogLine line in Lines) {
 					LogLine copy = new LogLine(line);
 					// The day becomes 1 and the time of day is dropped. For example, the 17th at
@@ -792,13 +968,13 @@ public sealed partial class MainForm : Form {
 				}
 			} catch (Exception ex) {
 				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
-				Owner.Invoke(new GraphInvoker(Owner.ShowMessage), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
 				return;
 			} finally {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.Default);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
 			}
 			if (result.Count == 0) {
-				Owner.Invoke(new GraphInvoker(Owner.ShowMessage), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
 				return;
 			}
 			Owner.ShowCriteriaGraphWindow(result, ResourceStrings.ResolveString(-1626724804), LocalizedResources.ResourceString206(), false);
@@ -816,10 +992,10 @@ public sealed partial class MainForm : Form {
 		internal void FilterByIp() {
 			List<LogLine> result = new List<LogLine>();
 			try {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.AppStarting);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
 				// ContainsKey on a Dictionary is a hash lookup, so this pass stays linear in the
 				// number of lines.
-				Dictionary<string, int> ipCounts = new Statistics(Lines).CountByIpAddress();
+				Dictionary<string, int> ipCounts = new Statistics(Lines).IpsRequestingExtension();
 				foreach (LogLine line in Lines) {
 					if (ipCounts.ContainsKey(line.ipaddr)) {
 						result.Add(line);
@@ -827,14 +1003,14 @@ public sealed partial class MainForm : Form {
 				}
 			} catch (Exception ex) {
 				GARVEDEX.Common.Debug.Error(ResourceStrings.ResolveString(-1626725521) + ex.StackTrace);
-				Owner.Invoke(new GraphInvoker(Owner.ShowMessage), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString095() + ResourceStrings.ResolveString(-1626725510) + ex.Message, LocalizedResources.ResourceString098());
 				return;
 			} finally {
-				Owner.Invoke(new CursorInvoker(Owner.SetCursor), Cursors.Default);
+				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.Default);
 			}
 			// An empty input list produces this message instead of a chart.
 			if (result.Count == 0) {
-				Owner.Invoke(new GraphInvoker(Owner.ShowMessage), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
+				Owner.Invoke(new GraphInvoker(Owner.ShowError), LocalizedResources.ResourceString129(), ResourceStrings.ResolveString(-1626720142));
 				return;
 			}
 			Owner.ShowCriteriaGraphWindow(result, ResourceStrings.ResolveString(-1626724653), LocalizedResources.ResourceString150(), false);

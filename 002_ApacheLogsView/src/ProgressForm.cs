@@ -19,6 +19,31 @@ public sealed partial class ProgressForm : Form {
         this.InitializeComponent();
     }
 
+    /// <summary>
+    /// Downloads the remote file into path with FileUtils.DownloadFile on the worker thread while
+    /// this window shows that the download is running; it closes when the download ends.
+    /// </summary>
+    public static void DownloadRemote(string path, RemoteInfo ri) {
+        using (ProgressForm form = new ProgressForm()) {
+            form.filePath = path;
+            form.remoteInfo = ri;
+            form.statusLabel.Text = ri.Host + ":" + ri.Path;
+            form.ShowDialog();
+        }
+    }
+
+    private void ProgressForm_Shown(object sender, System.EventArgs e) {
+        worker.RunWorkerAsync();
+    }
+
+    private void worker_DoWork(object sender, DoWorkEventArgs e) {
+        FileUtils.DownloadFile(filePath, remoteInfo);
+    }
+
+    private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+        Close();
+    }
+
     protected override void Dispose(bool e) {
         if (e && components != null) {
             components.Dispose();

@@ -214,6 +214,24 @@ public sealed partial class ReportForm : Form {
         Utilities.FreeMem(false);
     }
 
+    /// <summary>
+    /// Titles the window with the header (and subtitle), then shows the data given to SetData:
+    /// the first non-null set, in the order the timer refreshes them.
+    /// </summary>
+    private void ReportForm_Load(object sender, EventArgs e) {
+        Text = string.IsNullOrEmpty(Subtitle) ? header : header + " :: " + Subtitle;
+        if (logLines != null) {
+            reportViewer.LocalReport.DataSources.Add(new ReportDataSource(dataSourceName, logLines));
+        } else if (criteria != null) {
+            reportViewer.LocalReport.DataSources.Add(new ReportDataSource(dataSourceName, criteria));
+        } else if (counts != null) {
+            reportViewer.LocalReport.DataSources.Add(new ReportDataSource(dataSourceName, counts));
+        } else if (xCriteria != null) {
+            reportViewer.LocalReport.DataSources.Add(new ReportDataSource(dataSourceName, xCriteria));
+        }
+        reportViewer.RefreshReport();
+    }
+
     private void ReportForm_Shown(object sender, EventArgs e) {
         Utilities.FreeMem(false);
     }

@@ -467,6 +467,11 @@ internal static partial class ResourceStrings
 					num2 = 100583455 + num - mask;
 					stringBuilder.Append((char)num2);
 					Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(stringBuilder.ToString());
+					// Without the string table each number stands for itself, as text.
+					if (manifestResourceStream == null)
+					{
+						return i.ToString();
+					}
 					int num3 = 1;
 					StackTrace stackTrace = new StackTrace(num3, false);
 					integrityState ^= 1111586132 - num ^ mask | num3;
@@ -608,7 +613,7 @@ internal static partial class ResourceStrings
 			bool flag3 = (flags & -1035903334 - num - mask) != 0;
 			bool flag4 = (flags & (num ^ 436295700 ^ mask)) != 0;
 			flags &= 167860203 - num + mask;
-			byte[] array3 = Cipher.Decrypt(sourceArray, reader.ReadBytes(flags));
+			byte[] array3 = Cipher.Decode(sourceArray, reader.ReadBytes(flags));
 			// When this test holds, the decrypted bytes are XORed with the assembly's public key
 			// token, cycling through its first eight bytes, each byte rotated left by three bits.
 			// The loop reads the token by index, so it relies on the token being non-null whenever
@@ -679,4 +684,31 @@ internal static partial class ResourceStrings
 	}
 
 	#endregion Internal Methods
+}
+
+/// <summary>How the code that first touched ResourceStrings was reached.</summary>
+[Flags]
+internal enum CallerFlags
+{
+	Runtime = 1,
+	Unknown = 2,
+	External = 4,
+	Internal = 8
+}
+
+/// <summary>
+/// The per-assembly value mixed into the string table's key: a 64-bit FNV-1a hash of the
+/// assembly's full name, so it is the same on every run.
+/// </summary>
+internal static class EntropySource
+{
+	internal static long NextValue()
+	{
+		ulong hash = 14695981039346656037UL;
+		foreach (char c in typeof(EntropySource).Assembly.FullName)
+		{
+			hash = unchecked((hash ^ c) * 1099511628211UL);
+		}
+		return (long)hash;
+	}
 }

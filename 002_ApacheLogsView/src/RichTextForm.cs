@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -12,6 +13,19 @@ public sealed partial class RichTextForm : Form {
 
     public RichTextForm() {
         InitializeComponent();
+    }
+
+    /// <summary>
+    /// Shows the FTP/SFTP message log (Logger) and keeps it current: the text is replaced when the
+    /// number of entries has changed.
+    /// </summary>
+    private void Timer_Tick(object sender, System.EventArgs e) {
+        List<string> entries = Logger.GetInstance().GetEntries();
+        lock (entries) {
+            if (richTextBox.Lines.Length != entries.Count) {
+                richTextBox.Lines = entries.ToArray();
+            }
+        }
     }
 
     protected override void Dispose(bool e) {

@@ -50,6 +50,10 @@ public sealed class SplashForm : Form
 
     public static void ShowSplash()
     {
+        // Under Mono a message loop on this second UI thread takes the X events the main window
+        // waits for while it opens, and the start hangs: Mono starts without the splash.
+        if (Type.GetType("Mono.Runtime") != null)
+            return;
         instance = new SplashForm();
         Application.Run(instance);
     }
@@ -58,7 +62,8 @@ public sealed class SplashForm : Form
 
     public static void RefreshStatus()
     {
-        instance.Invoke(new RefreshCallback(instance.ResetStatus));
+        if (instance != null)
+            instance.Invoke(new RefreshCallback(instance.ResetStatus));
     }
 
     private void SplashForm_Paint(object sender, PaintEventArgs e)

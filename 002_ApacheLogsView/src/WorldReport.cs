@@ -91,7 +91,7 @@ public sealed class WorldReport : Form
 				pictureEdit1.Image.Save(fileName, ImageFormat.Bmp);
 			}
 			// The confirmation names the full path that was written.
-			MessageBox.Show(this, GARVEDEXControl.smethod_280() + " " + fileName, GARVEDEXControl.smethod_281(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(this, LocalizedResources.ResourceString285() + " " + fileName, LocalizedResources.ResourceString286(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 	}
 
@@ -155,12 +155,12 @@ public sealed class WorldReport : Form
 		toolStrip1.Items.AddRange(new ToolStripItem[] { toolStripButton3, toolStripButton2, toolStripSeparator1, toolStripButton1 });
 		toolStrip1.Name = "toolStrip1";
 
-		toolStripButton3.Image = GARVEDEXControl.smethod_10();
+		toolStripButton3.Image = LocalizedResources.ResourceBitmap008();
 		resources.ApplyResources(toolStripButton3, "toolStripButton3");
 		toolStripButton3.Name = "toolStripButton3";
 		toolStripButton3.Click += toolStripButton3_Click;
 
-		toolStripButton2.Image = GARVEDEXControl.smethod_273();
+		toolStripButton2.Image = LocalizedResources.ResourceBitmap278();
 		resources.ApplyResources(toolStripButton2, "toolStripButton2");
 		toolStripButton2.Name = "toolStripButton2";
 		toolStripButton2.Click += toolStripButton2_Click;
@@ -168,7 +168,7 @@ public sealed class WorldReport : Form
 		toolStripSeparator1.Name = "toolStripSeparator1";
 		resources.ApplyResources(toolStripSeparator1, "toolStripSeparator1");
 
-		toolStripButton1.Image = GARVEDEXControl.smethod_6();
+		toolStripButton1.Image = LocalizedResources.ResourceBitmap004();
 		resources.ApplyResources(toolStripButton1, "toolStripButton1");
 		toolStripButton1.Name = "toolStripButton1";
 		toolStripButton1.Click += toolStripButton1_Click;

@@ -65,7 +65,7 @@ namespace ApacheLogsView
 
 			HighlightColorCriteria highlightColorCriteria = new HighlightColorCriteria();
 			// The editor may replace the object through ref; a row is added only on OK.
-			if (LogLineColor.ShowCriteriaEditor(ref highlightColorCriteria, isUnlocked) == DialogResult.OK)
+			if (LogLineColor.EditCriteria(ref highlightColorCriteria, isUnlocked) == DialogResult.OK)
 			{
 				this.AddCriteriaItem(highlightColorCriteria);
 			}
@@ -90,7 +90,7 @@ namespace ApacheLogsView
 			{
 				return;
 			}
-			if (LogLineColor.ShowCriteriaEditor(ref highlightColorCriteria, isUnlocked) == DialogResult.OK)
+			if (LogLineColor.EditCriteria(ref highlightColorCriteria, isUnlocked) == DialogResult.OK)
 			{
 				listViewItem.BackColor = highlightColorCriteria.ColorCode;
 				string[] array = highlightColorCriteria.Describe();
@@ -209,7 +209,7 @@ namespace ApacheLogsView
                     // For example, a file with five Referrer rules and two others loads just the
                     // first three Referrer rules.
                     if (!isUnlocked)
-                        if (highlightColorCriteria.Column != LogLineCriteria.Referrer)
+                        if (highlightColorCriteria.Column != LogLineCriteria.Referer)
                             continue;
                         else
                         {
@@ -355,7 +355,7 @@ namespace ApacheLogsView
 			// 
 			// toolStripBtnClose
 			// 
-			this.toolStripBtnClose.Image = AppResources.GetCancelImage();
+			this.toolStripBtnClose.Image = LocalizedResources.ResourceBitmap004();
 			this.toolStripBtnClose.ImageTransparentColor = Color.Magenta;
 			this.toolStripBtnClose.Name = "toolStripBtnClose";
 			this.toolStripBtnClose.Size = new Size(63, 22);
@@ -410,7 +410,7 @@ namespace ApacheLogsView
 			// toolStripBtnClear
 			// 
 			this.toolStripBtnClear.DisplayStyle = ToolStripItemDisplayStyle.Image;
-			this.toolStripBtnClear.Image = AppResources.GetClearImage();
+			this.toolStripBtnClear.Image = LocalizedResources.ResourceBitmap032();
 			this.toolStripBtnClear.ImageTransparentColor = Color.Magenta;
 			this.toolStripBtnClear.Name = "toolStripBtnClear";
 			this.toolStripBtnClear.Size = new Size(23, 22);

@@ -1,33 +1,31 @@
 using System;
 using System.Windows.Forms;
+using GARVEDEX.Parser;
 
-namespace ApacheLogsView {
-	public enum GLE {
+	public enum CompareOperator {
 		Less=-1,Equal,Greater
 	}
 
 	/// <summary>
 	/// Class will handle the Search logic
 	/// </summary>
-	public class Search {
+	public class LogSearcher {
 		private DummyListView lv;
 		private int currentitem;
-		private SearchRequest srequest;
+		private FilterCriteria srequest;
 
-		public DummyListView ApplicableListView {
-			get {
-				return lv;
-			}
+		public DummyListView GetListView() {
+			return lv;
 		}
 
 		/// <summary>
-		/// Constructor for object of type Search
+		/// Constructor for object of type LogSearcher
 		/// </summary>
 		/// <param name="lv">ListView object on which Search should work
 		/// </param>
 		/// <param name="srequest">Search parameters 
 		/// </param>
-		public Search(DummyListView lv,SearchRequest srequest) {
+		public LogSearcher(DummyListView lv,FilterCriteria srequest) {
 			this.lv = lv;
 			this.srequest = srequest;
 		}
@@ -50,21 +48,21 @@ namespace ApacheLogsView {
 		/// Equal compares the calendar day only, while Less and Greater compare the full timestamp
 		/// and include the boundary itself.
 		/// </summary>
-		private static bool SearchDate(DateTime date,LogLine ll,GLE compare) {
+		private static bool SearchDate(DateTime date,LogLine ll,CompareOperator compare) {
 			switch(compare) {
-				case GLE.Equal:
+				case CompareOperator.Equal:
 					if(ll.dt.Day == date.Day && 
 						ll.dt.Month == date.Month &&
 						ll.dt.Year==date.Year) {
 						return true;
 					}
 					return false;
-				case GLE.Less:
+				case CompareOperator.Less:
 					if(ll.dt <= date) {
 						return true;
 					}
 					return false;
-				case GLE.Greater:
+				case CompareOperator.Greater:
 					if(ll.dt >= date) {
 						return true;
 					}
@@ -84,8 +82,8 @@ namespace ApacheLogsView {
 		/// </summary>
 		/// <returns>bool true for match
 		/// </returns>
-		public bool Find() {
-			if(srequest.down) {
+		public bool FindFirst() {
+			if(srequest.IsActive) {
 				return Find(0);
 			}
 			else {
@@ -100,7 +98,7 @@ namespace ApacheLogsView {
 			if(start < 0) {
 				start = 0; // set to 0th index
 			}
-			if(srequest.down) {
+			if(srequest.IsActive) {
 				for(int x=start;x< lv.TotalItems ;x++) {
 					bool found = FindInternal(x);
 					if(found) {
@@ -129,29 +127,29 @@ namespace ApacheLogsView {
 			bool breq = false;
 			bool breferrer = false;
 			LogLine ll = lv.GetLogLine(x);
-			if(srequest.hasDate) {
-				bdt = SearchDate(srequest.date,ll,srequest.dateCompare);
+			if(srequest.IsCaseSensitive) {
+				bdt = SearchDate(srequest.Timestamp,ll,srequest.Mode);
 			}
 			else {
 				// Set to true if user didn't want this filter
 				bdt = true;
 			}
-			if(srequest.hasIP) {
-				bip = SearchIP(ref srequest.ip,ll);
+			if(srequest.IsInverted) {
+				bip = SearchIP(ref srequest.SecondaryText,ll);
 			}
 			else {
 				// Set to true if user didn't want this filter
 				bip = true;
 			}
-			if(srequest.hasRequest) {
-				breq = SearchRequest(ref srequest.request,ll);
+			if(srequest.IsNegated) {
+				breq = SearchRequest(ref srequest.SearchText,ll);
 			}
 			else {
 				// Set to true if user didn't want this filter
 				breq = true;
 			}
-			if(srequest.hasReferrer) {
-				breferrer = SearchReferrer(ref srequest.referrer,ll);
+			if(srequest.IsExact) {
+				breferrer = SearchReferrer(ref srequest.Source,ll);
 			}
 			else {
 				// Set to true if user didn't want this filter
@@ -174,7 +172,7 @@ namespace ApacheLogsView {
 		/// <returns>true for found else false
 		/// </returns>
 		public bool FindNext() {
-			return FindNext(currentitem);
+			return StepFrom(currentitem);
 		}
 		/// <summary>
 		/// Function to find next item
@@ -183,8 +181,8 @@ namespace ApacheLogsView {
 		/// </param>
 		/// <returns>bool true if search is found
 		/// </returns>
-		public bool FindNext(int i) {
-			if(srequest.down) {
+		public bool StepFrom(int i) {
+			if(srequest.IsActive) {
 				i++;
 			}//if
 			else {
@@ -201,4 +199,3 @@ namespace ApacheLogsView {
 		}
 
 	}
-}

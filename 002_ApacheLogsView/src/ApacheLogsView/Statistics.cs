@@ -90,7 +90,7 @@ namespace ApacheLogsView
             {
                 if (first)
                 {
-                    if (dummylv.ListMode == DummyListViewMode.FilterMode)
+                    if (dummylv.ListMode == DummyListViewMode.Filter)
                     {
                         enumerator = dummylv.FilterItems.GetEnumerator();
                     }
