@@ -63,7 +63,5 @@ namespace GARVEDEX.Parser
         public const string IIS6 = "%h %u %t %l %T %r %>s %I %O Server Server-IP Win-Status";
         public const string NGINX = "%h %u %t \"%r\" %>s %b \"%{Referer}i\" \"%{User-Agent}i\"";
         public const string Glassfish = "%h %u %t %r %>s %b %D";
-        public const string LOG4NET = "%date [%thread] %-5level %logger - %message%newline";
-        public const string LOG4J = "%d [%t] %-5p %c - %m%n";
     }
 }

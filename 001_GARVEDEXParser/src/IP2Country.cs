@@ -147,7 +147,11 @@ namespace GARVEDEX.Parser
             {
                 Trace.Write(Library.MaxMinFileNotFoundException);
                 if (winform)
-                    System.Diagnostics.Process.Start(Path.Combine(Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName), Library.MaxMindDownloadFile));
+                {
+                    // Opening the download shortcut is the Windows shell's work; where no shell opens it (Mono), start-up goes on.
+                    try { System.Diagnostics.Process.Start(Path.Combine(Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName), Library.MaxMindDownloadFile)); }
+                    catch (System.ComponentModel.Win32Exception) { }
+                }
                 else
                 {
                     Console.WriteLine(Library.FileDownloadMessage);

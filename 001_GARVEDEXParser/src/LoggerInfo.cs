@@ -52,18 +52,18 @@ namespace GARVEDEX.Parser
         public bool compressed;
 
         /// <summary>
-        /// With no arguments, the format defaults to the W3C example, and logtype is left at 0.
+        /// With no arguments, the format defaults to the common log format, and logtype is left at 0.
         /// </summary>
         public LoggerInfo()
         {
             this.log_position = 0;
             this.loglines = new List<LogLine>();
 
-            this.format = LogTypes.W3C;
+            this.format = LogTypes.COMMON;
         }
 
         /// <summary>
-        /// This overload assumes an IIS extended log using the W3C example format.
+        /// This overload is the common log format (the import dialog's default), an access log (logtype 0).
         /// </summary>
         public LoggerInfo(string f, long lp)
         {
@@ -71,7 +71,7 @@ namespace GARVEDEX.Parser
             this.log_position = lp;
             this.loglines = new List<LogLine>();
 
-            this.format = LogTypes.W3C;
+            this.format = LogTypes.COMMON;
             this.logtype = (int)LogType.IIS_ELF;
         }
 
@@ -88,20 +88,20 @@ namespace GARVEDEX.Parser
 
             // logtype is set only when the format is exactly one of these known strings. Any other
             // format leaves logtype at its default of 0.
-            if (this.format == LogTypes.LOG4NET)
+            if (this.format == LogTypes.ERROR)
             {
                 this.logtype = (int)LogType.APP_LOG4NET;
             }
-            else if (this.format == LogTypes.COMMON)
+            else if (this.format == LogTypes.W3C)
             {
                 logtype = 2;
             }
-            else if (this.format == LogTypes.CVH1)
+            else if (this.format == LogTypes.ERROR24)
             {
                 logtype = (int)LogType.NCSA_COMMON_APACHE;
 
             }
-            else if (this.format == LogTypes.LOG4J)
+            else if (this.format == LogTypes.NGINXERROR)
             {
                 this.logtype = (int)LogType.APP_LOG4J;
             }

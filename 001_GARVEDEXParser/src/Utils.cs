@@ -48,11 +48,12 @@ namespace GARVEDEX.Parser
     }
 
     /// <summary>
-    /// LoggerInfo.logtype values set from the format; 2 (common), 6 and 7 (IIS 7 W3C) are set as numbers.
+    /// LoggerInfo.logtype values set from the format, as the program reads them: 0 access log,
+    /// 1 Apache 2.2 error log, 4 Apache 2.4 error log, 5 nginx error log; 2 (W3C), 6 and 7 are set as numbers.
     /// </summary>
     public static class LogType
     {
-        public const int NCSA_COMMON_APACHE = 1, IIS_ELF = 3, APP_LOG4NET = 4, APP_LOG4J = 5;
+        public const int IIS_ELF = 0, APP_LOG4NET = 1, NCSA_COMMON_APACHE = 4, APP_LOG4J = 5;
     }
 
     /// <summary>

@@ -975,12 +975,22 @@ public sealed partial class MainForm : Form
 	}
 
 	/// <summary>
-	/// Shows a filter in the filter tool strips and applies it to the current view.
+	/// Shows a filter in the filter tool strips and applies it to the current view, as Apply does.
 	/// </summary>
 	internal void LoadFilterIntoControls(Filter filter)
 	{
 		ShowFilterInControls(filter);
-		ApplyFilter(this, EventArgs.Empty);
+		RunFilter(filter);
+		DummyListView listView = GetCurrentListView();
+		if (listView != null)
+		{
+			// An empty result leaves the filter indicator off and is only reported in the status bar.
+			if (listView.CurrentItems.Count == 0)
+				statusLabel.Text = LocalizedResources.ResourceString125();
+			else
+				SetFilterActive(true);
+			UpdateItemCounts(listView.TotalItems, 0);
+		}
 	}
 
 	/// <summary>
@@ -1177,7 +1187,7 @@ public sealed partial class MainForm : Form
 					if ((column.Column != LogColumnDef.HOST) && ((listView.ColumnsVisible & (int)column.Column) == 0))
 						continue;
 					DLVColumnHeader columnHeader = new DLVColumnHeader(LogColumn.GetColumnName(column.Column), column.Size, column.LeftA ? HorizontalAlignment.Left : HorizontalAlignment.Right);
-					columnHeader.SortOrder = LogColumn.GetColumnSortOrder(column.Column);
+					columnHeader.SortOrder = HeaderSortKey(column.Column);
 					columnHeader.Tag = column.Column;
 					listView.Columns.Add(columnHeader);
 				}
@@ -1238,6 +1248,26 @@ public sealed partial class MainForm : Form
 	}
 
 	/// <summary>
+	/// The key SortByColumn reads from a column header; a column without one is not sorted by a
+	/// click on its header.
+	/// </summary>
+	private static string HeaderSortKey(LogColumnDef column)
+	{
+		switch (column)
+		{
+			case LogColumnDef.HOST: return "IP";
+			case LogColumnDef.DATE: return "Date";
+			case LogColumnDef.REQUEST: return "File";
+			case LogColumnDef.STATUS: return "Status";
+			case LogColumnDef.SIZE: return "Sent";
+			case LogColumnDef.COUNTRY: return "Country";
+			case LogColumnDef.USERAGENT: return "Agent";
+			case LogColumnDef.BYTESSENT: return "IO OutSent";
+			default: return string.Empty;
+		}
+	}
+
+	/// <summary>
 	/// A newly selected tab gets the status codes of its log type in the filter box, and the
 	/// filter tool strips show the tab's filter, or are reset when it has none.
 	/// </summary>
@@ -1277,6 +1307,9 @@ public sealed partial class MainForm : Form
 		XtraTabPage page = logTabs.SelectedTabPage;
 		if (page == null)
 			return;
+		// Focus leaves the page's list first: Mono's TabControl fails when a page holding the focus
+		// is removed as its last page.
+		logTabs.Focus();
 		logTabs.TabPages.Remove(page);
 		loggerInfos.Remove((LoggerInfo)page.Tag);
 		page.Dispose();
