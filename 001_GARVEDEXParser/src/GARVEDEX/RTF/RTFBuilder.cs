@@ -59,24 +59,25 @@ namespace GARVEDEX.RTF
         const int DefaultCellWidth = 2000;
 
         /// <summary>
-        /// Adds one table row. The first row (the column titles) is bold. A cell without a width
-        /// of its own takes the default width.
+        /// Adds one table row: the cells separated by tabs, each tab stop at the right edge of its
+        /// cell, so the columns line up and the row's text keeps its cells tab-separated. The first
+        /// row (the column titles) is bold. A cell without a width of its own takes the default.
         /// </summary>
         public static void AddRow1(RTFBuilderbase rtfb, bool firstRow, int[] colWidths, string[] cells)
         {
-            StringBuilder row = new StringBuilder(@"\trowd\trgaph108");
+            StringBuilder row = new StringBuilder(@"\pard");
             int right = 0;
-            for (int i = 0; i < cells.Length; i++)
+            for (int i = 0; i < cells.Length - 1; i++)
             {
                 right += (colWidths != null && i < colWidths.Length) ? colWidths[i] * TwipsPerUnit : DefaultCellWidth;
-                row.Append(@"\cellx").Append(right);
+                row.Append(@"\tx").Append(right);
             }
-            row.AppendLine();
-            foreach (string cell in cells)
+            row.Append(firstRow ? @"\b " : " ");
+            for (int i = 0; i < cells.Length; i++)
             {
-                row.Append(@"\pard\intbl").Append(firstRow ? @"\b " : " ").Append(RTFBuilderbase.Escape(cell)).Append(firstRow ? @"\b0\cell " : @"\cell ");
+                row.Append(i == 0 ? "" : @"\tab ").Append(RTFBuilderbase.Escape(cells[i]));
             }
-            row.AppendLine(@"\row\pard");
+            row.AppendLine(firstRow ? @"\b0\par" : @"\par");
             rtfb.AppendRtf(row.ToString());
         }
 
