@@ -36,7 +36,8 @@ static class AppHarness
         AppSettings.FilePaths = files.Length == 0 ? null : files.ToList();
         GARVEDEX.Parser.Prefs.CreateDataFolder();
         var form = new MainForm();
-        OnDialog("LogImportDialog", d => Click(d, "btnCancel")); // the dialog's one button, wired to btnOK_Click
+        if (files.Length > 0) // a waiting answer would otherwise take a later test's dialog
+            OnDialog("LogImportDialog", d => Click(d, "btnCancel")); // the dialog's one button, wired to btnOK_Click
         form.Show();
         Pump(1500);
         return form;
@@ -105,5 +106,43 @@ static class AppHarness
     public static void Click(Form form, string buttonField)
     {
         Field<Button>(form, buttonField).PerformClick();
+    }
+}
+
+// While it lives, closes each message box as it shows and keeps its text (Mono's MessageBoxForm).
+sealed class MessageBoxes : IDisposable
+{
+    public readonly List<string> Texts = new List<string>();
+    readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+
+    public MessageBoxes()
+    {
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+            {
+                Texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) ?? "");
+                f.Close();
+            }
+        };
+        timer.Start();
+    }
+
+    public void Dispose() { timer.Dispose(); }
+}
+
+// Answers the next open/save file dialog (Mono's CommonDialog.DialogForm) with the given files, or cancels it when none.
+static class FileDialogs
+{
+    public static void Answer(params string[] files)
+    {
+        AppHarness.OnDialog("DialogForm", d =>
+        {
+            object dialog = AppHarness.Field<object>(d, "owner");
+            if (files.Length == 0) { AppHarness.Field<Button>(dialog, "cancelButton").PerformClick(); return; }
+            AppHarness.Field<ComboBox>(dialog, "fileNameComboBox").Text = files.Length == 1 ? files[0] : string.Join(" ", files.Select(f => "\"" + f + "\""));
+            AppHarness.Field<Button>(dialog, "openSaveButton").PerformClick();
+            if (d.DialogResult != DialogResult.OK) AppHarness.Field<Button>(dialog, "cancelButton").PerformClick(); // the dialog refused the name
+        });
     }
 }

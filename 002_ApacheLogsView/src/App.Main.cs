@@ -56,7 +56,11 @@ internal static class AppSettings
                 {
                     AttachConsole(ATTACH_PARENT_PROCESS);
                 }
-                catch { AllocConsole(); }
+                catch
+                {
+                    try { AllocConsole(); }
+                    catch (TypeLoadException) { } // no console API under Mono: the usage goes to the standard output
+                }
 
                 System.Console.WriteLine("");
                 System.Console.WriteLine();
@@ -96,6 +100,9 @@ internal static class AppSettings
         }
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
+        // .NET reports an exception from an event handler (e.g. a page the shell cannot open) and goes on; Mono,
+        // taking itself for non-interactive, would end the program: it gets the same report.
+        Application.ThreadException += (sender, e) => new ThreadExceptionDialog(e.Exception).ShowDialog();
         Application.Run(new MainForm());
     }
 }

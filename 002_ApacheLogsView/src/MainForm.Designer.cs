@@ -495,90 +495,90 @@ public sealed partial class MainForm : Form
         // 
         this.secondMenuItem01.Name = "aaa";
         resources.ApplyResources(this.secondMenuItem01, "aaa");
-        this.secondMenuItem01.Tag = "Search";
+        this.secondMenuItem01.Tag = "1";
         this.secondMenuItem01.Click += new System.EventHandler(this.SetSelectedCategory);
         // 
         // secondMenuItem02
         // 
         this.secondMenuItem02.Name = "aab";
         resources.ApplyResources(this.secondMenuItem02, "aab");
-        this.secondMenuItem02.Tag = "SaveAs";
+        this.secondMenuItem02.Tag = "2";
         this.secondMenuItem02.Click += new System.EventHandler(this.SetSelectedCategory);
         // 
         // secondMenuItem03
         // 
         this.secondMenuItem03.Name = "aac";
         resources.ApplyResources(this.secondMenuItem03, "aac");
-        this.secondMenuItem03.Tag = "Clear";
+        this.secondMenuItem03.Tag = "3";
         this.secondMenuItem03.Click += new System.EventHandler(this.SetSelectedCategory);
         // 
         // secondMenuItem04
         // 
         this.secondMenuItem04.Name = "aad";
         resources.ApplyResources(this.secondMenuItem04, "aad");
-        this.secondMenuItem04.Tag = "Close";
+        this.secondMenuItem04.Tag = "4";
         this.secondMenuItem04.Click += new System.EventHandler(this.SetSelectedCategory);
         // 
         // eighthMenuItem37
         // 
         this.eighthMenuItem37.Name = "als";
         resources.ApplyResources(this.eighthMenuItem37, "als");
-        this.eighthMenuItem37.Tag = "FTP";
+        this.eighthMenuItem37.Tag = "15";
         this.eighthMenuItem37.Click += new System.EventHandler(this.SetSelectedCategory);
         // 
         // secondMenuItem05
         // 
         this.secondMenuItem05.Name = "aae";
         resources.ApplyResources(this.secondMenuItem05, "aae");
-        this.secondMenuItem05.Tag = "Report";
+        this.secondMenuItem05.Tag = "5";
         this.secondMenuItem05.Click += new System.EventHandler(this.SetSelectedCategory);
         // 
         // thirdMenuItem01
         // 
         this.thirdMenuItem01.Name = "aav";
         resources.ApplyResources(this.thirdMenuItem01, "aav");
-        this.thirdMenuItem01.Tag = "Attacks";
+        this.thirdMenuItem01.Tag = "6";
         this.thirdMenuItem01.Click += new System.EventHandler(this.SetSelectedCategory);
         // 
         // sixthMenuItem39
         // 
         this.sixthMenuItem39.Name = "ahf";
         resources.ApplyResources(this.sixthMenuItem39, "ahf");
-        this.sixthMenuItem39.Tag = "Bookmark";
+        this.sixthMenuItem39.Tag = "10";
         this.sixthMenuItem39.Click += new System.EventHandler(this.SetSelectedCategory);
         // 
         // sixthMenuItem30
         // 
         this.sixthMenuItem30.Name = "agv";
         resources.ApplyResources(this.sixthMenuItem30, "agv");
-        this.sixthMenuItem30.Tag = "Icon";
+        this.sixthMenuItem30.Tag = "9";
         this.sixthMenuItem30.Click += new System.EventHandler(this.SetSelectedCategory);
         // 
         // sixthMenuItem25
         // 
         this.sixthMenuItem25.Name = "agp";
         resources.ApplyResources(this.sixthMenuItem25, "agp");
-        this.sixthMenuItem25.Tag = "Abc";
+        this.sixthMenuItem25.Tag = "7";
         this.sixthMenuItem25.Click += new System.EventHandler(this.SetSelectedCategory);
         // 
         // sixthMenuItem26
         // 
         this.sixthMenuItem26.Name = "agq";
         resources.ApplyResources(this.sixthMenuItem26, "agq");
-        this.sixthMenuItem26.Tag = "Flag";
+        this.sixthMenuItem26.Tag = "8";
         this.sixthMenuItem26.Click += new System.EventHandler(this.SetSelectedCategory);
         // 
         // seventhMenuItem47
         // 
         this.seventhMenuItem47.Name = "aju";
         resources.ApplyResources(this.seventhMenuItem47, "aju");
-        this.seventhMenuItem47.Tag = "Language";
+        this.seventhMenuItem47.Tag = "11";
         // 
         // secondMenuItem10
         // 
         this.secondMenuItem10.Name = "aaj";
         resources.ApplyResources(this.secondMenuItem10, "aaj");
-        this.secondMenuItem10.Tag = "Exit";
+        this.secondMenuItem10.Tag = "-1";
         this.secondMenuItem10.Click += new System.EventHandler(this.SetSelectedCategory);
         // 
         // sixthToolButton01
@@ -1291,48 +1291,48 @@ public sealed partial class MainForm : Form
         this.fourthMenuItem17});
         resources.ApplyResources(this.fourthDropDown04, "adb");
         this.fourthDropDown04.Name = "adb";
-        this.fourthDropDown04.Tag = "All";
+        this.fourthDropDown04.Tag = "0";
         // 
         // fourthMenuItem12
         // 
         this.fourthMenuItem12.Name = "adc";
         resources.ApplyResources(this.fourthMenuItem12, "adc");
-        this.fourthMenuItem12.Tag = "All";
+        this.fourthMenuItem12.Tag = "0";
         this.fourthMenuItem12.Click += new System.EventHandler(this.SelectRequestType);
         // 
         // fourthMenuItem13
         // 
         this.fourthMenuItem13.Name = "ade";
         resources.ApplyResources(this.fourthMenuItem13, "ade");
-        this.fourthMenuItem13.Tag = "Search";
+        this.fourthMenuItem13.Tag = "1";
         this.fourthMenuItem13.Click += new System.EventHandler(this.SelectRequestType);
         // 
         // fourthMenuItem14
         // 
         this.fourthMenuItem14.Name = "adf";
         resources.ApplyResources(this.fourthMenuItem14, "adf");
-        this.fourthMenuItem14.Tag = "SaveAs";
+        this.fourthMenuItem14.Tag = "2";
         this.fourthMenuItem14.Click += new System.EventHandler(this.SelectRequestType);
         // 
         // fourthMenuItem15
         // 
         this.fourthMenuItem15.Name = "adg";
         resources.ApplyResources(this.fourthMenuItem15, "adg");
-        this.fourthMenuItem15.Tag = "Clear";
+        this.fourthMenuItem15.Tag = "3";
         this.fourthMenuItem15.Click += new System.EventHandler(this.SelectRequestType);
         // 
         // fourthMenuItem16
         // 
         this.fourthMenuItem16.Name = "adh";
         resources.ApplyResources(this.fourthMenuItem16, "adh");
-        this.fourthMenuItem16.Tag = "Close";
+        this.fourthMenuItem16.Tag = "4";
         this.fourthMenuItem16.Click += new System.EventHandler(this.SelectRequestType);
         // 
         // fourthMenuItem17
         // 
         this.fourthMenuItem17.Name = "adi";
         resources.ApplyResources(this.fourthMenuItem17, "adi");
-        this.fourthMenuItem17.Tag = "Icon";
+        this.fourthMenuItem17.Tag = "9";
         this.fourthMenuItem17.Click += new System.EventHandler(this.SelectRequestType);
         // 
         // fourthSeparator03
