@@ -278,8 +278,12 @@ public class OptionsLicenceTests
             finally { form.Close(); }
         });
         AppSettings.FilePaths = null;
-        try { typeof(AppSettings).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new string[0] }); }
-        finally { typeof(Application).GetField("ThreadException", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null); } // Main's report, for this run only
+        KeepingPrefs(() =>
+        {
+            File.Delete(Prefs.Filename); // no logs of earlier tests to reopen
+            try { typeof(AppSettings).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new string[0] }); }
+            finally { typeof(Application).GetField("ThreadException", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null); } // Main's report, for this run only
+        });
         Assert.Equal(new[] { "about True", "trayMenuItem05 True", "mainMenuItem14 True", "helpMenuItem True", "mainMenuItem28 True", "fifthMenuItem27 True", "mainMenuItem06 True" }, seen);
         Assert.True(running);
     }

@@ -93,6 +93,7 @@ public sealed class RemoteServers : IDisposable
             try { p.Kill(); p.WaitForExit(5000); } catch (InvalidOperationException) { }
             p.Dispose();
         }
+        Directory.Delete(Dir, true);
     }
 }
 
@@ -132,11 +133,13 @@ public class RemoteLogTests : IClassFixture<RemoteServers>
             savedPrefs = File.Exists(GARVEDEX.Parser.Prefs.Filename) ? File.ReadAllText(GARVEDEX.Parser.Prefs.Filename) : null;
             MainForm form = AppHarness.Start();
             tabsAtStart = Tabs(form);
-            // As under Application.Run, so that the download window's worker reports back on this thread.
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             if (dialog != null) AppHarness.OnDialog("RemoteLoginForm", dialog);
             if (opens) AppHarness.OnDialog("LogImportDialog", d => AppHarness.Click(d, "btnCancel")); // its preset choice
-            AppHarness.Handler(form, handler);
+            // As under Application.Run, so that the download window's worker reports back on this thread.
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try { AppHarness.Handler(form, handler); }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(context); }
             return form;
         }
         finally { IsStoreApp.IsWindowsStoreApp = false; }
@@ -188,9 +191,7 @@ public class RemoteLogTests : IClassFixture<RemoteServers>
                     F<MaskedTextBox>(d, "passwordTextBox").Text, F<TextBox>(d, "directoryTextEdit").Text);
                 AppHarness.Click(d, "cancelButton");
             });
-            IsStoreApp.IsWindowsStoreApp = true;
-            try { AppHarness.Handler(form, "OpenRemoteLog"); }
-            finally { IsStoreApp.IsWindowsStoreApp = false; }
+            AppHarness.Handler(form, "OpenRemoteLog");
             Assert.Equal(string.Join(" ", "127.0.0.1", servers.Ftp, RemoteServers.User, RemoteServers.Password, servers.Log), offered);
         }
         finally { Close(form); }

@@ -336,7 +336,7 @@ public sealed partial class MainForm : Form
     {
         ReportCriteriaOneDatedAltJob job = new ReportCriteriaOneDatedAltJob();
         job.Owner = this;
-        job.Key = InputDialog.Prompt(LocalizedResources.ResourceString080(), LocalizedResources.ResourceString076(), string.Empty);
+        job.Key = InputDialog.Prompt(LocalizedResources.ResourceString085(), LocalizedResources.ResourceString085(), string.Empty);
         if (string.IsNullOrEmpty(job.Key))
             return;
         if (!PromptEndDate(out job.Date))

@@ -858,7 +858,7 @@ public sealed partial class MainForm : Form {
 		public MainForm Owner;
 
 		internal void Run() {
-			List<ReportCriteria> criteria = Owner.BuildCriteria(1, Key, Date);
+			List<ReportCriteria> criteria = Owner.BuildCriteria(4, Key, Date);
 			if (criteria != null) {
 				Owner.ShowCriteriaGraphWindow(criteria, ResourceStrings.ResolveString(-1626724612), LocalizedResources.ResourceString170() + ResourceStrings.ResolveString(-1626724668) + Key + ResourceStrings.ResolveString(-1626724661), false);
 			}
