@@ -19,7 +19,6 @@ using DevExpress.Utils;
 using DevExpress.XtraTab.ViewInfo;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using DevExpress.XtraEditors.Filtering;
 
 public sealed partial class MainForm : Form
 {

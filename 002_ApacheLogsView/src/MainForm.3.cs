@@ -136,46 +136,10 @@ public sealed partial class MainForm : Form
             // Continue any existing search
             if (statusModel == null)
             {
-                // No existing search so start a new one
-                if (logTabs.TabPages.Count == 0)
-                {
-                    MessageBox.Show(this, LocalizedResources.ResourceString138(), ResourceStrings.ResolveString(-1626720142),
-                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                // No existing search so start a new one; it is kept only after a first match.
+                StartNewSearch(sender, e);
+                if (statusModel == null)
                     return;
-                }
-
-                LoggerInfo li = GetCurrentLoggerInfo();
-                if (li == null)
-                    return;
-
-                // Log types 1 and 4 use the older column layout. The filter dialog receives the
-                // negation, which tells it whether the newer columns apply.
-                bool oldLogTypeColumns = false;
-                if ((li.logtype == 1) || (li.logtype == 4))
-                    oldLogTypeColumns = true;
-
-                FilterCriteria fd = FilterForm.ShowFilter(!oldLogTypeColumns);
-
-                if (fd == null)
-                    return;
-
-                DummyListView view20 = GetCurrentListView();
-                if (view20 == null)
-                    return;
-                LogSearcher searcher = new LogSearcher(view20, fd);
-
-                // hide the nonmatching ones
-                if (!searcher.FindFirst())
-                {
-                    MessageBox.Show(this, LocalizedResources.ResourceString133(), ResourceStrings.ResolveString(-1626720142),
-                        MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    statusModel = null;
-                    return;
-                }
-                view20.Focus();
-                // The searcher is kept only after a first match, so later Find and Find Next calls
-                // resume from it.
-                statusModel = searcher;
             }
             // do the find
             bool finished = true;
