@@ -246,6 +246,10 @@ public class FilterFindTests
             Assert.Equal(new[] { "198.51.100.1", "198.51.100.1" }, ViewJobs.Ips(form));
             Assert.Equal("^198", ViewJobs.Get<ToolStripItem>(form, "fourthTextBox01").Text);
             Assert.Equal("", ViewJobs.Get<ToolStripItem>(form, "fifthTextBox01").Text);
+            // A file that is not a filter loads nothing, and the program goes on.
+            FileDialogs.Answer(AppHarness.WriteLog("junk.flt", "not a filter"));
+            Assert.Empty(ViewJobs.Click(form, "fifthMenuItem10"));
+            Assert.Equal("^198", ViewJobs.Get<ToolStripItem>(form, "fourthTextBox01").Text);
             ViewJobs.Click(form, "fourthToolButton02");
             // Only advanced criteria: nothing is left to filter on.
             Assert.Single(ViewJobs.Load(form, new Filter { UserAgent = "curl", UserAgentInclude = IncludeExcludeIgnore.Include }));
@@ -340,7 +344,7 @@ public class FilterFindTests
     }
 
     [Fact]
-    public void SelectionToolsCountInvertClearAndCopy()
+    public void SelectionToolsCountInvertAndClear()
     {
         MainForm form = ViewJobs.Start();
         try
@@ -356,13 +360,37 @@ public class FilterFindTests
             ViewJobs.Click(form, "thirdMenuItem24");
             Assert.Equal(new[] { 0, 2, 3, 5 }, ViewJobs.Selected(form).OrderBy(i => i));
             Assert.Equal("Total lines: 6", Assert.Single(ViewJobs.Click(form, "thirdMenuItem27")));
-            ViewJobs.Click(form, "mainMenuItem01");
-            view.SelectedIndices.Add(3);
-            ViewJobs.Click(form, "mainMenuItem19");
-            Assert.Equal(form.GetCurrentLogLines()[3].ToRawLogLine(), Clipboard.GetText());
-            Assert.Contains("\"POST /form.php HTTP/1.1\" 500 50 \"http://example.org/a\" \"curl/8.0\"", Clipboard.GetText());
         }
         finally { ViewJobs.Close(form); }
+    }
+
+    // Edit > Copy of a row gives a line that the program's parser reads back into the same fields,
+    // for a combined log and for a common one (opened from the command line, read as common).
+    [Fact]
+    public void CopiedRowsParseBackIntoTheSameFields()
+    {
+        MainForm form = ViewJobs.Start();
+        try { CopyParsesBack(form, 3, LogTypes.COMBINED); }
+        finally { ViewJobs.Close(form); }
+        form = AppHarness.Start(AppHarness.WriteLog("common.log", "203.0.113.5 - - [01/Oct/2026:10:30:00 -0500] \"GET / HTTP/1.0\" 200 7"));
+        try
+        {
+            Assert.True(AppHarness.PumpUntil(() => form.GetCurrentLogLines() != null && form.GetCurrentLogLines().Count == 1));
+            CopyParsesBack(form, 0, LogTypes.COMMON);
+        }
+        finally { form.Close(); form.Dispose(); }
+    }
+
+    static void CopyParsesBack(MainForm form, int row, string format)
+    {
+        form.GetCurrentListView().SelectedIndices.Add(row);
+        ViewJobs.Click(form, "mainMenuItem19");
+        string text = Clipboard.GetText();
+        LogLine copy = new Parser().parseAccessLogEntry(ref text, new LoggerInfo("copy.log", 0, format));
+        LogLine ll = form.GetCurrentLogLines()[row];
+        Assert.NotNull(copy);
+        Assert.Equal(new object[] { ll.ipaddr, ll.dt, ll.timeshift, ll.request, ll.code, ll.size, ll.referrer, ll.useragent },
+            new object[] { copy.ipaddr, copy.dt, copy.timeshift, copy.request, copy.code, copy.size, copy.referrer, copy.useragent });
     }
 
     [Fact]

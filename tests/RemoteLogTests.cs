@@ -225,15 +225,18 @@ public class RemoteLogTests : IClassFixture<RemoteServers>
             using (var boxes = new MessageBoxes())
             {
                 bool kept = false;
+                Form dialog = null;
                 MainForm form = Open("OpenRemoteLog", d =>
                 {
                     Enter(d, protocol, port, "wrong password", servers.Log);
                     kept = d.Visible; // the dialog stays for another try
+                    dialog = d;
                     AppHarness.Click(d, "cancelButton");
                 }, opens: false);
                 try
                 {
                     Assert.True(kept);
+                    Assert.True(dialog.IsDisposed); // by the handler, not later by Mono's finalizer thread
                     Assert.Single(boxes.Texts);
                     Assert.Equal(tabsAtStart, Tabs(form));
                 }

@@ -106,10 +106,45 @@ public class StatisticsTests
         Assert.Equal("File Save", saved);
         Assert.Contains("192.0.2.10,3", File.ReadAllText(csv));
 
+        // Print, page setup and print preview each open their own dialog; there is no printer
+        // here, so page setup (and, over the preview, the preview's pages) say so in an error box.
+        Assert.Equal("DialogForm Print", Opens(host, "printToolStripButton"));
+        Assert.Equal("MessageBoxForm Error", Opens(host, "pageSetupToolStripButton"));
+        Assert.Equal("PrintPreviewDialog ", Opens(host, "printPreviewToolStripButton"));
+
         AppHarness.Call(host, "closeToolStripButton_Click", null, EventArgs.Empty);
         Assert.True(host.IsDisposed);
         }
         finally { Jobs.Close(form); }
+    }
+
+    // Clicks the toolbar button; returns the type and caption of the first window it opens. Each
+    // window it opens is closed again: an error box at once, a dialog after it has shown a while.
+    static string Opens(ChartHost host, string button)
+    {
+        var seen = Application.OpenForms.Cast<Form>().ToList();
+        string first = null;
+        var timer = new Timer { Interval = 250 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
+            {
+                seen.Add(f);
+                first = first ?? f.GetType().Name + " " + f.Text;
+                if (f.GetType().Name == "MessageBoxForm") f.Close();
+                else
+                {
+                    Form dialog = f;
+                    var close = new Timer { Interval = 2000 };
+                    close.Tick += (s2, e2) => { close.Dispose(); dialog.Close(); };
+                    close.Start();
+                }
+            }
+        };
+        timer.Start();
+        AppHarness.Field<ToolStripItem>(host, button).PerformClick();
+        timer.Dispose();
+        return first;
     }
 
     static void SaveAs(Form dialog, string path)

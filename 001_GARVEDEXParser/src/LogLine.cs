@@ -398,19 +398,18 @@ namespace GARVEDEX.Parser
                 // is written as an empty quoted field.
                 if (this.referrer == null && this.useragent == null)
                 {
-                    // The offset is written as a signed integer with '+' added for zero or
-                    // positive, e.g. timeshift 100 gives "+100" and -500 gives "-500"; the value
-                    // is printed as stored, so it must already be in hhmm form. The invariant
+                    // The offset is written after a space as a signed four-digit hhmm value,
+                    // e.g. timeshift 100 gives "+0100" and -500 gives "-0500". The invariant
                     // culture keeps month names in English whatever the machine locale.
-                    return string.Format("{0} {1} {2} [{3}{4}{5:d}] \"{6}\" {7} {8}",
-                                    ipaddr, this.Logname, this.User, this.dt.ToString("d/MMM/yyyy:HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo),
+                    return string.Format("{0} {1} {2} [{3} {4}{5:0000}] \"{6}\" {7} {8}",
+                                    ipaddr, this.Logname, this.User, this.dt.ToString("dd/MMM/yyyy:HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo),
                                     timeshift >= 0 ? "+" : string.Empty, this.timeshift, this.request, this.code, this.size
                                     );
                 }
                 else
                 {
-                    return string.Format("{0} {1} {2} [{3}{4}{5:d}] \"{6}\" {7} {8} \"{9}\" \"{10}\"",
-                                    ipaddr, this.Logname, this.User, this.dt.ToString("d/MMM/yyyy:HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo),
+                    return string.Format("{0} {1} {2} [{3} {4}{5:0000}] \"{6}\" {7} {8} \"{9}\" \"{10}\"",
+                                    ipaddr, this.Logname, this.User, this.dt.ToString("dd/MMM/yyyy:HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo),
                                     timeshift >= 0 ? "+" : string.Empty, this.timeshift, this.request, this.code, this.size, this.referrer, this.useragent
                         );
                 }

@@ -102,19 +102,19 @@ partial class ChartHost {
 		this.printToolStripButton.Image = global::LocalizedResources.ResourceBitmap272();
 		resources.ApplyResources(this.printToolStripButton, "printToolStripButton");
 		this.printToolStripButton.Name = "printToolStripButton";
-		this.printToolStripButton.Click += new global::System.EventHandler(this.pageSetupToolStripButton_Click);
+		this.printToolStripButton.Click += new global::System.EventHandler(this.printToolStripButton_Click);
 		// pageSetupToolStripButton
 		this.pageSetupToolStripButton.DisplayStyle = global::System.Windows.Forms.ToolStripItemDisplayStyle.Image;
 		this.pageSetupToolStripButton.Image = global::LocalizedResources.ResourceBitmap273();
 		resources.ApplyResources(this.pageSetupToolStripButton, "pageSetupToolStripButton");
 		this.pageSetupToolStripButton.Name = "pageSetupToolStripButton";
-		this.pageSetupToolStripButton.Click += new global::System.EventHandler(this.printPreviewToolStripButton_Click);
+		this.pageSetupToolStripButton.Click += new global::System.EventHandler(this.pageSetupToolStripButton_Click);
 		// printPreviewToolStripButton
 		this.printPreviewToolStripButton.DisplayStyle = global::System.Windows.Forms.ToolStripItemDisplayStyle.Image;
 		this.printPreviewToolStripButton.Image = global::LocalizedResources.ResourceBitmap271();
 		resources.ApplyResources(this.printPreviewToolStripButton, "printPreviewToolStripButton");
 		this.printPreviewToolStripButton.Name = "printPreviewToolStripButton";
-		this.printPreviewToolStripButton.Click += new global::System.EventHandler(this.printToolStripButton_Click);
+		this.printPreviewToolStripButton.Click += new global::System.EventHandler(this.printPreviewToolStripButton_Click);
 		// toolStripSeparator3
 		this.toolStripSeparator3.Name = "toolStripSeparator3";
 		resources.ApplyResources(this.toolStripSeparator3, "toolStripSeparator3");

@@ -513,6 +513,7 @@ public sealed partial class MainForm : Form
 
 			WarnIfNoLines();
 		}
+		bb.Dispose();
 	}
 
 
@@ -554,6 +555,7 @@ public sealed partial class MainForm : Form
 			}
 			WarnIfNoLines();
 		}
+		bb.Dispose();
 	}
 
 	private void OpenLogFilesAndRefresh(object sender, EventArgs e)

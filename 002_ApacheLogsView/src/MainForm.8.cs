@@ -799,6 +799,8 @@ public sealed partial class MainForm : Form
 		if (_dlgOpen.ShowDialog() != DialogResult.OK)
 			return;
 		Filter _filter = Filter.Load(_dlgOpen.FileName);
+		if (_filter == null)
+			return;
 
 		_filter.CheckUnlocked(hasHighlightsApplied);
 
@@ -817,8 +819,7 @@ public sealed partial class MainForm : Form
 			return;
 		}
 
-		if (_filter != null)
-			LoadFilterIntoControls(_filter);
+		LoadFilterIntoControls(_filter);
 	}
 	//------------------------------------------------------- ^ 
 	private void ToggleFilterBar(object e, EventArgs f) {
