@@ -412,6 +412,9 @@ namespace GARVEDEX.Parser
             if (ua.ExistsInString(b.ax(1156461412)))
                 return b.ax(1156464360);
             
+            if (ua.ExistsInString(b.ax(1156461407)))
+                return b.ax(1156461407);
+            
             if (ua.ExistsInString(b.ax(1156461384)))
                 return b.ax(1156464350);
             
