@@ -335,11 +335,11 @@ namespace GARVEDEX.Parser
 
         public bool AddColumn(string name, int size)
         {
-            int inlist = this.GetColumnSize(name);
-            if (inlist == -1)
+            int inlist = this.Columns.BinarySearch(new PrefColumn(name, size), new PrefColumnComparar());
+            if (inlist < 0)
             {
                 PrefColumn col = new PrefColumn(name, size);
-                this.Columns.Add(col);
+                this.Columns.Insert(~inlist, col);
                 return true;
             }
             this.Columns[inlist] = new PrefColumn(name, size);
