@@ -60,7 +60,7 @@ namespace ApacheLogsView
             if (cBoxTimeStart.Checked)
                 timeStart = timeEditStart.Time;
             else
-                timeStart = new DateTime(2000, 1, 1, 0, 1, 1);
+                timeStart = new DateTime(2000, 1, 1, 0, 0, 0);
 
             DateTime timeEnd;
             if (cBoxTimeEnd.Checked)
