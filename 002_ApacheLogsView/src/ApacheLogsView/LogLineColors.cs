@@ -180,7 +180,7 @@ namespace ApacheLogsView
 		{			
 			HighlightColorCriteriaList highlightColorCriteriaList;
 
-			if (listView1.SelectedItems.Count > 0)
+			if (listView1.Items.Count > 0)
 			{
 				if (MessageBox.Show(this, "Clear list and load new one?", "Open",
 					MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) != DialogResult.Yes)
