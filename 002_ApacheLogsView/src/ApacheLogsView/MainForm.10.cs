@@ -806,8 +806,9 @@ namespace ApacheLogsView
                     {
                         // 0 IP Address
                         case LogLineComponents.HOST:
-                            end_e = stringIndexOf(ref s, delimiter, 0);
-                            ll.ipaddr = s.Substring(start_e, end_e);
+                            int host_s = (i == 0) ? 0 : start_e + 1;
+                            end_e = stringIndexOf(ref s, delimiter, host_s);
+                            ll.ipaddr = s.Substring(host_s, end_e - host_s);
                             start_e = end_e;
                             break;
                         // 1 Logname 
