@@ -369,10 +369,9 @@ public sealed partial class MainForm : Form
         sb.AppendLine(ResourceStrings.ResolveString(-1626705337));
         foreach (string str in countedItems.Keys)
         {
-            // The text shows whole mebibytes by integer division. For example, 3,500,000 bytes
-            // becomes 3, and anything under 1,048,576 becomes 0. The chart still receives the raw
-            // byte counts.
-            sb.AppendFormat(ResourceStrings.ResolveString(-1626702613), str, countedItems[str] / 1024 / 1024);
+            // The text shows mebibytes with their fraction; the chart still receives the raw byte
+            // counts.
+            sb.AppendFormat(ResourceStrings.ResolveString(-1626702613), str, countedItems[str] / 1024.0 / 1024.0);
         }
         ChartHost.ShowCountsByDate(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString042(), sb.ToString(), new int[] { 50, 15 }, countedItems, false);
     }

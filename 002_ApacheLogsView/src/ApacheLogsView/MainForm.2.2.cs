@@ -311,7 +311,7 @@ namespace ApacheLogsView
             foreach (DateTime kk in dic.Keys)
             {
                 // Divides the byte count by 1024 twice to give megabytes.
-                double inMB = dic[kk] / 1024 / 1024;
+                double inMB = dic[kk] / 1024.0 / 1024.0;
                 strb.AppendFormat("{0} - {1}MB\r\n", kk.ToString("dd-MM-yyyy"), inMB);
             }
             StatisticsForm.ShowStatistics("Statistics - Total Bandwidth", strb.ToString());
