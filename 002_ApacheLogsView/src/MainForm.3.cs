@@ -141,6 +141,12 @@ public sealed partial class MainForm : Form
                 if (statusModel == null)
                     return;
             }
+            // As in ContinueSearch, a search made on another tab is not run on this one.
+            if (statusModel.GetListView() != GetCurrentListView())
+            {
+                MessageBox.Show(this, LocalizedResources.ResourceString139(), ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             // do the find
             bool finished = true;
             int leafRun = 1;

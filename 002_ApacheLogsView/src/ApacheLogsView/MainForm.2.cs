@@ -449,6 +449,13 @@ namespace ApacheLogsView
 					this.gclass3_0 = find;
 				}
 
+				if (this.gclass3_0.method_0() != GetCurrTabListView())
+				{
+					// Log changed, so invalid search
+					MessageBox.Show(this, Strings.Const74, "Apache Logs Viewer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					return;
+				}
+
 				bool nextPlease = true;
 				// The count starts at 1 and is raised before each step, so messages are pumped at
 				// 60, 120 and so on. This keeps the window responsive and lets a cancel get
