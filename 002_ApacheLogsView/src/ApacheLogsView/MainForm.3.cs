@@ -83,15 +83,7 @@ namespace ApacheLogsView
 			bool useCity = prefs_0.useCity;
 			foreach (GARVEDEX.Parser.LogLineComponents ll in GetFileParser().LLC_Formats)
 			{
-				if (ll == GARVEDEX.Parser.LogLineComponents.RequestHeader_Referer)
-				{
-					bTime = true;
-				}
-				else if (ll == GARVEDEX.Parser.LogLineComponents.RequestTime)
-				{
-					bTime = true;
-				}
-				else if (ll == GARVEDEX.Parser.LogLineComponents.RequestHeader_UserAgent)
+				if (ll == GARVEDEX.Parser.LogLineComponents.RequestTime)
 				{
 					bTime = true;
 				}
@@ -425,7 +417,11 @@ namespace ApacheLogsView
 					if (!link.StartsWith("http", StringComparison.InvariantCultureIgnoreCase))
 						link = "http://" + link;
 
-					System.Diagnostics.Process.Start(link);
+					Uri uri;
+					if (Uri.TryCreate(link, UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
+						System.Diagnostics.Process.Start(uri.AbsoluteUri);
+					else
+						MessageBox.Show(this, Strings.s_id_1059, "Apache Logs Viewer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 				else
 				{
