@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using GARVEDEX.Common;
@@ -56,6 +58,18 @@ namespace ApacheLogsView
 		{
 			this.Cursor = Cursors.Default;
 			MessageBox.Show(this, text, caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		}
+
+		private static List<LogLine> GetIPv6Lines(List<LogLine> logLines)
+		{
+			List<LogLine> ipv6Lines = new List<LogLine>();
+			foreach(LogLine line in logLines) {
+				IPAddress addr;
+				if (IPAddress.TryParse(line.ipaddr, out addr) && addr.AddressFamily == AddressFamily.InterNetworkV6) {
+					ipv6Lines.Add(line);
+				}
+			}
+			return ipv6Lines;
 		}
 
 		#endregion		
@@ -183,9 +197,9 @@ namespace ApacheLogsView
 				return;
 			}
 
-			// This list is created empty here, and it is this list, not logLines, that is handed
-			// to the report below.
-			List<LogLine> ipv6Lines = new List<LogLine>();
+			// This list holds only the IPv6 lines of logLines, and it is this list, not logLines,
+			// that is handed to the report below.
+			List<LogLine> ipv6Lines = GetIPv6Lines(logLines);
 
 			RunThread(delegate()
 			          	{
@@ -209,8 +223,8 @@ namespace ApacheLogsView
 				return;
 			}
 
-			// The report receives this newly created list rather than the loaded log lines.
-			List<LogLine> ipv6Lines = new List<LogLine>();
+			// The report receives only the IPv6 lines rather than all loaded log lines.
+			List<LogLine> ipv6Lines = GetIPv6Lines(logLines);
 
 			RunThread(delegate()
 			          	{
