@@ -865,6 +865,7 @@ public sealed partial class MainForm : Form
 				ClearHighlights(e, f);
 				return;
 			}
+			ClearHighlights(e, f);
 			_activeLogInfo.Highlight = _highLight;
 			ApplyHighlights(_highLight, false);
 

@@ -53,8 +53,11 @@ namespace GARVEDEX
             Filter filter = Filter.Load(dlg.FileName);
             // CheckUnlocked runs before the validity checks, so they examine the filter as it
             // stands after that call.
-            filter.CheckUnlocked(this.bool_0);
-            if (!filter.ValidFilter())
+            if (filter != null)
+            {
+                filter.CheckUnlocked(this.bool_0);
+            }
+            if (filter == null || !filter.ValidFilter())
             {
                 MessageBox.Show(this, "Invalid Filter file. Unable to load filter.", "Load Filter File", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
@@ -131,6 +134,7 @@ namespace GARVEDEX
                 // a request to clear all highlighting.
                 if (hList != null && hList.HighlightCriteria.Count > 0)
                 {
+                    this.clearLogLineHighlightToolStripMenuItem_Click(sender, e);
                     loggerInfo.Highlight = hList;
                     this.PrepareColorCriteria(hList, false);
                     loggerInfo.lv.Invalidate();
@@ -442,17 +446,6 @@ namespace GARVEDEX
                             continue;
                         }
                     }
-                    // This runs after the address test but before the remaining tests. A line
-                    // rejected by a later test still marks its address as seen, so later lines
-                    // from that address are skipped as well.
-                    if (UniqueIPsDict != null)
-                    {
-                        if (UniqueIPsDict.ContainsKey(logLine.ipaddr))
-                        {
-                            continue;
-                        }
-                        UniqueIPsDict.Add(logLine.ipaddr, 1);
-                    }
                     if (!((filter.RequestTypeInclude == IncludeExcludeIgnore.Ignore) || ((filter.RequestTypeInclude == IncludeExcludeIgnore.Include) && filter.RequestTypeB == logLine.RType) || ((filter.RequestTypeInclude == IncludeExcludeIgnore.Exclude) && filter.RequestTypeB != logLine.RType)))
                     {
                         continue;
@@ -552,6 +545,16 @@ namespace GARVEDEX
                         }
                     }
         
+                    // This runs after all other tests, so only a line that passes them marks its
+                    // address as seen.
+                    if (UniqueIPsDict != null)
+                    {
+                        if (UniqueIPsDict.ContainsKey(logLine.ipaddr))
+                        {
+                            continue;
+                        }
+                        UniqueIPsDict.Add(logLine.ipaddr, 1);
+                    }
                     CurrentLoggerLVFilteredList.FilterItems.Add(logLine);
                 }
             }
