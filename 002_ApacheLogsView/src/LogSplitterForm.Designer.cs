@@ -133,7 +133,13 @@ public sealed class LogSplitterForm : Form
         progressBar.Style = ProgressBarStyle.Blocks;
         progressBar.Value = 100;
 
-        if (!cancelled)
+        if (!cancelled && e.Error != null)
+        {
+            MessageBox.Show(this, e.Error.Message,
+                ResourceStrings.ResolveString(-1626699286), MessageBoxButtons.OK,
+                MessageBoxIcon.Error);
+        }
+        else if (!cancelled)
         {
             MessageBox.Show(this, LocalizedResources.ResourceString281(),
                 ResourceStrings.ResolveString(-1626705308) + LocalizedResources.ResourceString283(),
@@ -144,7 +150,7 @@ public sealed class LogSplitterForm : Form
         Close();
     }
 
-    private static void SplitBySize(long maxSize, string path)
+    private void SplitBySize(long maxSize, string path)
     {
         var input = new FileStream(
             path,
@@ -161,7 +167,7 @@ public sealed class LogSplitterForm : Form
         var partNumber = 1;
         var bytesRead = 1;
 
-        while (bytesRead > 0)
+        while (bytesRead > 0 && !cancelled)
         {
             bytesRead = input.Read(buffer, 0, 20480);
             if (bytesRead <= 0) continue;
@@ -238,7 +244,7 @@ public sealed class LogSplitterForm : Form
                 var partNumber = 1;
                 var line = string.Empty;
                 var previousDate = default(DateTime);
-                while (line != null)
+                while (line != null && !cancelled)
                 {
                     LogLine entry = null;
                     line = reader.ReadLine();
