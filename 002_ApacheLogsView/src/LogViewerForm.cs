@@ -232,7 +232,7 @@ public sealed partial class LogViewerForm : Form
                         if (line != null && line.StartsWith("LogFormat", StringComparison.OrdinalIgnoreCase) == true)
                         {
                             // parse dynamic log format
-                            string value = line.Substring(8).Trim();
+                            string value = line.Substring(9).Trim();
                             logger.ResetFormats(value);
                             break;
                         }
