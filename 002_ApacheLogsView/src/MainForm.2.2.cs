@@ -197,7 +197,7 @@ public sealed partial class MainForm : Form
 					{
 						int lastQuote = logFormat.LastIndexOf('"');
 						// Text after the last quote, such as a trailing nickname, is dropped.
-						logFormat = logFormat.Substring(1, lastQuote - 1).Trim(' ');
+						logFormat = (lastQuote > 0 ? logFormat.Substring(1, lastQuote - 1) : logFormat.Substring(1)).Trim(' ');
 					}
 					format = logFormat.Replace("\\t", "\t");
 				}
