@@ -765,6 +765,8 @@ public sealed partial class MainForm : Form
 				if (logType[0] == '"')
 				{
 					int pos = logType.LastIndexOf('"');
+					if (pos <= 0)
+						pos = logType.Length;
 					// pos is the last double quote, so only text between the first and last double
 					// quote is kept.
 					logType = logType.Substring(1, pos - 1).Trim(' ');
