@@ -350,9 +350,8 @@ MessageBoxIcon.Error);
     /// addresses share. The key is the day at midnight plus a millisecond offset, and that offset
     /// is the address's order of first appearance in lines. For example, if "a" is seen first and
     /// "b" second, b's lines on a given day all land on that day plus 2 ms. The offset starts at 1
-    /// and must stay within DateTime's 0–999 millisecond range. A 1000th distinct selected address
-    /// would make the DateTime constructor throw ArgumentOutOfRangeException. Lines whose address
-    /// is not a key in selected are skipped.
+    /// and is added as milliseconds, so it may run past 999 and still stay within the day. Lines
+    /// whose address is not a key in selected are skipped.
     /// </summary>
     private void CountByIp(List<LogLine> lines, Dictionary<DateTime, ReportCount> counts, Dictionary<string, int> selected)
     {
@@ -375,7 +374,7 @@ MessageBoxIcon.Error);
                 }
                 // The millisecond part keeps addresses apart under one day. Without it, every
                 // address on the same day would share a single counter.
-                DateTime key = new DateTime(line.dt.Year, line.dt.Month, line.dt.Day, 0, 0, 0, index);
+                DateTime key = new DateTime(line.dt.Year, line.dt.Month, line.dt.Day).AddMilliseconds(index);
                 ReportCount found = null;
                 counts.TryGetValue(key, out found);
                 StatusCodesCount scc = found as StatusCodesCount;
@@ -394,8 +393,7 @@ MessageBoxIcon.Error);
 
     /// <summary>
     /// Same as CountByIp, but it groups by the request string. Offsets follow the order in which
-    /// requests first appear, starting at 1, and the 999-per-call limit on distinct selected
-    /// requests applies here too.
+    /// requests first appear, starting at 1, and are added as milliseconds in the same way.
     /// </summary>
     private void CountByRequest(List<LogLine> lines, Dictionary<DateTime, ReportCount> counts, Dictionary<string, int> selected)
     {
@@ -415,7 +413,7 @@ MessageBoxIcon.Error);
                     order.Add(line.request, index);
                 }
                 // The offset keeps different requests on the same day under separate keys.
-                DateTime key = new DateTime(line.dt.Year, line.dt.Month, line.dt.Day, 0, 0, 0, index);
+                DateTime key = new DateTime(line.dt.Year, line.dt.Month, line.dt.Day).AddMilliseconds(index);
                 ReportCount found = null;
                 counts.TryGetValue(key, out found);
                 StatusCodesCount scc = found as StatusCodesCount;

@@ -570,10 +570,9 @@ namespace ApacheLogsView
 				}
 				// The index is packed into the millisecond field so that one day can hold a
 				// separate key for each address. For example, the second distinct address seen on
-				// 5 March gets the key 5 March 00:00:00.002. Milliseconds must stay below 1000, so
-				// 1000 or more distinct matching addresses make this constructor throw
-				// ArgumentOutOfRangeException.
-				DateTime key = new DateTime(line.dt.Year, line.dt.Month, line.dt.Day, 0, 0, 0, index);
+				// 5 March gets the key 5 March 00:00:00.002. The index is added as milliseconds, so
+				// 1000 or more distinct matching addresses still stay within the day.
+				DateTime key = new DateTime(line.dt.Year, line.dt.Month, line.dt.Day).AddMilliseconds(index);
 				ReportCount found;
 				// When the key is missing, found stays null. The "as" cast below also gives null
 				// for an entry of another ReportCount type. In that case the Add that follows
@@ -592,8 +591,7 @@ namespace ApacheLogsView
 		}
 
 		/// <summary>
-		/// Same scheme as CountIpAddressesPerDay, keyed by request instead of address. The same
-		/// limit of fewer than 1000 distinct matching requests applies.
+		/// Same scheme as CountIpAddressesPerDay, keyed by request instead of address.
 		/// </summary>
 		private void CountRequestsPerDay(List<LogLine> logLines, Dictionary<DateTime,ReportCount> dict, Dictionary<string,int> topItems)
 		{
@@ -607,7 +605,7 @@ namespace ApacheLogsView
 					index = itemIndex.Count + 1;
 					itemIndex.Add(line.request, index);
 				}
-				DateTime key = new DateTime(line.dt.Year, line.dt.Month, line.dt.Day, 0, 0, 0, index);
+				DateTime key = new DateTime(line.dt.Year, line.dt.Month, line.dt.Day).AddMilliseconds(index);
 				ReportCount found;
 				dict.TryGetValue(key, out found);
 				StatusCodesCount count = found as StatusCodesCount;
