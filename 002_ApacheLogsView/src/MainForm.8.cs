@@ -635,13 +635,11 @@ public sealed partial class MainForm : Form
 						//Remove duplicate IPs
 						if (_collectIPsFlt != null) {
 							// This runs after the date, status and address tests but before the
-							// request type and text tests. The first line of an address that
-							// passes the early tests claims that address even if a later test
-							// drops the line, and every later line from the same address is
+							// request type and text tests. An address is recorded only when one
+							// of its lines is kept, and every later line from that address is
 							// skipped.
-							if (!_collectIPsFlt.ContainsKey(item.ipaddr)) {
-								_collectIPsFlt.Add(item.ipaddr, 1);
-							} else continue;
+							if (_collectIPsFlt.ContainsKey(item.ipaddr))
+								continue;
 						}
 						//Request Type
 						if (e.RequestTypeInclude == IncludeExcludeIgnore.Ignore ||
@@ -760,6 +758,8 @@ public sealed partial class MainForm : Form
 							}
 
 							//add to filter
+							if (_collectIPsFlt != null)
+								_collectIPsFlt[item.ipaddr] = 1;
 							_origItems.FilterItems.Add(item);
 						}
 					}
