@@ -44,12 +44,12 @@ internal sealed partial class ReferrerStatistics
                 if (!d.ContainsKey(foo))
                 {
                     d.Add(foo, 1);
-                    ipsVisited.Add(onlyOnceIPDate, 0);
                 }
                 else
                 {
                     d[foo]++;
                 }
+                ipsVisited.Add(onlyOnceIPDate, 0);
             }
             catch
             {
@@ -94,19 +94,19 @@ internal sealed partial class ReferrerStatistics
                 continue;
             }
 
-            if (ll.referrer.IndexOf(aSearchNetwork, StringComparison.CurrentCultureIgnoreCase) < 0)
+            if (ll.referrer.IndexOf(aSearchNetwork, StringComparison.CurrentCultureIgnoreCase) >= 0)
             {
                 try
                 {
                     String optimise = ll.referrer;
-                    if (ll.request.IndexOf("search?q=", StringComparison.CurrentCultureIgnoreCase) > 0 ||
-                        ll.request.IndexOf("search?as_q=", StringComparison.CurrentCultureIgnoreCase) > 0 ||
-                        ll.request.IndexOf("search?as_epq=", StringComparison.CurrentCultureIgnoreCase) > 0 ||
-                        ll.request.IndexOf("search?p=", StringComparison.CurrentCultureIgnoreCase) > 0 ||
-                        ll.request.IndexOf("search?encquery=", StringComparison.CurrentCultureIgnoreCase) > 0 ||
-                        ll.request.IndexOf("search?query=", StringComparison.CurrentCultureIgnoreCase) > 0 ||
-                        ll.request.IndexOf("search?w=", StringComparison.CurrentCultureIgnoreCase) > 0 ||
-                        ll.request.IndexOf("search?qt=", StringComparison.CurrentCultureIgnoreCase) > 0
+                    if (optimise.IndexOf("search?q=", StringComparison.CurrentCultureIgnoreCase) > 0 ||
+                        optimise.IndexOf("search?as_q=", StringComparison.CurrentCultureIgnoreCase) > 0 ||
+                        optimise.IndexOf("search?as_epq=", StringComparison.CurrentCultureIgnoreCase) > 0 ||
+                        optimise.IndexOf("search?p=", StringComparison.CurrentCultureIgnoreCase) > 0 ||
+                        optimise.IndexOf("search?encquery=", StringComparison.CurrentCultureIgnoreCase) > 0 ||
+                        optimise.IndexOf("search?query=", StringComparison.CurrentCultureIgnoreCase) > 0 ||
+                        optimise.IndexOf("search?w=", StringComparison.CurrentCultureIgnoreCase) > 0 ||
+                        optimise.IndexOf("search?qt=", StringComparison.CurrentCultureIgnoreCase) > 0
                         )
                     {
                         // Keyed on the full referrer string, so each distinct search URL is
