@@ -138,6 +138,7 @@ partial class ChartHost {
 		// pageSetupDialog
 		this.pageSetupDialog.Document = this.printDocument;
 		// printDialog
+		this.printDialog.Document = this.printDocument;
 		this.printDialog.UseEXDialog = true;
 		// ListViewer
 		resources.ApplyResources(this, "$this");

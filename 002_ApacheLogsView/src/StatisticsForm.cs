@@ -617,6 +617,7 @@ public sealed class StatisticsForm : System.Windows.Forms.Form
         // 
         // printDialog1
         // 
+        printDialog1.Document = printDocument1;
         printDialog1.UseEXDialog = true;
         // 
         // StatisticsForm
