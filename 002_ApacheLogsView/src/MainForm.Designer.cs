@@ -573,6 +573,7 @@ public sealed partial class MainForm : Form
         this.seventhMenuItem47.Name = "aju";
         resources.ApplyResources(this.seventhMenuItem47, "aju");
         this.seventhMenuItem47.Tag = "11";
+        this.seventhMenuItem47.Click += new System.EventHandler(this.SetSelectedCategory);
         // 
         // secondMenuItem10
         // 

@@ -514,6 +514,7 @@ public sealed partial class MainForm : Form
         this.virtualHostToolStripMenuItem.Name = "virtualHostToolStripMenuItem";
         manager.ApplyResources(this.virtualHostToolStripMenuItem, "virtualHostToolStripMenuItem");
         this.virtualHostToolStripMenuItem.Tag = "11";
+        this.virtualHostToolStripMenuItem.Click += new System.EventHandler(this.noneToolStripMenuItem_Click);
 
         this.noneToolStripMenuItem.Name = "noneToolStripMenuItem";
         manager.ApplyResources(this.noneToolStripMenuItem, "noneToolStripMenuItem");
