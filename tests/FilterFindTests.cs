@@ -192,6 +192,13 @@ public class FilterFindTests
             ViewJobs.Click(form, "fourthToolButton01");
             Assert.Empty(form.GetCurrentLogLines());
             Assert.False(ViewJobs.Get<ToolStripButton>(form, "fourthToolButton01").Checked);
+            // Unique addresses with a request test: 198.51.100.1's first line fails it, its
+            // later line passes and stands for the address.
+            ViewJobs.Click(form, "fourthToolButton02");
+            ViewJobs.Mode(form, "seventhMenuItem19", "fifthTextBox01", "index"); // request, include
+            ViewJobs.Get<ToolStripMenuItem>(form, "seventhMenuItem28").Checked = true;
+            ViewJobs.Click(form, "fourthToolButton01");
+            Assert.Equal(new[] { "192.0.2.10", "198.51.100.1" }, ViewJobs.Ips(form));
         }
         finally { ViewJobs.Close(form); }
     }
@@ -451,11 +458,13 @@ public class FilterFindTests
                     AppHarness.Field<ToolStripButton>(list, "toolStripBtnApply").PerformClick();
             };
             timer.Start();
+            form.GetCurrentLogLines()[1].IPAddressColor = Color.Blue; // an earlier rule's colour
             ViewJobs.Click(form, "eighthMenuItem26");
             timer.Dispose();
             Assert.True(requestLocked); // the editor's restricted columns, unregistered
             List<LogLine> lines = form.GetCurrentLogLines();
             Assert.Equal(new[] { 0, 4 }, Enumerable.Range(0, 6).Where(i => lines[i].IPAddressColor == Color.Red));
+            Assert.Equal(Color.Empty, lines[1].IPAddressColor);
             Assert.Equal(Color.Red, form.GetCurrentListView().Items[4].SubItems[0].BackColor);
             var kept = ViewJobs.Close(form).Single().Highlight.HighlightCriteria.Single();
             Assert.Equal("192.0.2.10", kept.Criteria);

@@ -304,6 +304,10 @@ public class OpenLogTests : IDisposable
         Assert.All(parts, p => Assert.EndsWith("\n", File.ReadAllText(p)));
         Assert.Equal(File.ReadAllText(log), string.Concat(parts.Select(File.ReadAllText)));
         Assert.Single(messages.Texts); // the splitter's "done"
+        // Split again: the parts are there already, so the splitter shows the error, not "done".
+        Split(log, d => AppHarness.Field<NumericUpDown>(d, "mbSizeUpDown").Value = 0);
+        Assert.Equal(2, messages.Texts.Count);
+        Assert.NotEqual(messages.Texts[0], messages.Texts[1]);
     }
 
     [Fact]
