@@ -18,7 +18,7 @@ public sealed class RemoteEntry {
     /// For FTP this is true for file entries; for SFTP it is false for symbolic links and otherwise
     /// true only for regular files.
     /// </summary>
-    public bool IsDirectory() {
+    public bool IsFile() {
         if (ftpItem != null) {
             return ftpItem.Type == FtpFileSystemObjectType.File;
         }

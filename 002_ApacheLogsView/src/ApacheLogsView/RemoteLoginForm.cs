@@ -59,11 +59,11 @@ namespace ApacheLogsView
             {
                 string x = e.ToString();
                 string y = f.ToString();
-                if (!e.IsDirectory())
+                if (!e.IsFile())
                 {
                     x = ResourceStrings.ResolveString(-1626718311) + x;
                 }
-                if (!f.IsDirectory())
+                if (!f.IsFile())
                 {
                     y = ResourceStrings.ResolveString(-1626718311) + y;
                 }
@@ -223,8 +223,8 @@ namespace ApacheLogsView
                 this.ListCurrentFolder();
                 return;
             }
-            // IsDirectory is true for plain files only (see RemoteEntry), so links are listed too.
-            if (!entry.IsDirectory())
+            // IsFile is true for plain files only (see RemoteEntry), so links are listed too.
+            if (!entry.IsFile())
             {
                 this.selectedPath = entry.GetFullPath();
                 this.ListCurrentFolder();
@@ -265,7 +265,7 @@ namespace ApacheLogsView
             if (this.firstModeRadioButton.Checked)
             {
                 RemoteEntry entry = this.historyListBox.SelectedItem as RemoteEntry;
-                this.RemoteDirectory = (entry != null && entry.IsDirectory()) ? entry.GetFullPath() : null;
+                this.RemoteDirectory = (entry != null && entry.IsFile()) ? entry.GetFullPath() : null;
                 if (string.IsNullOrWhiteSpace(this.RemoteDirectory))
                 {
                     MessageBox.Show(this, LocalizedResources.ResourceString025(), LocalizedResources.ResourceString023(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
