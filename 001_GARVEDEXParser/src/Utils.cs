@@ -133,7 +133,7 @@ namespace GARVEDEX.Parser
         // We divide this by 8 within the code below to get the equivalent number of bytes.
         private const int Keysize = 256;
 
-        // The pass phrase the program encrypts remote passwords with (MainForm.2.cs).
+        // The pass phrase the program encrypts remote passwords with (MainForm.LogsAndTabs.cs).
         public const string Passphrase = "<REMOTE_PASSWORD_KEY>";
 
         private static readonly byte[] InitVectorBytes = System.Text.Encoding.ASCII.GetBytes(b.ax(1156477964).PadRight(16)); // the hidden IV text is 16 characters; its placeholder is padded to that

@@ -315,7 +315,7 @@ MessageBoxIcon.Error);
     }
 
     // The country and traffic-source reports start the jobs of MainView.dev.cs through their
-    // starters in MainForm.3.cs.
+    // starters in MainForm.SearchAndRowMenu.cs.
     private void OnSixthMenuItem32Click(object sender, EventArgs e)
     {
         OnSummaryHits(sender, e);
