@@ -65,13 +65,25 @@ static class AppHarness
         return done();
     }
 
+    // The open windows as they stand: report windows open and close on their own threads, so a walk
+    // of Application.OpenForms that such a change breaks is walked again.
+    public static List<Form> OpenForms()
+    {
+        while (true)
+        {
+            try { return Application.OpenForms.Cast<Form>().Where(f => f != null).ToList(); }
+            catch (InvalidOperationException) { }
+            catch (ArgumentException) { }
+        }
+    }
+
     // Once a form of the named type is shown (a modal dialog included), runs the action on it.
     public static void OnDialog(string typeName, Action<Form> action)
     {
         var timer = new System.Windows.Forms.Timer { Interval = 100 };
         timer.Tick += (s, e) =>
         {
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible);
+            Form dialog = OpenForms().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible);
             if (dialog == null) return;
             timer.Stop();
             timer.Dispose();
@@ -119,7 +131,7 @@ sealed class MessageBoxes : IDisposable
     {
         timer.Tick += (s, e) =>
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+            foreach (Form f in AppHarness.OpenForms().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
             {
                 Texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) ?? "");
                 f.Close();

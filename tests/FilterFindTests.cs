@@ -444,8 +444,8 @@ public class FilterFindTests
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                Form editor = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f is LogLineColor);
-                Form list = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f is ApacheLogsView.LogLineColors);
+                Form editor = AppHarness.OpenForms().FirstOrDefault(f => f.Visible && f is LogLineColor);
+                Form list = AppHarness.OpenForms().FirstOrDefault(f => f.Visible && f is ApacheLogsView.LogLineColors);
                 if (editor != null)
                 {
                     requestLocked = !AppHarness.Field<CheckBox>(editor, "cBoxRequest").Enabled;

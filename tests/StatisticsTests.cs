@@ -122,12 +122,12 @@ public class StatisticsTests
     // window it opens is closed again: an error box at once, a dialog after it has shown a while.
     static string Opens(ChartHost host, string button)
     {
-        var seen = Application.OpenForms.Cast<Form>().ToList();
+        var seen = AppHarness.OpenForms();
         string first = null;
         var timer = new Timer { Interval = 250 };
         timer.Tick += (s, e) =>
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
+            foreach (Form f in AppHarness.OpenForms().Where(f => f.Visible && !seen.Contains(f)).ToList())
             {
                 seen.Add(f);
                 first = first ?? f.GetType().Name + " " + f.Text;
