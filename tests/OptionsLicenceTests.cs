@@ -86,7 +86,7 @@ public class OptionsLicenceTests
                 AppHarness.Click(d, "buttonSave");
                 saved = true;
             });
-            AppHarness.Handler(form, "OnToolsMenuItem04Click");
+            AppHarness.Handler(form, "OnOptionsClick");
             Assert.True(saved);
             Prefs p = F<Prefs>(form, "preferences");
             Assert.Equal(25, ApacheLogsView.Statistics.DefaultResultLimit);
@@ -128,7 +128,7 @@ public class OptionsLicenceTests
                 seen = F<RadioButton>(d, "radioCity").Enabled + " " + F<Label>(d, "maxmindLabel").Text;
                 AppHarness.Click(d, "buttonCancel");
             });
-            AppHarness.Handler(form, "OnToolsMenuItem04Click");
+            AppHarness.Handler(form, "OnOptionsClick");
             Close(form);
             return seen;
         };
@@ -262,7 +262,7 @@ public class OptionsLicenceTests
             try
             {
                 AppHarness.OnDialog("AboutForm", d => { seen.Add("about " + (F<Label>(d, "versionLabel").Text.Length > 0)); d.Close(); });
-                AppHarness.Handler(form, "OnViewOptionsClick");
+                AppHarness.Handler(form, "OnAboutClick");
                 // The pages open through the shell, which is missing here: each click ends in the exception report.
                 foreach (string item in new[] { "trayMenuItem05", "mainMenuItem14", "helpMenuItem", "mainMenuItem28", "fifthMenuItem27", "mainMenuItem06" })
                 {

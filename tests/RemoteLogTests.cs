@@ -176,7 +176,7 @@ public class RemoteLogTests : IClassFixture<RemoteServers>
             Assert.Equal(Expected, Shown(form));
 
             // The FTP message log window shows the exchange.
-            AppHarness.Handler(form, "ShowAbout");
+            AppHarness.Handler(form, "ShowRemoteMessageLog");
             Form messages = Application.OpenForms.OfType<RichTextForm>().Last();
             Assert.True(AppHarness.PumpUntil(() => F<RichTextBox>(messages, "richTextBox").Text.Contains("Completed " + servers.Log)));
             Assert.Contains("Connected 127.0.0.1", F<RichTextBox>(messages, "richTextBox").Text);

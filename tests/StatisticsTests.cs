@@ -11,57 +11,57 @@ public class StatisticsTests
     // window's table, counted against Jobs.Log (dates: all).
     static readonly object[][] Statistics =
     {
-        new object[] {"OnStatsDateRangeClick", "ALL", 3},        // hits per day
-        new object[] {"ShowHourlyTraffic", "ALL", 3},            // bandwidth per day
-        new object[] {"ShowDailyBreakdown", "ALL", 3},           // status codes per day
-        new object[] {"ShowCountsInRange", "ALL", 1},            // top 4xx URLs
-        new object[] {"ShowCountsInRangeShort", "ALL", 2},       // top 4xx IPs
-        new object[] {"OnStatsBandwidthClick", "", 3},           // top countries
+        new object[] {"OnHitsPerDayStatsClick", "ALL", 3},        // hits per day
+        new object[] {"ShowBytesPerDay", "ALL", 3},            // bandwidth per day
+        new object[] {"ShowStatusCodesPerDay", "ALL", 3},           // status codes per day
+        new object[] {"ShowTopClientErrorRequests", "ALL", 1},            // top 4xx URLs
+        new object[] {"ShowTopClientErrorIps", "ALL", 2},       // top 4xx IPs
+        new object[] {"OnTopCountriesStatsClick", "", 3},           // top countries
         new object[] {"OnStatsIpClick", "", 5},
-        new object[] {"OnStatsStatusClick", "", 7},              // top requests
-        new object[] {"OnStatsHourClick", "", 1},                // top error requests
-        new object[] {"OnStatsRequestClick", "", 0},             // error IPs: more than 10 errors each
-        new object[] {"ShowAllCounts", "", 4},                   // referrers
-        new object[] {"ShowTopCounts", "", 1},                   // referrer domains (domain rule: hidden)
-        new object[] {"ShowCountsTotal", "", 5},                 // user agents
-        new object[] {"ShowCountsSummary", "", 5},               // browsers
-        new object[] {"ShowCountsOverview", "", 3},              // users
-        new object[] {"ShowNamedCounts", "", 1},                 // bots: robots.txt IPs
-        new object[] {"ShowNamedCountsList", "", 1},
-        new object[] {"ShowNamedCountsExtra", "", 1},
-        new object[] {"ShowNamedCountsTable", "", 0},            // bots by user agent (hidden list)
-        new object[] {"ShowNamedCountsDetail", "", 0},
-        new object[] {"ShowCountForEnteredValue", "US", 2},      // country IPs
-        new object[] {"ShowCountForEnteredFilter", "Boston", 0}, // city IPs: no city data unless chosen in Options
-        new object[] {"ShowStatusCodes@eighthMenuItem30", "", 0}, // behaviour
-        new object[] {"ShowStatusCodes@eighthMenuItem36", "", 0},
-        new object[] {"ShowDailyMatrix", "ALL", 0},              // file types (hidden extension list)
-        new object[] {"ShowDailyCountsByKey", "ALL", 5},         // hits count
-        new object[] {"ShowDailySummary", "ALL", 3},             // IPv6 vs IPv4 per day
-        new object[] {"ShowCountsForPeriod", "ALL", 7},          // pages
-        new object[] {"ShowFilteredCountsB", "example", 2},      // external referrers
-        new object[] {"ShowCountsByCategory", "", 1},
-        new object[] {"ShowFilteredCountsA", "example", 0},      // hotlinking
-        new object[] {"ShowCountStatistics", "ALL", 7},          // request analysis
-        new object[] {"ShowDailyCountsDetail", "ALL", 7},
-        new object[] {"ShowTupleStatistics", "ALL", 10},
-        new object[] {"ShowTupleCountsInRange", "ALL", 10},
-        new object[] {"ShowFilteredCountsC", "example", 2},
-        new object[] {"ShowTimedCounts", "", 0},                 // search terms (hidden engine list)
-        new object[] {"ShowEntryRatiosByName", "", 3},           // size per user
-        new object[] {"ShowEntryRatiosByCount", "", 7},          // size per request
-        new object[] {"ShowEntryRatiosByHits", "", 3},           // time taken per user
-        new object[] {"ShowEntryRatiosByTotal", "", 7},          // time taken per request
-        new object[] {"ShowFifthListStatistics", "ALL", 3},      // distinct countries
-        new object[] {"ShowListStatistics", "ALL", 5},           // ... IPs
-        new object[] {"ShowSecondListStatistics", "ALL", 7},     // ... requests
-        new object[] {"ShowThirdListStatistics", "ALL", 5},      // ... referrers
-        new object[] {"ShowFourthListStatistics", "ALL", 5},     // ... user agents
-        new object[] {"ShowSixthListStatistics", "ALL", 2},      // ... users
-        new object[] {"ShowDailyCountsFiltered", "ALL", 5},      // visit counts
-        new object[] {"ShowCountByCategory", "ALL", 1},          // virtual hosts (none in this format)
-        new object[] {"ShowCountByRegion", "ALL", 1},
-        new object[] {"ShowMemoryUsage", "ALL", 1},
+        new object[] {"OnTopRequestsStatsClick", "", 7},              // top requests
+        new object[] {"OnTopClientErrorRequestsStatsClick", "", 1},                // top error requests
+        new object[] {"OnErrorAddressesStatsClick", "", 0},             // error IPs: more than 10 errors each
+        new object[] {"ShowTopReferrers", "", 4},                   // referrers
+        new object[] {"ShowTopReferrerDomains", "", 1},                   // referrer domains (domain rule: hidden)
+        new object[] {"ShowTopUserAgents", "", 5},                 // user agents
+        new object[] {"ShowTopBrowsers", "", 5},               // browsers
+        new object[] {"ShowTopUsers", "", 3},              // users
+        new object[] {"ShowRobotsTxtIps", "", 1},                 // bots: robots.txt IPs
+        new object[] {"ShowRobotsTxtIpsAlternateTitle", "", 1},
+        new object[] {"ShowRobotsTxtUserAgents", "", 1},
+        new object[] {"ShowBotUserAgents", "", 0},            // bots by user agent (hidden list)
+        new object[] {"ShowHitsPerBot", "", 0},
+        new object[] {"ShowIpsInCountry", "US", 2},      // country IPs
+        new object[] {"ShowIpsInCity", "Boston", 0}, // city IPs: no city data unless chosen in Options
+        new object[] {"ShowCommonVisitorPaths@eighthMenuItem30", "", 0}, // behaviour
+        new object[] {"ShowCommonVisitorPaths@eighthMenuItem36", "", 0},
+        new object[] {"ShowFileTypesPerDay", "ALL", 0},              // file types (hidden extension list)
+        new object[] {"ShowHitsPerIp", "ALL", 5},         // hits count
+        new object[] {"ShowIpVersionsPerDay", "ALL", 3},             // IPv6 vs IPv4 per day
+        new object[] {"ShowHitsPerUrl", "ALL", 7},          // pages
+        new object[] {"ShowExternalReferrers", "example", 2},      // external referrers
+        new object[] {"ShowReferringSites", "", 1},
+        new object[] {"ShowHotlinkingReferrers", "example", 0},      // hotlinking
+        new object[] {"ShowTopRequestsWithoutParameters", "ALL", 7},          // request analysis
+        new object[] {"ShowTopDirectories", "ALL", 7},
+        new object[] {"ShowHitsPerRequestAndIp", "ALL", 10},
+        new object[] {"ShowHitsPerDirectoryAndIp", "ALL", 10},
+        new object[] {"ShowRequestsFromExternalReferrers", "example", 2},
+        new object[] {"ShowSearchTerms", "", 0},                 // search terms (hidden engine list)
+        new object[] {"ShowBytesPerUser", "", 3},           // size per user
+        new object[] {"ShowBytesPerRequest", "", 7},          // size per request
+        new object[] {"ShowTimeTakenPerUser", "", 3},           // time taken per user
+        new object[] {"ShowTimeTakenPerRequest", "", 7},          // time taken per request
+        new object[] {"ShowDistinctCountries", "ALL", 3},      // distinct countries
+        new object[] {"ShowDistinctIps", "ALL", 5},           // ... IPs
+        new object[] {"ShowDistinctRequests", "ALL", 7},     // ... requests
+        new object[] {"ShowDistinctReferrers", "ALL", 5},      // ... referrers
+        new object[] {"ShowDistinctUserAgents", "ALL", 5},     // ... user agents
+        new object[] {"ShowDistinctUsers", "ALL", 2},      // ... users
+        new object[] {"ShowVisitsPerIp", "ALL", 5},      // visit counts
+        new object[] {"ShowHitsPerVirtualHost", "ALL", 1},          // virtual hosts (none in this format)
+        new object[] {"ShowVisitsPerVirtualHost", "ALL", 1},
+        new object[] {"ShowBytesPerVirtualHost", "ALL", 1},
     };
 
     [Fact]
@@ -80,15 +80,15 @@ public class StatisticsTests
         MainForm form = Jobs.Start(true, Jobs.Log);
         try
         {
-        var hits = (System.Collections.Generic.Dictionary<DateTime, int>)Jobs.Run(form, "OnStatsDateRangeClick", "ALL");
+        var hits = (System.Collections.Generic.Dictionary<DateTime, int>)Jobs.Run(form, "OnHitsPerDayStatsClick", "ALL");
         Assert.Equal(new[] { 4, 3, 3 }, hits.OrderBy(h => h.Key).Select(h => h.Value));
-        var bytes = (System.Collections.Generic.Dictionary<DateTime, long>)Jobs.Run(form, "ShowHourlyTraffic", "ALL");
+        var bytes = (System.Collections.Generic.Dictionary<DateTime, long>)Jobs.Run(form, "ShowBytesPerDay", "ALL");
         Assert.Equal(new long[] { 6300, 3146778, 1200 }, bytes.OrderBy(h => h.Key).Select(h => h.Value));
         var ips = (System.Collections.Generic.Dictionary<string, int>)Jobs.Run(form, "OnStatsIpClick", "");
         Assert.Equal(3, ips["192.0.2.10"]);
-        var visits = (System.Collections.Generic.Dictionary<string, int>)Jobs.Run(form, "ShowDailyCountsFiltered", "ALL");
+        var visits = (System.Collections.Generic.Dictionary<string, int>)Jobs.Run(form, "ShowVisitsPerIp", "ALL");
         Assert.Equal(2, visits["192.0.2.10"]); // two lines in one minute are one visit
-        var countries = (System.Collections.Generic.Dictionary<string, int>)Jobs.Run(form, "OnStatsBandwidthClick", "");
+        var countries = (System.Collections.Generic.Dictionary<string, int>)Jobs.Run(form, "OnTopCountriesStatsClick", "");
         Assert.Equal(5, countries["US"]);
 
         // The result window's toolbar: copy, copy with head, save as CSV, close.

@@ -1479,7 +1479,7 @@ public sealed partial class MainForm : Form
         // 
         this.mainMenuItem09.Name = "yb";
         resources.ApplyResources(this.mainMenuItem09, "yb");
-        this.mainMenuItem09.Click += new System.EventHandler(this.OnMainMenuItem09Click);
+        this.mainMenuItem09.Click += new System.EventHandler(this.OnCloseLogClick);
         // 
         // mainSeparator04
         // 
@@ -1518,7 +1518,7 @@ public sealed partial class MainForm : Form
         // 
         this.seventhMenuItem48.Name = "ajv";
         resources.ApplyResources(this.seventhMenuItem48, "ajv");
-        this.seventhMenuItem48.Click += new System.EventHandler(this.ShowAbout);
+        this.seventhMenuItem48.Click += new System.EventHandler(this.ShowRemoteMessageLog);
         // 
         // trayMenuItem07
         // 
@@ -1724,7 +1724,7 @@ public sealed partial class MainForm : Form
         // 
         this.toolsMenuItem04.Name = "wn";
         resources.ApplyResources(this.toolsMenuItem04, "wn");
-        this.toolsMenuItem04.Click += new System.EventHandler(this.OnToolsMenuItem04Click);
+        this.toolsMenuItem04.Click += new System.EventHandler(this.OnOptionsClick);
         // 
         // openLogMenuItem
         // 
@@ -1839,7 +1839,7 @@ public sealed partial class MainForm : Form
         // 
         this.copyMenuItem.Name = "xm";
         resources.ApplyResources(this.copyMenuItem, "xm");
-        this.copyMenuItem.Click += new System.EventHandler(this.OnRunDefaultReport);
+        this.copyMenuItem.Click += new System.EventHandler(this.OnReportAllVisits);
         // 
         // sixthMenuItem31
         // 
@@ -1856,19 +1856,19 @@ public sealed partial class MainForm : Form
         // 
         this.sixthMenuItem32.Name = "agx";
         resources.ApplyResources(this.sixthMenuItem32, "agx");
-        this.sixthMenuItem32.Click += new System.EventHandler(this.OnSixthMenuItem32Click);
+        this.sixthMenuItem32.Click += new System.EventHandler(this.OnVisitsByCountryReportClick);
         // 
         // sixthMenuItem33
         // 
         this.sixthMenuItem33.Name = "agy";
         resources.ApplyResources(this.sixthMenuItem33, "agy");
-        this.sixthMenuItem33.Click += new System.EventHandler(this.OnSixthMenuItem33Click);
+        this.sixthMenuItem33.Click += new System.EventHandler(this.OnVisitsByMainCountriesReportClick);
         // 
         // seventhMenuItem27
         // 
         this.seventhMenuItem27.Name = "ais";
         resources.ApplyResources(this.seventhMenuItem27, "ais");
-        this.seventhMenuItem27.Click += new System.EventHandler(this.OnSeventhMenuItem27Click);
+        this.seventhMenuItem27.Click += new System.EventHandler(this.OnVisitsByTopCountriesReportClick);
         // 
         // sixthSeparator03
         // 
@@ -1879,7 +1879,7 @@ public sealed partial class MainForm : Form
         // 
         this.sixthMenuItem38.Name = "ahd";
         resources.ApplyResources(this.sixthMenuItem38, "ahd");
-        this.sixthMenuItem38.Click += new System.EventHandler(this.OnSixthMenuItem38Click);
+        this.sixthMenuItem38.Click += new System.EventHandler(this.OnVisitsByRegionReportClick);
         // 
         // aboutMenuItem
         // 
@@ -1949,37 +1949,37 @@ public sealed partial class MainForm : Form
         // 
         this.mainMenuItem05.Name = "xw";
         resources.ApplyResources(this.mainMenuItem05, "xw");
-        this.mainMenuItem05.Click += new System.EventHandler(this.OnExportAddressLines);
+        this.mainMenuItem05.Click += new System.EventHandler(this.OnReportVisitsForIpAddress);
         // 
         // mainMenuItem18
         // 
         this.mainMenuItem18.Name = "yo";
         resources.ApplyResources(this.mainMenuItem18, "yo");
-        this.mainMenuItem18.Click += new System.EventHandler(this.OnExportStatusLines);
+        this.mainMenuItem18.Click += new System.EventHandler(this.OnReportVisitsForReferrer);
         // 
         // mainMenuItem04
         // 
         this.mainMenuItem04.Name = "xv";
         resources.ApplyResources(this.mainMenuItem04, "xv");
-        this.mainMenuItem04.Click += new System.EventHandler(this.OnExportLogLines);
+        this.mainMenuItem04.Click += new System.EventHandler(this.OnReportVisitsForRequest);
         // 
         // mainMenuItem17
         // 
         this.mainMenuItem17.Name = "yn";
         resources.ApplyResources(this.mainMenuItem17, "yn");
-        this.mainMenuItem17.Click += new System.EventHandler(this.OnSaveReportAddress);
+        this.mainMenuItem17.Click += new System.EventHandler(this.OnReportVisitsForCountry);
         // 
         // mainMenuItem15
         // 
         this.mainMenuItem15.Name = "yl";
         resources.ApplyResources(this.mainMenuItem15, "yl");
-        this.mainMenuItem15.Click += new System.EventHandler(this.OnSearchByAddress);
+        this.mainMenuItem15.Click += new System.EventHandler(this.OnReportVisitsForUserAgent);
         // 
         // sixthMenuItem23
         // 
         this.sixthMenuItem23.Name = "agn";
         resources.ApplyResources(this.sixthMenuItem23, "agn");
-        this.sixthMenuItem23.Click += new System.EventHandler(this.OnExportDailyAverage);
+        this.sixthMenuItem23.Click += new System.EventHandler(this.OnReportVisitsForUser);
         // 
         // closeMenuItem
         // 
@@ -2006,19 +2006,19 @@ public sealed partial class MainForm : Form
         // 
         this.fifthMenuItem20.Name = "afa";
         resources.ApplyResources(this.fifthMenuItem20, "afa");
-        this.fifthMenuItem20.Click += new System.EventHandler(this.OnRunPeriodReport);
+        this.fifthMenuItem20.Click += new System.EventHandler(this.OnReportUniqueVisits);
         // 
         // fifthMenuItem21
         // 
         this.fifthMenuItem21.Name = "afb";
         resources.ApplyResources(this.fifthMenuItem21, "afb");
-        this.fifthMenuItem21.Click += new System.EventHandler(this.OnRunDailyChart);
+        this.fifthMenuItem21.Click += new System.EventHandler(this.OnReportUniqueVisitsWithoutRobotsTxtAddresses);
         // 
         // fifthMenuItem22
         // 
         this.fifthMenuItem22.Name = "afc";
         resources.ApplyResources(this.fifthMenuItem22, "afc");
-        this.fifthMenuItem22.Click += new System.EventHandler(this.OnRunPeriodReport);
+        this.fifthMenuItem22.Click += new System.EventHandler(this.OnReportUniqueVisits);
         // 
         // fifthSeparator07
         // 
@@ -2029,7 +2029,7 @@ public sealed partial class MainForm : Form
         // 
         this.seventhMenuItem29.Name = "aiv";
         resources.ApplyResources(this.seventhMenuItem29, "aiv");
-        this.seventhMenuItem29.Click += new System.EventHandler(this.OnRunHourlyChart);
+        this.seventhMenuItem29.Click += new System.EventHandler(this.OnReportUniqueVisitsPerMonth);
         // 
         // seventhSeparator05
         // 
@@ -2040,55 +2040,55 @@ public sealed partial class MainForm : Form
         // 
         this.mainMenuItem40.Name = "zt";
         resources.ApplyResources(this.mainMenuItem40, "zt");
-        this.mainMenuItem40.Click += new System.EventHandler(this.OnExportHourlyTotals);
+        this.mainMenuItem40.Click += new System.EventHandler(this.OnReportUniqueVisitsForIpAddress);
         // 
         // mainMenuItem41
         // 
         this.mainMenuItem41.Name = "zu";
         resources.ApplyResources(this.mainMenuItem41, "zu");
-        this.mainMenuItem41.Click += new System.EventHandler(this.OnExportUserLines);
+        this.mainMenuItem41.Click += new System.EventHandler(this.OnReportUniqueVisitsForRequest);
         // 
         // mainMenuItem42
         // 
         this.mainMenuItem42.Name = "zv";
         resources.ApplyResources(this.mainMenuItem42, "zv");
-        this.mainMenuItem42.Click += new System.EventHandler(this.OnExportRequestLines);
+        this.mainMenuItem42.Click += new System.EventHandler(this.OnReportUniqueVisitsForReferrer);
         // 
         // mainMenuItem43
         // 
         this.mainMenuItem43.Name = "zw";
         resources.ApplyResources(this.mainMenuItem43, "zw");
-        this.mainMenuItem43.Click += new System.EventHandler(this.OnSaveReportRequest);
+        this.mainMenuItem43.Click += new System.EventHandler(this.OnReportUniqueVisitsForCountry);
         // 
         // mainMenuItem44
         // 
         this.mainMenuItem44.Name = "zx";
         resources.ApplyResources(this.mainMenuItem44, "zx");
-        this.mainMenuItem44.Click += new System.EventHandler(this.OnSearchByRequest);
+        this.mainMenuItem44.Click += new System.EventHandler(this.OnReportUniqueVisitsForUserAgent);
         // 
         // thirdMenuItem08
         // 
         this.thirdMenuItem08.Name = "abf";
         resources.ApplyResources(this.thirdMenuItem08, "abf");
-        this.thirdMenuItem08.Click += new System.EventHandler(this.OnPromptUserRange);
+        this.thirdMenuItem08.Click += new System.EventHandler(this.OnReportUniqueVisitsForIpAddressAndRequest);
         // 
         // thirdMenuItem09
         // 
         this.thirdMenuItem09.Name = "abg";
         resources.ApplyResources(this.thirdMenuItem09, "abg");
-        this.thirdMenuItem09.Click += new System.EventHandler(this.OnPromptSearchRange);
+        this.thirdMenuItem09.Click += new System.EventHandler(this.OnReportUniqueVisitsForRequestAndUserAgent);
         // 
         // thirdMenuItem10
         // 
         this.thirdMenuItem10.Name = "abh";
         resources.ApplyResources(this.thirdMenuItem10, "abh");
-        this.thirdMenuItem10.Click += new System.EventHandler(this.OnPromptStatusRange);
+        this.thirdMenuItem10.Click += new System.EventHandler(this.OnReportUniqueVisitsForCountryAndRequest);
         // 
         // sixthMenuItem24
         // 
         this.sixthMenuItem24.Name = "ago";
         resources.ApplyResources(this.sixthMenuItem24, "ago");
-        this.sixthMenuItem24.Click += new System.EventHandler(this.OnExportMonthlyTotals);
+        this.sixthMenuItem24.Click += new System.EventHandler(this.OnReportUniqueVisitsForUser);
         // 
         // clearMenuItem
         // 
@@ -2111,31 +2111,31 @@ public sealed partial class MainForm : Form
         // 
         this.mainMenuItem37.Name = "zq";
         resources.ApplyResources(this.mainMenuItem37, "zq");
-        this.mainMenuItem37.Click += new System.EventHandler(this.OnExportAllDays);
+        this.mainMenuItem37.Click += new System.EventHandler(this.OnReportHitsPerHourFromDate);
         // 
         // mainMenuItem35
         // 
         this.mainMenuItem35.Name = "zo";
         resources.ApplyResources(this.mainMenuItem35, "zo");
-        this.mainMenuItem35.Click += new System.EventHandler(this.OnExportUniqueAddresses);
+        this.mainMenuItem35.Click += new System.EventHandler(this.OnReportHitsPerHourFromDateForIpAddress);
         // 
         // sixthMenuItem27
         // 
         this.sixthMenuItem27.Name = "agr";
         resources.ApplyResources(this.sixthMenuItem27, "agr");
-        this.sixthMenuItem27.Click += new System.EventHandler(this.OnExportUniqueUsers);
+        this.sixthMenuItem27.Click += new System.EventHandler(this.OnReportHitsPerHourFromDateForUser);
         // 
         // mainMenuItem36
         // 
         this.mainMenuItem36.Name = "zp";
         resources.ApplyResources(this.mainMenuItem36, "zp");
-        this.mainMenuItem36.Click += new System.EventHandler(this.OnExportUniqueRequests);
+        this.mainMenuItem36.Click += new System.EventHandler(this.OnReportHitsPerHourFromDateForRequestPrefix);
         // 
         // secondMenuItem16
         // 
         this.secondMenuItem16.Name = "aaq";
         resources.ApplyResources(this.secondMenuItem16, "aaq");
-        this.secondMenuItem16.Click += new System.EventHandler(this.OnExportRangeAddresses);
+        this.secondMenuItem16.Click += new System.EventHandler(this.OnReportHitsPerHourFromDateForRequestSubstring);
         // 
         // seventhSeparator06
         // 
@@ -2146,31 +2146,31 @@ public sealed partial class MainForm : Form
         // 
         this.seventhMenuItem36.Name = "aje";
         resources.ApplyResources(this.seventhMenuItem36, "aje");
-        this.seventhMenuItem36.Click += new System.EventHandler(this.OnRunAllRecords);
+        this.seventhMenuItem36.Click += new System.EventHandler(this.OnCountHitsPerHour);
         // 
         // seventhMenuItem37
         // 
         this.seventhMenuItem37.Name = "ajf";
         resources.ApplyResources(this.seventhMenuItem37, "ajf");
-        this.seventhMenuItem37.Click += new System.EventHandler(this.OnRunFilteredRecords);
+        this.seventhMenuItem37.Click += new System.EventHandler(this.OnCountHitsPerHourForIpAddress);
         // 
         // seventhMenuItem38
         // 
         this.seventhMenuItem38.Name = "ajg";
         resources.ApplyResources(this.seventhMenuItem38, "ajg");
-        this.seventhMenuItem38.Click += new System.EventHandler(this.OnShowUserSummary);
+        this.seventhMenuItem38.Click += new System.EventHandler(this.OnCountHitsPerHourForUser);
         // 
         // seventhMenuItem39
         // 
         this.seventhMenuItem39.Name = "ajh";
         resources.ApplyResources(this.seventhMenuItem39, "ajh");
-        this.seventhMenuItem39.Click += new System.EventHandler(this.OnShowAddressSummary);
+        this.seventhMenuItem39.Click += new System.EventHandler(this.OnCountHitsPerHourForRequestPrefix);
         // 
         // seventhMenuItem40
         // 
         this.seventhMenuItem40.Name = "aji";
         resources.ApplyResources(this.seventhMenuItem40, "aji");
-        this.seventhMenuItem40.Click += new System.EventHandler(this.OnShowRequestSummary);
+        this.seventhMenuItem40.Click += new System.EventHandler(this.OnCountHitsPerHourForRequestSubstring);
         // 
         // bandwidthStatsMenuItem
         // 
@@ -2187,31 +2187,31 @@ public sealed partial class MainForm : Form
         // 
         this.eighthMenuItem05.Name = "akf";
         resources.ApplyResources(this.eighthMenuItem05, "akf");
-        this.eighthMenuItem05.Click += new System.EventHandler(this.OnShowDaySummary);
+        this.eighthMenuItem05.Click += new System.EventHandler(this.OnReportHitsPerMinuteFromDate);
         // 
         // eighthMenuItem06
         // 
         this.eighthMenuItem06.Name = "akg";
         resources.ApplyResources(this.eighthMenuItem06, "akg");
-        this.eighthMenuItem06.Click += new System.EventHandler(this.OnShowHourSummary);
+        this.eighthMenuItem06.Click += new System.EventHandler(this.OnReportHitsPerMinuteFromDateForIpAddress);
         // 
         // eighthMenuItem07
         // 
         this.eighthMenuItem07.Name = "akh";
         resources.ApplyResources(this.eighthMenuItem07, "akh");
-        this.eighthMenuItem07.Click += new System.EventHandler(this.OnShowMonthSummary);
+        this.eighthMenuItem07.Click += new System.EventHandler(this.OnReportHitsPerMinuteFromDateForUser);
         // 
         // eighthMenuItem08
         // 
         this.eighthMenuItem08.Name = "aki";
         resources.ApplyResources(this.eighthMenuItem08, "aki");
-        this.eighthMenuItem08.Click += new System.EventHandler(this.OnShowStatusSummary);
+        this.eighthMenuItem08.Click += new System.EventHandler(this.OnReportHitsPerMinuteFromDateForRequestPrefix);
         // 
         // eighthMenuItem09
         // 
         this.eighthMenuItem09.Name = "akj";
         resources.ApplyResources(this.eighthMenuItem09, "akj");
-        this.eighthMenuItem09.Click += new System.EventHandler(this.OnShowCodeSummary);
+        this.eighthMenuItem09.Click += new System.EventHandler(this.OnReportHitsPerMinuteFromDateForRequestSubstring);
         // 
         // sixthMenuItem35
         // 
@@ -2225,13 +2225,13 @@ public sealed partial class MainForm : Form
         // 
         this.sixthMenuItem36.Name = "ahb";
         resources.ApplyResources(this.sixthMenuItem36, "ahb");
-        this.sixthMenuItem36.Click += new System.EventHandler(this.OnRunSummaryReport);
+        this.sixthMenuItem36.Click += new System.EventHandler(this.OnReportHitsPerMonth);
         // 
         // sixthMenuItem37
         // 
         this.sixthMenuItem37.Name = "ahc";
         resources.ApplyResources(this.sixthMenuItem37, "ahc");
-        this.sixthMenuItem37.Click += new System.EventHandler(this.OnSummaryReportClick);
+        this.sixthMenuItem37.Click += new System.EventHandler(this.OnHitsPerWeekReportClick);
         // 
         // eighthMenuItem14
         // 
@@ -2248,31 +2248,31 @@ public sealed partial class MainForm : Form
         // 
         this.eighthMenuItem15.Name = "akp";
         resources.ApplyResources(this.eighthMenuItem15, "akp");
-        this.eighthMenuItem15.Click += new System.EventHandler(this.OnExportAllHours);
+        this.eighthMenuItem15.Click += new System.EventHandler(this.OnReportUniqueVisitsPerHourFromDate);
         // 
         // eighthMenuItem16
         // 
         this.eighthMenuItem16.Name = "akq";
         resources.ApplyResources(this.eighthMenuItem16, "akq");
-        this.eighthMenuItem16.Click += new System.EventHandler(this.OnExportRangeUsers);
+        this.eighthMenuItem16.Click += new System.EventHandler(this.OnReportUniqueVisitsPerHourFromDateForIpAddress);
         // 
         // eighthMenuItem17
         // 
         this.eighthMenuItem17.Name = "akr";
         resources.ApplyResources(this.eighthMenuItem17, "akr");
-        this.eighthMenuItem17.Click += new System.EventHandler(this.OnExportRangeRequests);
+        this.eighthMenuItem17.Click += new System.EventHandler(this.OnReportUniqueVisitsPerHourFromDateForUser);
         // 
         // eighthMenuItem18
         // 
         this.eighthMenuItem18.Name = "aks";
         resources.ApplyResources(this.eighthMenuItem18, "aks");
-        this.eighthMenuItem18.Click += new System.EventHandler(this.OnExportRangeStatus);
+        this.eighthMenuItem18.Click += new System.EventHandler(this.OnReportUniqueVisitsPerHourFromDateForRequestPrefix);
         // 
         // eighthMenuItem19
         // 
         this.eighthMenuItem19.Name = "akt";
         resources.ApplyResources(this.eighthMenuItem19, "akt");
-        this.eighthMenuItem19.Click += new System.EventHandler(this.OnExportRangeCodes);
+        this.eighthMenuItem19.Click += new System.EventHandler(this.OnReportUniqueVisitsPerHourFromDateForRequestSubstring);
         // 
         // operatingSystemsMenuItem
         // 
@@ -2286,13 +2286,13 @@ public sealed partial class MainForm : Form
         // 
         this.seventhMenuItem08.Name = "ahx";
         resources.ApplyResources(this.seventhMenuItem08, "ahx");
-        this.seventhMenuItem08.Click += new System.EventHandler(this.OnRunStatusChart);
+        this.seventhMenuItem08.Click += new System.EventHandler(this.OnReportVisitsFromRobotsTxtAddresses);
         // 
         // seventhMenuItem09
         // 
         this.seventhMenuItem09.Name = "ahy";
         resources.ApplyResources(this.seventhMenuItem09, "ahy");
-        this.seventhMenuItem09.Click += new System.EventHandler(this.OnRunCodeChart);
+        this.seventhMenuItem09.Click += new System.EventHandler(this.OnReportVisitsFromBotAddresses);
         // 
         // refreshMenuItem
         // 
@@ -2306,13 +2306,13 @@ public sealed partial class MainForm : Form
         // 
         this.secondMenuItem12.Name = "aal";
         resources.ApplyResources(this.secondMenuItem12, "aal");
-        this.secondMenuItem12.Click += new System.EventHandler(this.OnIpReportClick);
+        this.secondMenuItem12.Click += new System.EventHandler(this.OnIpv6VisitsPerDayReportClick);
         // 
         // secondMenuItem13
         // 
         this.secondMenuItem13.Name = "aam";
         resources.ApplyResources(this.secondMenuItem13, "aam");
-        this.secondMenuItem13.Click += new System.EventHandler(this.OnRequestReportClick);
+        this.secondMenuItem13.Click += new System.EventHandler(this.OnIpv6VisitsByAddressReportClick);
         // 
         // fifthMenuItem23
         // 
@@ -2339,7 +2339,7 @@ public sealed partial class MainForm : Form
         // 
         this.fifthMenuItem26.Name = "afh";
         resources.ApplyResources(this.fifthMenuItem26, "afh");
-        this.fifthMenuItem26.Click += new System.EventHandler(this.OnChartPathClick);
+        this.fifthMenuItem26.Click += new System.EventHandler(this.OnEnteredAddressesChartClick);
         // 
         // fifthMenuItem29
         // 
@@ -2362,13 +2362,13 @@ public sealed partial class MainForm : Form
         // 
         this.fifthMenuItem30.Name = "afl";
         resources.ApplyResources(this.fifthMenuItem30, "afl");
-        this.fifthMenuItem30.Click += new System.EventHandler(this.OnRunDetailedReport);
+        this.fifthMenuItem30.Click += new System.EventHandler(this.OnReportRequestFoldersInDateRange);
         // 
         // seventhMenuItem10
         // 
         this.seventhMenuItem10.Name = "ahz";
         resources.ApplyResources(this.seventhMenuItem10, "ahz");
-        this.seventhMenuItem10.Click += new System.EventHandler(this.OnRunExtendedReport);
+        this.seventhMenuItem10.Click += new System.EventHandler(this.OnReportRequestPagesInDateRange);
         // 
         // fifthSeparator08
         // 
@@ -2396,19 +2396,19 @@ public sealed partial class MainForm : Form
         // 
         this.sixthMenuItem03.Name = "afp";
         resources.ApplyResources(this.sixthMenuItem03, "afp");
-        this.sixthMenuItem03.Click += new System.EventHandler(this.OnChartRefererClick);
+        this.sixthMenuItem03.Click += new System.EventHandler(this.OnEnteredRequestsChartClick);
         // 
         // sixthMenuItem29
         // 
         this.sixthMenuItem29.Name = "agt";
         resources.ApplyResources(this.sixthMenuItem29, "agt");
-        this.sixthMenuItem29.Click += new System.EventHandler(this.OnVisitorReportClick);
+        this.sixthMenuItem29.Click += new System.EventHandler(this.OnAverageTimeTakenPerRequestReportClick);
         // 
         // seventhMenuItem02
         // 
         this.seventhMenuItem02.Name = "ahq";
         resources.ApplyResources(this.seventhMenuItem02, "ahq");
-        this.seventhMenuItem02.Click += new System.EventHandler(this.OnPageReportClick);
+        this.seventhMenuItem02.Click += new System.EventHandler(this.OnTimeTakenPerHourReportClick);
         // 
         // seventhSeparator10
         // 
@@ -2419,13 +2419,13 @@ public sealed partial class MainForm : Form
         // 
         this.eighthMenuItem01.Name = "akb";
         resources.ApplyResources(this.eighthMenuItem01, "akb");
-        this.eighthMenuItem01.Click += new System.EventHandler(this.OnSearchReportClick);
+        this.eighthMenuItem01.Click += new System.EventHandler(this.OnExternallyReferredRequestsPerDayReportClick);
         // 
         // mainMenuItem22
         // 
         this.mainMenuItem22.Name = "yt";
         resources.ApplyResources(this.mainMenuItem22, "yt");
-        this.mainMenuItem22.Click += new System.EventHandler(this.OnMainMenuItem22Click);
+        this.mainMenuItem22.Click += new System.EventHandler(this.OnTrafficSourcesReportClick);
         // 
         // mainSeparator08
         // 
@@ -2461,19 +2461,19 @@ public sealed partial class MainForm : Form
         // 
         this.fifthMenuItem15.Name = "aes";
         resources.ApplyResources(this.fifthMenuItem15, "aes");
-        this.fifthMenuItem15.Click += new System.EventHandler(this.OnStatusReportClick);
+        this.fifthMenuItem15.Click += new System.EventHandler(this.OnSearchEngineVisitsReportClick);
         // 
         // fifthMenuItem16
         // 
         this.fifthMenuItem16.Name = "aet";
         resources.ApplyResources(this.fifthMenuItem16, "aet");
-        this.fifthMenuItem16.Click += new System.EventHandler(this.OnHourlyReportClick);
+        this.fifthMenuItem16.Click += new System.EventHandler(this.OnSearchTermsPerDayReportClick);
         // 
         // mainMenuItem27
         // 
         this.mainMenuItem27.Name = "yz";
         resources.ApplyResources(this.mainMenuItem27, "yz");
-        this.mainMenuItem27.Click += new System.EventHandler(this.OnDailyReportClick);
+        this.mainMenuItem27.Click += new System.EventHandler(this.OnSpiderVisitsReportClick);
         // 
         // secondSeparator01
         // 
@@ -2502,37 +2502,37 @@ public sealed partial class MainForm : Form
         // 
         this.thirdMenuItem14.Name = "abm";
         resources.ApplyResources(this.thirdMenuItem14, "abm");
-        this.thirdMenuItem14.Click += new System.EventHandler(this.OnMonthlyReportClick);
+        this.thirdMenuItem14.Click += new System.EventHandler(this.OnStatusClassesReportClick);
         // 
         // eighthMenuItem39
         // 
         this.eighthMenuItem39.Name = "alu";
         resources.ApplyResources(this.eighthMenuItem39, "alu");
-        this.eighthMenuItem39.Click += new System.EventHandler(this.OnRefererReportClick);
+        this.eighthMenuItem39.Click += new System.EventHandler(this.OnStatusCodesReportClick);
         // 
         // thirdMenuItem15
         // 
         this.thirdMenuItem15.Name = "abn";
         resources.ApplyResources(this.thirdMenuItem15, "abn");
-        this.thirdMenuItem15.Click += new System.EventHandler(this.OnFileReportClick);
+        this.thirdMenuItem15.Click += new System.EventHandler(this.OnStatusClassesPerDayReportClick);
         // 
         // eighthMenuItem40
         // 
         this.eighthMenuItem40.Name = "garvedex";
         resources.ApplyResources(this.eighthMenuItem40, "garvedex");
-        this.eighthMenuItem40.Click += new System.EventHandler(this.OnErrorReportClick);
+        this.eighthMenuItem40.Click += new System.EventHandler(this.OnStatusCodesPerDayReportClick);
         // 
         // seventhMenuItem01
         // 
         this.seventhMenuItem01.Name = "ahp";
         resources.ApplyResources(this.seventhMenuItem01, "ahp");
-        this.seventhMenuItem01.Click += new System.EventHandler(this.OnRangeDetailClick);
+        this.seventhMenuItem01.Click += new System.EventHandler(this.OnStatusClassesPerHourReportClick);
         // 
         // eighthMenuItem41
         // 
         this.eighthMenuItem41.Name = "alw";
         resources.ApplyResources(this.eighthMenuItem41, "alw");
-        this.eighthMenuItem41.Click += new System.EventHandler(this.OnRangeReportClick);
+        this.eighthMenuItem41.Click += new System.EventHandler(this.OnStatusCodesPerHourReportClick);
         // 
         // sixthMenuItem21
         // 
@@ -2546,19 +2546,19 @@ public sealed partial class MainForm : Form
         // 
         this.sixthMenuItem22.Name = "agm";
         resources.ApplyResources(this.sixthMenuItem22, "agm");
-        this.sixthMenuItem22.Click += new System.EventHandler(this.OnBandwidthReportClick);
+        this.sixthMenuItem22.Click += new System.EventHandler(this.OnUserRequestsPerDayReportClick);
         // 
         // sixthMenuItem28
         // 
         this.sixthMenuItem28.Name = "ags";
         resources.ApplyResources(this.sixthMenuItem28, "ags");
-        this.sixthMenuItem28.Click += new System.EventHandler(this.OnTrafficReportClick);
+        this.sixthMenuItem28.Click += new System.EventHandler(this.OnAverageTimeTakenPerUserReportClick);
         // 
         // secondMenuItem15
         // 
         this.secondMenuItem15.Name = "aap";
         resources.ApplyResources(this.secondMenuItem15, "aap");
-        this.secondMenuItem15.Click += new System.EventHandler(this.OnAgentReportClick);
+        this.secondMenuItem15.Click += new System.EventHandler(this.OnOperatingSystemsReportClick);
         // 
         // optionsMenuItem
         // 
@@ -2574,31 +2574,31 @@ public sealed partial class MainForm : Form
         // 
         this.thirdMenuItem22.Name = "abu";
         resources.ApplyResources(this.thirdMenuItem22, "abu");
-        this.thirdMenuItem22.Click += new System.EventHandler(this.OnChartDayClick);
+        this.thirdMenuItem22.Click += new System.EventHandler(this.OnBandwidthPerDayChartClick);
         // 
         // eighthMenuItem21
         // 
         this.eighthMenuItem21.Name = "akw";
         resources.ApplyResources(this.eighthMenuItem21, "akw");
-        this.eighthMenuItem21.Click += new System.EventHandler(this.OnChartRangeClick);
+        this.eighthMenuItem21.Click += new System.EventHandler(this.OnBandwidthPerHourChartClick);
         // 
         // thirdMenuItem23
         // 
         this.thirdMenuItem23.Name = "abv";
         resources.ApplyResources(this.thirdMenuItem23, "abv");
-        this.thirdMenuItem23.Click += new System.EventHandler(this.OnChartStatusClick);
+        this.thirdMenuItem23.Click += new System.EventHandler(this.OnFileTypeBytesPerDayChartClick);
         // 
         // thirdMenuItem21
         // 
         this.thirdMenuItem21.Name = "abt";
         resources.ApplyResources(this.thirdMenuItem21, "abt");
-        this.thirdMenuItem21.Click += new System.EventHandler(this.OnChartAgentClick);
+        this.thirdMenuItem21.Click += new System.EventHandler(this.OnFileTypeHitsPerDayChartClick);
         // 
         // thirdMenuItem25
         // 
         this.thirdMenuItem25.Name = "abx";
         resources.ApplyResources(this.thirdMenuItem25, "abx");
-        this.thirdMenuItem25.Click += new System.EventHandler(this.OnBotReportClick);
+        this.thirdMenuItem25.Click += new System.EventHandler(this.OnReferringDomainsPerDayReportClick);
         // 
         // columnsMenuItem
         // 
@@ -2656,13 +2656,13 @@ public sealed partial class MainForm : Form
         // 
         this.mainMenuItem07.Name = "xy";
         resources.ApplyResources(this.mainMenuItem07, "xy");
-        this.mainMenuItem07.Click += new System.EventHandler(this.OnStatsDateRangeClick);
+        this.mainMenuItem07.Click += new System.EventHandler(this.OnHitsPerDayStatsClick);
         // 
         // mainMenuItem08
         // 
         this.mainMenuItem08.Name = "xz";
         resources.ApplyResources(this.mainMenuItem08, "xz");
-        this.mainMenuItem08.Click += new System.EventHandler(this.ShowHourlyTraffic);
+        this.mainMenuItem08.Click += new System.EventHandler(this.ShowBytesPerDay);
         // 
         // eighthMenuItem11
         // 
@@ -2676,13 +2676,13 @@ public sealed partial class MainForm : Form
         // 
         this.eighthMenuItem12.Name = "akm";
         resources.ApplyResources(this.eighthMenuItem12, "akm");
-        this.eighthMenuItem12.Click += new System.EventHandler(this.OnStatsDailyBreakdownClick);
+        this.eighthMenuItem12.Click += new System.EventHandler(this.OnStatusClassesPerDayStatsClick);
         // 
         // eighthMenuItem13
         // 
         this.eighthMenuItem13.Name = "akn";
         resources.ApplyResources(this.eighthMenuItem13, "akn");
-        this.eighthMenuItem13.Click += new System.EventHandler(this.ShowDailyBreakdown);
+        this.eighthMenuItem13.Click += new System.EventHandler(this.ShowStatusCodesPerDay);
         // 
         // mainSeparator03
         // 
@@ -2710,19 +2710,19 @@ public sealed partial class MainForm : Form
         // 
         this.sixthMenuItem05.Name = "afr";
         resources.ApplyResources(this.sixthMenuItem05, "afr");
-        this.sixthMenuItem05.Click += new System.EventHandler(this.ShowCountsInRange);
+        this.sixthMenuItem05.Click += new System.EventHandler(this.ShowTopClientErrorRequests);
         // 
         // sixthMenuItem06
         // 
         this.sixthMenuItem06.Name = "afs";
         resources.ApplyResources(this.sixthMenuItem06, "afs");
-        this.sixthMenuItem06.Click += new System.EventHandler(this.ShowCountsInRangeShort);
+        this.sixthMenuItem06.Click += new System.EventHandler(this.ShowTopClientErrorIps);
         // 
         // sixthMenuItem07
         // 
         this.sixthMenuItem07.Name = "aft";
         resources.ApplyResources(this.sixthMenuItem07, "aft");
-        this.sixthMenuItem07.Click += new System.EventHandler(this.OnStatsBandwidthClick);
+        this.sixthMenuItem07.Click += new System.EventHandler(this.OnTopCountriesStatsClick);
         // 
         // sixthMenuItem08
         // 
@@ -2734,43 +2734,43 @@ public sealed partial class MainForm : Form
         // 
         this.sixthMenuItem09.Name = "afv";
         resources.ApplyResources(this.sixthMenuItem09, "afv");
-        this.sixthMenuItem09.Click += new System.EventHandler(this.OnStatsStatusClick);
+        this.sixthMenuItem09.Click += new System.EventHandler(this.OnTopRequestsStatsClick);
         // 
         // sixthMenuItem10
         // 
         this.sixthMenuItem10.Name = "afw";
         resources.ApplyResources(this.sixthMenuItem10, "afw");
-        this.sixthMenuItem10.Click += new System.EventHandler(this.OnStatsHourClick);
+        this.sixthMenuItem10.Click += new System.EventHandler(this.OnTopClientErrorRequestsStatsClick);
         // 
         // sixthMenuItem11
         // 
         this.sixthMenuItem11.Name = "afx";
         resources.ApplyResources(this.sixthMenuItem11, "afx");
-        this.sixthMenuItem11.Click += new System.EventHandler(this.ShowAllCounts);
+        this.sixthMenuItem11.Click += new System.EventHandler(this.ShowTopReferrers);
         // 
         // sixthMenuItem12
         // 
         this.sixthMenuItem12.Name = "afy";
         resources.ApplyResources(this.sixthMenuItem12, "afy");
-        this.sixthMenuItem12.Click += new System.EventHandler(this.ShowTopCounts);
+        this.sixthMenuItem12.Click += new System.EventHandler(this.ShowTopReferrerDomains);
         // 
         // sixthMenuItem13
         // 
         this.sixthMenuItem13.Name = "afz";
         resources.ApplyResources(this.sixthMenuItem13, "afz");
-        this.sixthMenuItem13.Click += new System.EventHandler(this.ShowCountsTotal);
+        this.sixthMenuItem13.Click += new System.EventHandler(this.ShowTopUserAgents);
         // 
         // eighthMenuItem10
         // 
         this.eighthMenuItem10.Name = "akk";
         resources.ApplyResources(this.eighthMenuItem10, "akk");
-        this.eighthMenuItem10.Click += new System.EventHandler(this.ShowCountsSummary);
+        this.eighthMenuItem10.Click += new System.EventHandler(this.ShowTopBrowsers);
         // 
         // sixthMenuItem20
         // 
         this.sixthMenuItem20.Name = "agk";
         resources.ApplyResources(this.sixthMenuItem20, "agk");
-        this.sixthMenuItem20.Click += new System.EventHandler(this.ShowCountsOverview);
+        this.sixthMenuItem20.Click += new System.EventHandler(this.ShowTopUsers);
         // 
         // mainSeparator10
         // 
@@ -2794,13 +2794,13 @@ public sealed partial class MainForm : Form
         // 
         this.seventhMenuItem04.Name = "ahs";
         resources.ApplyResources(this.seventhMenuItem04, "ahs");
-        this.seventhMenuItem04.Click += new System.EventHandler(this.ShowNamedCounts);
+        this.seventhMenuItem04.Click += new System.EventHandler(this.ShowRobotsTxtIps);
         // 
         // seventhMenuItem05
         // 
         this.seventhMenuItem05.Name = "aht";
         resources.ApplyResources(this.seventhMenuItem05, "aht");
-        this.seventhMenuItem05.Click += new System.EventHandler(this.ShowNamedCountsList);
+        this.seventhMenuItem05.Click += new System.EventHandler(this.ShowRobotsTxtIpsAlternateTitle);
         // 
         // eighthSeparator01
         // 
@@ -2811,13 +2811,13 @@ public sealed partial class MainForm : Form
         // 
         this.eighthMenuItem22.Name = "akx";
         resources.ApplyResources(this.eighthMenuItem22, "akx");
-        this.eighthMenuItem22.Click += new System.EventHandler(this.ShowNamedCountsExtra);
+        this.eighthMenuItem22.Click += new System.EventHandler(this.ShowRobotsTxtUserAgents);
         // 
         // eighthMenuItem23
         // 
         this.eighthMenuItem23.Name = "aky";
         resources.ApplyResources(this.eighthMenuItem23, "aky");
-        this.eighthMenuItem23.Click += new System.EventHandler(this.ShowNamedCountsTable);
+        this.eighthMenuItem23.Click += new System.EventHandler(this.ShowBotUserAgents);
         // 
         // eighthSeparator02
         // 
@@ -2828,25 +2828,25 @@ public sealed partial class MainForm : Form
         // 
         this.eighthMenuItem24.Name = "akz";
         resources.ApplyResources(this.eighthMenuItem24, "akz");
-        this.eighthMenuItem24.Click += new System.EventHandler(this.ShowNamedCountsDetail);
+        this.eighthMenuItem24.Click += new System.EventHandler(this.ShowHitsPerBot);
         // 
         // mainMenuItem30
         // 
         this.mainMenuItem30.Name = "zc";
         resources.ApplyResources(this.mainMenuItem30, "zc");
-        this.mainMenuItem30.Click += new System.EventHandler(this.ShowCountForEnteredValue);
+        this.mainMenuItem30.Click += new System.EventHandler(this.ShowIpsInCountry);
         // 
         // eighthMenuItem38
         // 
         this.eighthMenuItem38.Name = "alt";
         resources.ApplyResources(this.eighthMenuItem38, "alt");
-        this.eighthMenuItem38.Click += new System.EventHandler(this.ShowCountForEnteredFilter);
+        this.eighthMenuItem38.Click += new System.EventHandler(this.ShowIpsInCity);
         // 
         // mainMenuItem38
         // 
         this.mainMenuItem38.Name = "zr";
         resources.ApplyResources(this.mainMenuItem38, "zr");
-        this.mainMenuItem38.Click += new System.EventHandler(this.OnStatsRequestClick);
+        this.mainMenuItem38.Click += new System.EventHandler(this.OnErrorAddressesStatsClick);
         // 
         // mainSeparator11
         // 
@@ -2865,43 +2865,43 @@ public sealed partial class MainForm : Form
         // 
         this.eighthMenuItem30.Name = "alk";
         resources.ApplyResources(this.eighthMenuItem30, "alk");
-        this.eighthMenuItem30.Click += new System.EventHandler(this.ShowStatusCodes);
+        this.eighthMenuItem30.Click += new System.EventHandler(this.ShowCommonVisitorPaths);
         // 
         // eighthMenuItem36
         // 
         this.eighthMenuItem36.Name = "alr";
         resources.ApplyResources(this.eighthMenuItem36, "alr");
-        this.eighthMenuItem36.Click += new System.EventHandler(this.ShowStatusCodes);
+        this.eighthMenuItem36.Click += new System.EventHandler(this.ShowCommonVisitorPaths);
         // 
         // mainMenuItem29
         // 
         this.mainMenuItem29.Name = "zb";
         resources.ApplyResources(this.mainMenuItem29, "zb");
-        this.mainMenuItem29.Click += new System.EventHandler(this.ShowDailyMatrix);
+        this.mainMenuItem29.Click += new System.EventHandler(this.ShowFileTypesPerDay);
         // 
         // seventhMenuItem41
         // 
         this.seventhMenuItem41.Name = "ajj";
         resources.ApplyResources(this.seventhMenuItem41, "ajj");
-        this.seventhMenuItem41.Click += new System.EventHandler(this.ShowDailyCountsByKey);
+        this.seventhMenuItem41.Click += new System.EventHandler(this.ShowHitsPerIp);
         // 
         // thirdMenuItem12
         // 
         this.thirdMenuItem12.Name = "abj";
         resources.ApplyResources(this.thirdMenuItem12, "abj");
-        this.thirdMenuItem12.Click += new System.EventHandler(this.ShowDailySummary);
+        this.thirdMenuItem12.Click += new System.EventHandler(this.ShowIpVersionsPerDay);
         // 
         // eighthMenuItem28
         // 
         this.eighthMenuItem28.Name = "ali";
         resources.ApplyResources(this.eighthMenuItem28, "ali");
-        this.eighthMenuItem28.Click += new System.EventHandler(this.RunBackgroundReport);
+        this.eighthMenuItem28.Click += new System.EventHandler(this.ShowIpHostNames);
         // 
         // sixthMenuItem42
         // 
         this.sixthMenuItem42.Name = "ahi";
         resources.ApplyResources(this.sixthMenuItem42, "ahi");
-        this.sixthMenuItem42.Click += new System.EventHandler(this.ShowCountsForPeriod);
+        this.sixthMenuItem42.Click += new System.EventHandler(this.ShowHitsPerUrl);
         // 
         // seventhMenuItem31
         // 
@@ -2916,19 +2916,19 @@ public sealed partial class MainForm : Form
         // 
         this.seventhMenuItem32.Name = "aiz";
         resources.ApplyResources(this.seventhMenuItem32, "aiz");
-        this.seventhMenuItem32.Click += new System.EventHandler(this.ShowFilteredCountsB);
+        this.seventhMenuItem32.Click += new System.EventHandler(this.ShowExternalReferrers);
         // 
         // seventhMenuItem33
         // 
         this.seventhMenuItem33.Name = "aja";
         resources.ApplyResources(this.seventhMenuItem33, "aja");
-        this.seventhMenuItem33.Click += new System.EventHandler(this.ShowCountsByCategory);
+        this.seventhMenuItem33.Click += new System.EventHandler(this.ShowReferringSites);
         // 
         // seventhMenuItem34
         // 
         this.seventhMenuItem34.Name = "ajb";
         resources.ApplyResources(this.seventhMenuItem34, "ajb");
-        this.seventhMenuItem34.Click += new System.EventHandler(this.ShowFilteredCountsA);
+        this.seventhMenuItem34.Click += new System.EventHandler(this.ShowHotlinkingReferrers);
         // 
         // errorsMenuItem
         // 
@@ -2946,25 +2946,25 @@ public sealed partial class MainForm : Form
         // 
         this.seventhMenuItem12.Name = "aib";
         resources.ApplyResources(this.seventhMenuItem12, "aib");
-        this.seventhMenuItem12.Click += new System.EventHandler(this.ShowCountStatistics);
+        this.seventhMenuItem12.Click += new System.EventHandler(this.ShowTopRequestsWithoutParameters);
         // 
         // seventhMenuItem13
         // 
         this.seventhMenuItem13.Name = "aic";
         resources.ApplyResources(this.seventhMenuItem13, "aic");
-        this.seventhMenuItem13.Click += new System.EventHandler(this.ShowDailyCountsDetail);
+        this.seventhMenuItem13.Click += new System.EventHandler(this.ShowTopDirectories);
         // 
         // seventhMenuItem50
         // 
         this.seventhMenuItem50.Name = "ajx";
         resources.ApplyResources(this.seventhMenuItem50, "ajx");
-        this.seventhMenuItem50.Click += new System.EventHandler(this.ShowTupleStatistics);
+        this.seventhMenuItem50.Click += new System.EventHandler(this.ShowHitsPerRequestAndIp);
         // 
         // seventhMenuItem49
         // 
         this.seventhMenuItem49.Name = "ajw";
         resources.ApplyResources(this.seventhMenuItem49, "ajw");
-        this.seventhMenuItem49.Click += new System.EventHandler(this.ShowTupleCountsInRange);
+        this.seventhMenuItem49.Click += new System.EventHandler(this.ShowHitsPerDirectoryAndIp);
         // 
         // seventhSeparator09
         // 
@@ -2975,13 +2975,13 @@ public sealed partial class MainForm : Form
         // 
         this.seventhMenuItem51.Name = "ajz";
         resources.ApplyResources(this.seventhMenuItem51, "ajz");
-        this.seventhMenuItem51.Click += new System.EventHandler(this.ShowFilteredCountsC);
+        this.seventhMenuItem51.Click += new System.EventHandler(this.ShowRequestsFromExternalReferrers);
         // 
         // mainMenuItem24
         // 
         this.mainMenuItem24.Name = "yv";
         resources.ApplyResources(this.mainMenuItem24, "yv");
-        this.mainMenuItem24.Click += new System.EventHandler(this.ShowTimedCounts);
+        this.mainMenuItem24.Click += new System.EventHandler(this.ShowSearchTerms);
         // 
         // bandwidthMenuItem
         // 
@@ -2995,13 +2995,13 @@ public sealed partial class MainForm : Form
         // 
         this.sixthMenuItem45.Name = "ahl";
         resources.ApplyResources(this.sixthMenuItem45, "ahl");
-        this.sixthMenuItem45.Click += new System.EventHandler(this.ShowEntryRatiosByName);
+        this.sixthMenuItem45.Click += new System.EventHandler(this.ShowBytesPerUser);
         // 
         // sixthMenuItem46
         // 
         this.sixthMenuItem46.Name = "ahm";
         resources.ApplyResources(this.sixthMenuItem46, "ahm");
-        this.sixthMenuItem46.Click += new System.EventHandler(this.ShowEntryRatiosByCount);
+        this.sixthMenuItem46.Click += new System.EventHandler(this.ShowBytesPerRequest);
         // 
         // sixthMenuItem14
         // 
@@ -3015,13 +3015,13 @@ public sealed partial class MainForm : Form
         // 
         this.sixthMenuItem15.Name = "agb";
         resources.ApplyResources(this.sixthMenuItem15, "agb");
-        this.sixthMenuItem15.Click += new System.EventHandler(this.ShowEntryRatiosByHits);
+        this.sixthMenuItem15.Click += new System.EventHandler(this.ShowTimeTakenPerUser);
         // 
         // sixthMenuItem16
         // 
         this.sixthMenuItem16.Name = "agc";
         resources.ApplyResources(this.sixthMenuItem16, "agc");
-        this.sixthMenuItem16.Click += new System.EventHandler(this.ShowEntryRatiosByTotal);
+        this.sixthMenuItem16.Click += new System.EventHandler(this.ShowTimeTakenPerRequest);
         // 
         // exitMenuItem
         // 
@@ -3039,43 +3039,43 @@ public sealed partial class MainForm : Form
         // 
         this.sixthMenuItem40.Name = "ahg";
         resources.ApplyResources(this.sixthMenuItem40, "ahg");
-        this.sixthMenuItem40.Click += new System.EventHandler(this.ShowFifthListStatistics);
+        this.sixthMenuItem40.Click += new System.EventHandler(this.ShowDistinctCountries);
         // 
         // thirdMenuItem17
         // 
         this.thirdMenuItem17.Name = "abp";
         resources.ApplyResources(this.thirdMenuItem17, "abp");
-        this.thirdMenuItem17.Click += new System.EventHandler(this.ShowListStatistics);
+        this.thirdMenuItem17.Click += new System.EventHandler(this.ShowDistinctIps);
         // 
         // thirdMenuItem18
         // 
         this.thirdMenuItem18.Name = "abq";
         resources.ApplyResources(this.thirdMenuItem18, "abq");
-        this.thirdMenuItem18.Click += new System.EventHandler(this.ShowSecondListStatistics);
+        this.thirdMenuItem18.Click += new System.EventHandler(this.ShowDistinctRequests);
         // 
         // thirdMenuItem19
         // 
         this.thirdMenuItem19.Name = "abr";
         resources.ApplyResources(this.thirdMenuItem19, "abr");
-        this.thirdMenuItem19.Click += new System.EventHandler(this.ShowThirdListStatistics);
+        this.thirdMenuItem19.Click += new System.EventHandler(this.ShowDistinctReferrers);
         // 
         // thirdMenuItem20
         // 
         this.thirdMenuItem20.Name = "abs";
         resources.ApplyResources(this.thirdMenuItem20, "abs");
-        this.thirdMenuItem20.Click += new System.EventHandler(this.ShowFourthListStatistics);
+        this.thirdMenuItem20.Click += new System.EventHandler(this.ShowDistinctUserAgents);
         // 
         // sixthMenuItem41
         // 
         this.sixthMenuItem41.Name = "ahh";
         resources.ApplyResources(this.sixthMenuItem41, "ahh");
-        this.sixthMenuItem41.Click += new System.EventHandler(this.ShowSixthListStatistics);
+        this.sixthMenuItem41.Click += new System.EventHandler(this.ShowDistinctUsers);
         // 
         // mainMenuItem33
         // 
         this.mainMenuItem33.Name = "zm";
         resources.ApplyResources(this.mainMenuItem33, "zm");
-        this.mainMenuItem33.Click += new System.EventHandler(this.ShowDailyCountsFiltered);
+        this.mainMenuItem33.Click += new System.EventHandler(this.ShowVisitsPerIp);
         // 
         // eighthMenuItem42
         // 
@@ -3090,19 +3090,19 @@ public sealed partial class MainForm : Form
         // 
         this.eighthMenuItem43.Name = "aly";
         resources.ApplyResources(this.eighthMenuItem43, "aly");
-        this.eighthMenuItem43.Click += new System.EventHandler(this.ShowCountByCategory);
+        this.eighthMenuItem43.Click += new System.EventHandler(this.ShowHitsPerVirtualHost);
         // 
         // eighthMenuItem44
         // 
         this.eighthMenuItem44.Name = "alz";
         resources.ApplyResources(this.eighthMenuItem44, "alz");
-        this.eighthMenuItem44.Click += new System.EventHandler(this.ShowCountByRegion);
+        this.eighthMenuItem44.Click += new System.EventHandler(this.ShowVisitsPerVirtualHost);
         // 
         // eighthMenuItem45
         // 
         this.eighthMenuItem45.Name = "ama";
         resources.ApplyResources(this.eighthMenuItem45, "ama");
-        this.eighthMenuItem45.Click += new System.EventHandler(this.ShowMemoryUsage);
+        this.eighthMenuItem45.Click += new System.EventHandler(this.ShowBytesPerVirtualHost);
         // 
         // eighthMenuItem31
         // 
@@ -3217,7 +3217,7 @@ public sealed partial class MainForm : Form
         // 
         this.viewOptionsMenuItem.Name = "wh";
         resources.ApplyResources(this.viewOptionsMenuItem, "wh");
-        this.viewOptionsMenuItem.Click += new System.EventHandler(this.OnViewOptionsClick);
+        this.viewOptionsMenuItem.Click += new System.EventHandler(this.OnAboutClick);
         // 
         // refreshTimer
         // 
@@ -3382,7 +3382,7 @@ public sealed partial class MainForm : Form
         // 
         this.eighthMenuItem46.Name = "amb";
         resources.ApplyResources(this.eighthMenuItem46, "amb");
-        this.eighthMenuItem46.Click += new System.EventHandler(this.OnChartHourClick);
+        this.eighthMenuItem46.Click += new System.EventHandler(this.OnVhostBytesPerDayChartClick);
         // 
         // MainForm
         // 

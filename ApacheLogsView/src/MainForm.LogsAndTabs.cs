@@ -1299,13 +1299,13 @@ public sealed partial class MainForm : Form
 	{
 		// The page whose close button was clicked is selected, then closed like File > Close.
 		logTabs.SelectedTabPage = (XtraTabPage)((ClosePageButtonEventArgs)e).Page;
-		OnMainMenuItem09Click(sender, e);
+		OnCloseLogClick(sender, e);
 	}
 
 	/// <summary>
 	/// Closes the selected tab and forgets its log, so it is not reopened at the next start.
 	/// </summary>
-	private void OnMainMenuItem09Click(object sender, EventArgs e)
+	private void OnCloseLogClick(object sender, EventArgs e)
 	{
 		XtraTabPage page = logTabs.SelectedTabPage;
 		if (page == null)
@@ -1427,7 +1427,7 @@ public sealed partial class MainForm : Form
 	/// <summary>
 	/// Edits the preferences; the result is copied to the places other classes read it from.
 	/// </summary>
-	private void OnToolsMenuItem04Click(object sender, EventArgs e)
+	private void OnOptionsClick(object sender, EventArgs e)
 	{
 		preferences = OptionsForm.Edit(preferences, hasHighlightsApplied);
 		ApacheLogsView.Statistics.DefaultResultLimit = preferences.topNumber;
@@ -1439,7 +1439,7 @@ public sealed partial class MainForm : Form
 		UpdateColumnMenus();
 	}
 
-	private void OnViewOptionsClick(object sender, EventArgs e)
+	private void OnAboutClick(object sender, EventArgs e)
 	{
 		AboutForm about = new AboutForm();
 		about.ShowDialog(this);

@@ -842,7 +842,7 @@ public sealed partial class MainForm : Form
 	private void OpenWebsite(object e, EventArgs f) {
 		Process.Start("http://project-site.example/");
 	}
-	private void ShowAbout(object e, EventArgs f) {
+	private void ShowRemoteMessageLog(object e, EventArgs f) {
 		RichTextForm _frm = new RichTextForm();
 		_frm.Show();
 	}

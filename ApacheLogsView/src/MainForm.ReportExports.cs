@@ -9,7 +9,7 @@ using ApacheLogsView;
 public sealed partial class MainForm : Form
 {
     #region event handlers
-    private void OnRunDefaultReport(object sender, EventArgs e)
+    private void OnReportAllVisits(object sender, EventArgs e)
     {
         LineListSaveJob job = new LineListSaveJob();
         job.Owner = this;
@@ -25,7 +25,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Save));
     }
 
-    private void OnExportLogLines(object sender, EventArgs e)
+    private void OnReportVisitsForRequest(object sender, EventArgs e)
     {
         FileLoadSimpleJob job = new FileLoadSimpleJob();
         job.Owner = this;
@@ -36,7 +36,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Load));
     }
 
-    private void OnExportUserLines(object sender, EventArgs e)
+    private void OnReportUniqueVisitsForRequest(object sender, EventArgs e)
     {
         PortLoadJob job = new PortLoadJob();
         job.Owner = this;
@@ -46,7 +46,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Load));
     }
 
-    private void OnExportStatusLines(object sender, EventArgs e)
+    private void OnReportVisitsForReferrer(object sender, EventArgs e)
     {
         HostLoadJob job = new HostLoadJob();
         job.Owner = this;
@@ -56,7 +56,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Load));
     }
 
-    private void OnExportRequestLines(object sender, EventArgs e)
+    private void OnReportUniqueVisitsForReferrer(object sender, EventArgs e)
     {
         RefererLoadJob job = new RefererLoadJob();
         job.Owner = this;
@@ -66,7 +66,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Load));
     }
 
-    private void OnExportAddressLines(object sender, EventArgs e)
+    private void OnReportVisitsForIpAddress(object sender, EventArgs e)
     {
         AgentLoadJob job = new AgentLoadJob();
         job.Owner = this;
@@ -76,7 +76,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Load));
     }
 
-    private void OnExportDailyAverage(object sender, EventArgs e)
+    private void OnReportVisitsForUser(object sender, EventArgs e)
     {
         FileLoadJob job = new FileLoadJob();
         job.Owner = this;
@@ -87,7 +87,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnExportHourlyTotals(object sender, EventArgs e)
+    private void OnReportUniqueVisitsForIpAddress(object sender, EventArgs e)
     {
         UrlFilterLoadJob job = new UrlFilterLoadJob();
         job.Owner = this;
@@ -97,7 +97,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Load));
     }
 
-    private void OnExportMonthlyTotals(object sender, EventArgs e)
+    private void OnReportUniqueVisitsForUser(object sender, EventArgs e)
     {
         LoadByHostJob job = new LoadByHostJob();
         job.Owner = this;
@@ -107,7 +107,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Load));
     }
 
-    private void OnExportUniqueAddresses(object sender, EventArgs e)
+    private void OnReportHitsPerHourFromDateForIpAddress(object sender, EventArgs e)
     {
         ReportCriteriaOneJob job = new ReportCriteriaOneJob();
         job.Owner = this;
@@ -125,7 +125,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnExportUniqueUsers(object sender, EventArgs e)
+    private void OnReportHitsPerHourFromDateForUser(object sender, EventArgs e)
     {
         ReportCriteriaFourJob job = new ReportCriteriaFourJob();
         job.Owner = this;
@@ -139,7 +139,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnExportUniqueRequests(object sender, EventArgs e)
+    private void OnReportHitsPerHourFromDateForRequestPrefix(object sender, EventArgs e)
     {
         ReportCriteriaTwoJob job = new ReportCriteriaTwoJob();
         job.Owner = this;
@@ -153,7 +153,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnExportRangeAddresses(object sender, EventArgs e)
+    private void OnReportHitsPerHourFromDateForRequestSubstring(object sender, EventArgs e)
     {
         ReportCriteriaThreeJob job = new ReportCriteriaThreeJob();
         job.Owner = this;
@@ -167,7 +167,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnExportAllDays(object sender, EventArgs e)
+    private void OnReportHitsPerHourFromDate(object sender, EventArgs e)
     {
         ReportCriteriaZeroJob job = new ReportCriteriaZeroJob();
         job.Owner = this;
@@ -179,7 +179,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnExportAllHours(object sender, EventArgs e)
+    private void OnReportUniqueVisitsPerHourFromDate(object sender, EventArgs e)
     {
         ReportCriteriaZeroUnfilteredJob job = new ReportCriteriaZeroUnfilteredJob();
         job.Owner = this;
@@ -190,7 +190,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnExportRangeUsers(object sender, EventArgs e)
+    private void OnReportUniqueVisitsPerHourFromDateForIpAddress(object sender, EventArgs e)
     {
         ReportCriteriaOneUnfilteredJob job = new ReportCriteriaOneUnfilteredJob();
         job.Owner = this;
@@ -204,7 +204,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnExportRangeRequests(object sender, EventArgs e)
+    private void OnReportUniqueVisitsPerHourFromDateForUser(object sender, EventArgs e)
     {
         ReportCriteriaFourUnfilteredJob job = new ReportCriteriaFourUnfilteredJob();
         job.Owner = this;
@@ -218,7 +218,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnExportRangeStatus(object sender, EventArgs e)
+    private void OnReportUniqueVisitsPerHourFromDateForRequestPrefix(object sender, EventArgs e)
     {
         ReportCriteriaTwoUnfilteredJob job = new ReportCriteriaTwoUnfilteredJob();
         job.Owner = this;
@@ -232,7 +232,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnExportRangeCodes(object sender, EventArgs e)
+    private void OnReportUniqueVisitsPerHourFromDateForRequestSubstring(object sender, EventArgs e)
     {
         ReportCriteriaThreeUnfilteredJob job = new ReportCriteriaThreeUnfilteredJob();
         job.Owner = this;
@@ -246,7 +246,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnRunAllRecords(object sender, EventArgs e)
+    private void OnCountHitsPerHour(object sender, EventArgs e)
     {
         // The lines are read here only as a check, so the warning appears before any thread
         // starts. The job does not receive this list.
@@ -259,7 +259,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(ShowDailyReport));
     }
 
-    private void OnRunFilteredRecords(object sender, EventArgs e)
+    private void OnCountHitsPerHourForIpAddress(object sender, EventArgs e)
     {
         DailyCountByKeyJob job = new DailyCountByKeyJob();
         job.Owner = this;
@@ -277,7 +277,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnShowUserSummary(object sender, EventArgs e)
+    private void OnCountHitsPerHourForUser(object sender, EventArgs e)
     {
         MonthlyCountByKeyJob job = new MonthlyCountByKeyJob();
         job.Owner = this;
@@ -287,7 +287,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnShowAddressSummary(object sender, EventArgs e)
+    private void OnCountHitsPerHourForRequestPrefix(object sender, EventArgs e)
     {
         WeeklyCountByKeyJob job = new WeeklyCountByKeyJob();
         job.Owner = this;
@@ -297,7 +297,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnShowRequestSummary(object sender, EventArgs e)
+    private void OnCountHitsPerHourForRequestSubstring(object sender, EventArgs e)
     {
         YearlyCountByKeyJob job = new YearlyCountByKeyJob();
         job.Owner = this;
@@ -307,7 +307,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnShowDaySummary(object sender, EventArgs e)
+    private void OnReportHitsPerMinuteFromDate(object sender, EventArgs e)
     {
         ReportCriteriaZeroDatedJob job = new ReportCriteriaZeroDatedJob();
         job.Owner = this;
@@ -318,7 +318,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnShowHourSummary(object sender, EventArgs e)
+    private void OnReportHitsPerMinuteFromDateForIpAddress(object sender, EventArgs e)
     {
         ReportCriteriaOneDatedJob job = new ReportCriteriaOneDatedJob();
         job.Owner = this;
@@ -332,7 +332,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnShowMonthSummary(object sender, EventArgs e)
+    private void OnReportHitsPerMinuteFromDateForUser(object sender, EventArgs e)
     {
         ReportCriteriaOneDatedAltJob job = new ReportCriteriaOneDatedAltJob();
         job.Owner = this;
@@ -346,7 +346,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnShowStatusSummary(object sender, EventArgs e)
+    private void OnReportHitsPerMinuteFromDateForRequestPrefix(object sender, EventArgs e)
     {
         ReportCriteriaTwoDatedJob job = new ReportCriteriaTwoDatedJob();
         job.Owner = this;
@@ -360,7 +360,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnShowCodeSummary(object sender, EventArgs e)
+    private void OnReportHitsPerMinuteFromDateForRequestSubstring(object sender, EventArgs e)
     {
         ReportCriteriaThreeDatedJob job = new ReportCriteriaThreeDatedJob();
         job.Owner = this;
@@ -752,7 +752,7 @@ public sealed partial class MainForm : Form
         return summary;
     }
 
-    private void OnRunPeriodReport(object sender, EventArgs e)
+    private void OnReportUniqueVisits(object sender, EventArgs e)
     {
         RangeFilterJob job = new RangeFilterJob();
         job.Owner = this;
@@ -780,7 +780,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.Run));
     }
 
-    private void OnRunHourlyChart(object sender, EventArgs e)
+    private void OnReportUniqueVisitsPerMonth(object sender, EventArgs e)
     {
         MonthTruncateJob job = new MonthTruncateJob();
         job.Owner = this;
@@ -796,7 +796,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.TruncateToMonth));
     }
 
-    private void OnRunDailyChart(object sender, EventArgs e)
+    private void OnReportUniqueVisitsWithoutRobotsTxtAddresses(object sender, EventArgs e)
     {
         LineListCarrier job = new LineListCarrier();
         job.Owner = this;
@@ -810,7 +810,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.LoadNewVisitorLines));
     }
 
-    private void OnRunStatusChart(object sender, EventArgs e)
+    private void OnReportVisitsFromRobotsTxtAddresses(object sender, EventArgs e)
     {
         IpStatisticsFilterJob job = new IpStatisticsFilterJob();
         job.Owner = this;
@@ -824,7 +824,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.FilterByIp));
     }
 
-    private void OnRunCodeChart(object sender, EventArgs e)
+    private void OnReportVisitsFromBotAddresses(object sender, EventArgs e)
     {
         CodeChartState job = new CodeChartState();
         job.Owner = this;
@@ -838,7 +838,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.LoadReturningVisitorLines));
     }
 
-    private void OnSearchByAddress(object sender, EventArgs e)
+    private void OnReportVisitsForUserAgent(object sender, EventArgs e)
     {
         AddressSearchState job = new AddressSearchState();
         job.Owner = this;
@@ -849,7 +849,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.LoadPageLines));
     }
 
-    private void OnSearchByRequest(object sender, EventArgs e)
+    private void OnReportUniqueVisitsForUserAgent(object sender, EventArgs e)
     {
         PathLoader job = new PathLoader();
         job.Owner = this;
@@ -859,7 +859,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.LoadPathLines));
     }
 
-    private void OnPromptSearchRange(object sender, EventArgs e)
+    private void OnReportUniqueVisitsForRequestAndUserAgent(object sender, EventArgs e)
     {
         FilteredLoader job = new FilteredLoader();
         job.Owner = this;
@@ -874,7 +874,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.LoadFilteredLines));
     }
 
-    private void OnPromptUserRange(object sender, EventArgs e)
+    private void OnReportUniqueVisitsForIpAddressAndRequest(object sender, EventArgs e)
     {
         RangeLoader job = new RangeLoader();
         job.Owner = this;
@@ -889,7 +889,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.LoadRangeLines));
     }
 
-    private void OnPromptStatusRange(object sender, EventArgs e)
+    private void OnReportUniqueVisitsForCountryAndRequest(object sender, EventArgs e)
     {
         BetweenLoader job = new BetweenLoader();
         job.Owner = this;
@@ -903,7 +903,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.LoadBetweenLines));
     }
 
-    private void OnSaveReportAddress(object sender, EventArgs e)
+    private void OnReportVisitsForCountry(object sender, EventArgs e)
     {
         SaveAddressState job = new SaveAddressState();
         job.Owner = this;
@@ -914,7 +914,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.LoadSingleValueLines));
     }
 
-    private void OnSaveReportRequest(object sender, EventArgs e)
+    private void OnReportUniqueVisitsForCountry(object sender, EventArgs e)
     {
         SaveRequestState job = new SaveRequestState();
         job.Owner = this;
@@ -981,7 +981,7 @@ public sealed partial class MainForm : Form
         MessageBox.Show(this, message, title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
     }
 
-    private void OnRunDetailedReport(object sender, EventArgs e)
+    private void OnReportRequestFoldersInDateRange(object sender, EventArgs e)
     {
         DetailedReportState job = new DetailedReportState();
         job.Owner = this;
@@ -1001,7 +1001,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.PagesInRange));
     }
 
-    private void OnRunExtendedReport(object sender, EventArgs e)
+    private void OnReportRequestPagesInDateRange(object sender, EventArgs e)
     {
         ExtendedReportState job = new ExtendedReportState();
         job.Owner = this;
@@ -1021,7 +1021,7 @@ public sealed partial class MainForm : Form
         StartStaThread(new ThreadStart(job.PagesInRangeStripped));
     }
 
-    private void OnRunSummaryReport(object sender, EventArgs e)
+    private void OnReportHitsPerMonth(object sender, EventArgs e)
     {
         MonthReport job = new MonthReport();
         job.Owner = this;

@@ -17,7 +17,7 @@ public sealed partial class MainForm : Form
     /// shows an error when there are none, so no prompt or thread is started for an empty view.
     /// Only then does the worker run on its own STA thread.
     /// </summary>
-    private void OnSummaryReportClick(object sender, EventArgs e)
+    private void OnHitsPerWeekReportClick(object sender, EventArgs e)
     {
         IpReportWorker worker = new IpReportWorker();
         worker.Owner = this;
@@ -33,7 +33,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.TruncateToWeekStart));
     }
 
-    private void OnIpReportClick(object sender, EventArgs e)
+    private void OnIpv6VisitsPerDayReportClick(object sender, EventArgs e)
     {
         IpLogWorker worker = new IpLogWorker();
         worker.Owner = this;
@@ -50,7 +50,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.FilterIpv6Lines));
     }
 
-    private void OnRequestReportClick(object sender, EventArgs e)
+    private void OnIpv6VisitsByAddressReportClick(object sender, EventArgs e)
     {
         RequestLogWorker worker = new RequestLogWorker();
         worker.Owner = this;
@@ -65,7 +65,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.FilterIpv6Addresses));
     }
 
-    private void OnStatusReportClick(object sender, EventArgs e)
+    private void OnSearchEngineVisitsReportClick(object sender, EventArgs e)
     {
         RequestWorker worker = new RequestWorker();
         worker.Owner = this;
@@ -79,7 +79,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.ReferrerCriteria));
     }
 
-    private void OnHourlyReportClick(object sender, EventArgs e)
+    private void OnSearchTermsPerDayReportClick(object sender, EventArgs e)
     {
         PathWorker worker = new PathWorker();
         worker.Owner = this;
@@ -93,7 +93,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.SearchTermsByDay));
     }
 
-    private void OnDailyReportClick(object sender, EventArgs e)
+    private void OnSpiderVisitsReportClick(object sender, EventArgs e)
     {
         RefererWorker worker = new RefererWorker();
         worker.Owner = this;
@@ -107,7 +107,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.UserAgentCriteria));
     }
 
-    private void OnMonthlyReportClick(object sender, EventArgs e)
+    private void OnStatusClassesReportClick(object sender, EventArgs e)
     {
         AgentWorker worker = new AgentWorker();
         worker.Owner = this;
@@ -121,7 +121,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.StatusClassCriteria));
     }
 
-    private void OnRefererReportClick(object sender, EventArgs e)
+    private void OnStatusCodesReportClick(object sender, EventArgs e)
     {
         StatusWorker worker = new StatusWorker();
         worker.Owner = this;
@@ -135,7 +135,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.StatusCodeCriteria));
     }
 
-    private void OnAgentReportClick(object sender, EventArgs e)
+    private void OnOperatingSystemsReportClick(object sender, EventArgs e)
     {
         HourWorker worker = new HourWorker();
         worker.Owner = this;
@@ -149,7 +149,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.Execute));
     }
 
-    private void OnFileReportClick(object sender, EventArgs e)
+    private void OnStatusClassesPerDayReportClick(object sender, EventArgs e)
     {
         DayWorker worker = new DayWorker();
         worker.Owner = this;
@@ -163,7 +163,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.Execute));
     }
 
-    private void OnErrorReportClick(object sender, EventArgs e)
+    private void OnStatusCodesPerDayReportClick(object sender, EventArgs e)
     {
         BandwidthWorker worker = new BandwidthWorker();
         worker.Owner = this;
@@ -181,7 +181,7 @@ MessageBoxIcon.Error);
     /// The range is asked for only after lines are known to exist. If the range dialog is
     /// cancelled, nothing starts.
     /// </summary>
-    private void OnRangeReportClick(object sender, EventArgs e)
+    private void OnStatusCodesPerHourReportClick(object sender, EventArgs e)
     {
         RangeWorker worker = new RangeWorker();
         worker.Owner = this;
@@ -201,7 +201,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.Execute));
     }
 
-    private void OnRangeDetailClick(object sender, EventArgs e)
+    private void OnStatusClassesPerHourReportClick(object sender, EventArgs e)
     {
         RangeDetailWorker worker = new RangeDetailWorker();
         worker.Owner = this;
@@ -219,7 +219,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.Execute));
     }
 
-    private void OnBotReportClick(object sender, EventArgs e)
+    private void OnReferringDomainsPerDayReportClick(object sender, EventArgs e)
     {
         BotWorker worker = new BotWorker();
         worker.Owner = this;
@@ -233,7 +233,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.Execute));
     }
 
-    private void OnBandwidthReportClick(object sender, EventArgs e)
+    private void OnUserRequestsPerDayReportClick(object sender, EventArgs e)
     {
         TrafficWorker worker = new TrafficWorker();
         worker.Owner = this;
@@ -247,7 +247,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.Execute));
     }
 
-    private void OnTrafficReportClick(object sender, EventArgs e)
+    private void OnAverageTimeTakenPerUserReportClick(object sender, EventArgs e)
     {
         VisitorWorker worker = new VisitorWorker();
         worker.Owner = this;
@@ -261,7 +261,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.Execute));
     }
 
-    private void OnVisitorReportClick(object sender, EventArgs e)
+    private void OnAverageTimeTakenPerRequestReportClick(object sender, EventArgs e)
     {
         PageWorker worker = new PageWorker();
         worker.Owner = this;
@@ -275,7 +275,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.Execute));
     }
 
-    private void OnPageReportClick(object sender, EventArgs e)
+    private void OnTimeTakenPerHourReportClick(object sender, EventArgs e)
     {
         SearchWorker worker = new SearchWorker();
         worker.Owner = this;
@@ -293,7 +293,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.Execute));
     }
 
-    private void OnSearchReportClick(object sender, EventArgs e)
+    private void OnExternallyReferredRequestsPerDayReportClick(object sender, EventArgs e)
     {
         FileWorker worker = new FileWorker();
         worker.Owner = this;
@@ -316,27 +316,27 @@ MessageBoxIcon.Error);
 
     // The country and traffic-source reports start the jobs of MainView.dev.cs through their
     // starters in MainForm.SearchAndRowMenu.cs.
-    private void OnSixthMenuItem32Click(object sender, EventArgs e)
+    private void OnVisitsByCountryReportClick(object sender, EventArgs e)
     {
         OnSummaryHits(sender, e);
     }
 
-    private void OnSixthMenuItem33Click(object sender, EventArgs e)
+    private void OnVisitsByMainCountriesReportClick(object sender, EventArgs e)
     {
         OnSummarizeIPs(sender, e);
     }
 
-    private void OnSeventhMenuItem27Click(object sender, EventArgs e)
+    private void OnVisitsByTopCountriesReportClick(object sender, EventArgs e)
     {
         OnSummarizeURLS(sender, e);
     }
 
-    private void OnSixthMenuItem38Click(object sender, EventArgs e)
+    private void OnVisitsByRegionReportClick(object sender, EventArgs e)
     {
         OnSummaryFiles(sender, e);
     }
 
-    private void OnMainMenuItem22Click(object sender, EventArgs e)
+    private void OnTrafficSourcesReportClick(object sender, EventArgs e)
     {
         OnSummaryAgents(sender, e);
     }
@@ -466,7 +466,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.Execute));
     }
 
-    private void OnChartPathClick(object sender, EventArgs e)
+    private void OnEnteredAddressesChartClick(object sender, EventArgs e)
     {
         ChartPathWorker worker = new ChartPathWorker();
         worker.Form = this;
@@ -487,7 +487,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.Run));
     }
 
-    private void OnChartRefererClick(object sender, EventArgs e)
+    private void OnEnteredRequestsChartClick(object sender, EventArgs e)
     {
         ChartRefererWorker worker = new ChartRefererWorker();
         worker.Form = this;
@@ -506,7 +506,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.Run));
     }
 
-    private void OnChartAgentClick(object sender, EventArgs e)
+    private void OnFileTypeHitsPerDayChartClick(object sender, EventArgs e)
     {
         ChartAgentWorker worker = new ChartAgentWorker();
         worker.Form = this;
@@ -520,7 +520,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.Run));
     }
 
-    private void OnChartStatusClick(object sender, EventArgs e)
+    private void OnFileTypeBytesPerDayChartClick(object sender, EventArgs e)
     {
         ChartStatusWorker worker = new ChartStatusWorker();
         worker.Form = this;
@@ -534,7 +534,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.Run));
     }
 
-    private void OnChartHourClick(object sender, EventArgs e)
+    private void OnVhostBytesPerDayChartClick(object sender, EventArgs e)
     {
         ChartHourWorker worker = new ChartHourWorker();
         worker.Form = this;
@@ -548,7 +548,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.Run));
     }
 
-    private void OnChartDayClick(object sender, EventArgs e)
+    private void OnBandwidthPerDayChartClick(object sender, EventArgs e)
     {
         ChartDayWorker worker = new ChartDayWorker();
         worker.Form = this;
@@ -562,7 +562,7 @@ MessageBoxIcon.Error);
         StartStaThread(new ThreadStart(worker.Run));
     }
 
-    private void OnChartRangeClick(object sender, EventArgs e)
+    private void OnBandwidthPerHourChartClick(object sender, EventArgs e)
     {
         ChartRangeWorker worker = new ChartRangeWorker();
         worker.Form = this;
@@ -814,7 +814,7 @@ MessageBoxIcon.Error);
             statistics1, false);
     }
 
-    private void OnStatsRequestClick(object sender, EventArgs e)
+    private void OnErrorAddressesStatsClick(object sender, EventArgs e)
     {
         Statistics statistics = BuildStatistics();
         if (statistics == null)
@@ -837,7 +837,7 @@ MessageBoxIcon.Error);
             statistics1, false);
     }
 
-    private void OnStatsStatusClick(object sender, EventArgs e)
+    private void OnTopRequestsStatsClick(object sender, EventArgs e)
     {
         Statistics statistics = BuildStatistics();
         if (statistics == null)
@@ -861,7 +861,7 @@ MessageBoxIcon.Error);
             statistics1, false);
     }
 
-    private void OnStatsHourClick(object sender, EventArgs e)
+    private void OnTopClientErrorRequestsStatsClick(object sender, EventArgs e)
     {
         Statistics statistics = BuildStatistics();
         if (statistics == null)
@@ -884,7 +884,7 @@ MessageBoxIcon.Error);
             statistics1, false);
     }
 
-    private void OnStatsBandwidthClick(object sender, EventArgs e)
+    private void OnTopCountriesStatsClick(object sender, EventArgs e)
     {
         Statistics statistics = BuildStatistics();
         if (statistics == null)
@@ -911,7 +911,7 @@ MessageBoxIcon.Error);
     /// The range is asked for only once statistics could be built, so a cancelled dialog never
     /// leaves a half-built report.
     /// </summary>
-    private void OnStatsDateRangeClick(object sender, EventArgs e)
+    private void OnHitsPerDayStatsClick(object sender, EventArgs e)
     {
         Statistics statistics = BuildStatistics();
         if (statistics == null)
@@ -943,7 +943,7 @@ MessageBoxIcon.Error);
     /// <summary>
     /// Like the date-range report, but with five figures per day.
     /// </summary>
-    private void OnStatsDailyBreakdownClick(object sender, EventArgs e)
+    private void OnStatusClassesPerDayStatsClick(object sender, EventArgs e)
     {
         Statistics statistics = BuildStatistics();
         if (statistics == null)

@@ -702,7 +702,7 @@ public sealed partial class MainForm : Form
 
     private void OnDragInfo(object sender, System.EventArgs e)
     {
-        ShowAbout(sender, e);
+        ShowRemoteMessageLog(sender, e);
     }
 
     private void OnViewRowMenuReferrer(object sender, System.EventArgs e)

@@ -8,7 +8,7 @@ using ApacheLogsView;
 
 public sealed partial class MainForm : Form
 {
-	private void ShowDailyBreakdown(object e, EventArgs f)
+	private void ShowStatusCodesPerDay(object e, EventArgs f)
 	{
 		// BuildStatistics is called again on every report action.
 		Statistics stat = BuildStatistics();
@@ -60,7 +60,7 @@ public sealed partial class MainForm : Form
 			null, res, false);
 	}
 
-	private void ShowDailySummary(object e, EventArgs f)
+	private void ShowIpVersionsPerDay(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -94,7 +94,7 @@ public sealed partial class MainForm : Form
 			new int[] { 30, 15, 15 }, res, false);
 	}
 
-	private void RunBackgroundReport(object e, EventArgs f)
+	private void ShowIpHostNames(object e, EventArgs f)
 	{
 		// DefaultResultLimit is a static shared by every Statistics query. It is saved here and
 		// put back in the finally block, so the lifted value never outlives this method.
@@ -143,7 +143,7 @@ public sealed partial class MainForm : Form
 		}
 	}
 
-	private void ShowEntryRatiosByName(object e, EventArgs f)
+	private void ShowBytesPerUser(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -173,7 +173,7 @@ public sealed partial class MainForm : Form
 			new int[] { 15, 20, 15, 80 }, res, false);
 	}
 
-	private void ShowEntryRatiosByCount(object e, EventArgs f)
+	private void ShowBytesPerRequest(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -201,7 +201,7 @@ public sealed partial class MainForm : Form
 			new int[] { 15, 20, 15, 80 }, res, false);
 	}
 
-	private void ShowEntryRatiosByHits(object e, EventArgs f)
+	private void ShowTimeTakenPerUser(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -226,7 +226,7 @@ public sealed partial class MainForm : Form
 			new int[] { 15, 20, 15, 80 }, res, false);
 	}
 
-	private void ShowEntryRatiosByTotal(object e, EventArgs f)
+	private void ShowTimeTakenPerRequest(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -251,7 +251,7 @@ public sealed partial class MainForm : Form
 			new int[] { 15, 20, 15, 80 }, res, false);
 	}
 
-	private void ShowCountsInRange(object e, EventArgs f)
+	private void ShowTopClientErrorRequests(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -276,7 +276,7 @@ public sealed partial class MainForm : Form
 			new int[] { 80, 15 }, res, false);
 	}
 
-	private void ShowCountsInRangeShort(object e, EventArgs f)
+	private void ShowTopClientErrorIps(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -301,7 +301,7 @@ public sealed partial class MainForm : Form
 			new int[] { 40, 15 }, res, false);
 	}
 
-	private void ShowAllCounts(object e, EventArgs f)
+	private void ShowTopReferrers(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -322,7 +322,7 @@ public sealed partial class MainForm : Form
 			new int[] { 80, 15 }, res, false);
 	}
 
-	private void ShowTopCounts(object e, EventArgs f)
+	private void ShowTopReferrerDomains(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -343,7 +343,7 @@ public sealed partial class MainForm : Form
 			new int[] { 70, 15 }, res, false);
 	}
 
-	private void ShowCountsTotal(object e, EventArgs f)
+	private void ShowTopUserAgents(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -364,7 +364,7 @@ public sealed partial class MainForm : Form
 			new int[] { 80, 15 }, res, false);
 	}
 
-	private void ShowCountsSummary(object e, EventArgs f)
+	private void ShowTopBrowsers(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -385,7 +385,7 @@ public sealed partial class MainForm : Form
 			new int[] { 50, 15 }, res, false);
 	}
 
-	private void ShowCountsOverview(object e, EventArgs f)
+	private void ShowTopUsers(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -406,7 +406,7 @@ public sealed partial class MainForm : Form
 			new int[] { 70, 15 }, res, false);
 	}
 
-	private void ShowNamedCounts(object e, EventArgs f)
+	private void ShowRobotsTxtIps(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -427,7 +427,7 @@ public sealed partial class MainForm : Form
 			null, res, false);
 	}
 
-	private void ShowNamedCountsList(object e, EventArgs f)
+	private void ShowRobotsTxtIpsAlternateTitle(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -436,7 +436,7 @@ public sealed partial class MainForm : Form
 			return;
 		}
 
-		// This is the same query, header and row format as ShowNamedCounts. Only the window title
+		// This is the same query, header and row format as ShowRobotsTxtIps. Only the window title
 		// differs.
 		Dictionary<string, int> res = stat.IpsRequestingExtension ();
 
@@ -450,7 +450,7 @@ public sealed partial class MainForm : Form
 			null, res, false);
 	}
 
-	private void ShowNamedCountsExtra(object e, EventArgs f)
+	private void ShowRobotsTxtUserAgents(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -471,7 +471,7 @@ public sealed partial class MainForm : Form
 			null, res, false);
 	}
 
-	private void ShowNamedCountsTable(object e, EventArgs f)
+	private void ShowBotUserAgents(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -483,7 +483,7 @@ public sealed partial class MainForm : Form
 		Dictionary<string, int> res = stat.BotUserAgents ();
 
 		StringBuilder html = new StringBuilder (100);
-		// This shares its header resource with ShowNamedCountsExtra.
+		// This shares its header resource with ShowRobotsTxtUserAgents.
 		html.AppendLine (ResourceStrings.ResolveString(-1626701852));
 
 		foreach (string p in res.Keys)
@@ -493,7 +493,7 @@ public sealed partial class MainForm : Form
 			null, res, false);
 	}
 
-	private void ShowNamedCountsDetail(object e, EventArgs f)
+	private void ShowHitsPerBot(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -514,7 +514,7 @@ public sealed partial class MainForm : Form
 			null, res, false);
 	}
 
-	private void ShowDailyMatrix(object e, EventArgs f)
+	private void ShowFileTypesPerDay(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -559,7 +559,7 @@ public sealed partial class MainForm : Form
 			columns, res, false);
 	}
 
-	private void ShowCountsForPeriod(object e, EventArgs f)
+	private void ShowHitsPerUrl(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -584,7 +584,7 @@ public sealed partial class MainForm : Form
 			new int[] { 60, 15 }, res, false);
 	}
 
-	private void ShowTimedCounts(object e, EventArgs f)
+	private void ShowSearchTerms(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -605,7 +605,7 @@ public sealed partial class MainForm : Form
 			new int[] { 70, 20 }, res, false);
 	}
 
-	private void ShowDailyCountsFiltered(object e, EventArgs f)
+	private void ShowVisitsPerIp(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -621,7 +621,7 @@ public sealed partial class MainForm : Form
 		Dictionary<string, int> res = stat.UniqueIpsPerHour (dt1, dt2);
 
 		StringBuilder html = new StringBuilder (100);
-		// This shares its header resource with ShowCountsInRangeShort.
+		// This shares its header resource with ShowTopClientErrorIps.
 		html.AppendLine (ResourceStrings.ResolveString(-1626703297));
 
 		foreach (string p in res.Keys)
@@ -631,7 +631,7 @@ public sealed partial class MainForm : Form
 			new int[] { 50, 15 }, res, false);
 	}
 
-	private void ShowDailyCountsByKey(object e, EventArgs f)
+	private void ShowHitsPerIp(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -656,7 +656,7 @@ public sealed partial class MainForm : Form
 			new int[] { 50, 15 }, res, false);
 	}
 
-	private void ShowCountsByCategory(object e, EventArgs f)
+	private void ShowReferringSites(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -677,7 +677,7 @@ public sealed partial class MainForm : Form
 			new int[] { 50, 15 }, res, false);
 	}
 
-	private void ShowFilteredCountsA(object e, EventArgs f)
+	private void ShowHotlinkingReferrers(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -706,7 +706,7 @@ public sealed partial class MainForm : Form
 			new int[] { 80, 25 }, res, false);
 	}
 
-	private void ShowFilteredCountsB(object e, EventArgs f)
+	private void ShowExternalReferrers(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -732,7 +732,7 @@ public sealed partial class MainForm : Form
 			new int[] { 100, 25 }, res, false);
 	}
 
-	private void ShowDailyCountsDetail(object e, EventArgs f)
+	private void ShowTopDirectories(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -757,7 +757,7 @@ public sealed partial class MainForm : Form
 			new int[] { 100, 20 }, res, false);
 	}
 
-	private void ShowTupleCountsInRange(object e, EventArgs f)
+	private void ShowHitsPerDirectoryAndIp(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)
@@ -787,7 +787,7 @@ public sealed partial class MainForm : Form
 			new int[] { 100, 20, 20 }, res, false);
 	}
 
-	private void ShowFilteredCountsC(object e, EventArgs f)
+	private void ShowRequestsFromExternalReferrers(object e, EventArgs f)
 	{
 		Statistics stat = BuildStatistics();
 		if (stat == null)

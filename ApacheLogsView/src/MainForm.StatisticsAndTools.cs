@@ -11,7 +11,7 @@ using ApacheLogsView;
 
 public sealed partial class MainForm : Form
 {
-    private void ShowTupleStatistics(object sender, EventArgs e)
+    private void ShowHitsPerRequestAndIp(object sender, EventArgs e)
     {
         // Each report builds statistics for the current view, asks for a date range where it uses
         // one, writes a text table and hands both the text and the data to ChartHost. A null
@@ -41,7 +41,7 @@ public sealed partial class MainForm : Form
         ChartHost.ShowCountsByDate(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString233(), sb.ToString(), new int[] { 100, 20, 20 }, sorted, false);
     }
 
-    private void ShowCountStatistics(object sender, EventArgs e)
+    private void ShowTopRequestsWithoutParameters(object sender, EventArgs e)
     {
         Statistics stats = this.BuildStatistics();
         if (stats == null)
@@ -64,7 +64,7 @@ public sealed partial class MainForm : Form
         ChartHost.ShowCountsByDate(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString232(), sb.ToString(), new int[] { 80, 20 }, countedItems, false);
     }
 
-    private void ShowCountForEnteredValue(object sender, EventArgs e)
+    private void ShowIpsInCountry(object sender, EventArgs e)
     {
         Statistics stats = this.BuildStatistics();
         if (stats == null)
@@ -88,7 +88,7 @@ public sealed partial class MainForm : Form
         ChartHost.ShowCountsByDate(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString052(), sb.ToString(), new int[] { 50, 20 }, countedItems, false);
     }
 
-    private void ShowCountForEnteredFilter(object sender, EventArgs e)
+    private void ShowIpsInCity(object sender, EventArgs e)
     {
         Statistics stats = this.BuildStatistics();
         if (stats == null)
@@ -111,7 +111,7 @@ public sealed partial class MainForm : Form
         ChartHost.ShowCountsByDate(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString050(), sb.ToString(), new int[] { 50, 20 }, countedItems, false);
     }
 
-    private void ShowListStatistics(object sender, EventArgs e)
+    private void ShowDistinctIps(object sender, EventArgs e)
     {
         Statistics stats = this.BuildStatistics();
         if (stats == null)
@@ -135,7 +135,7 @@ public sealed partial class MainForm : Form
         ChartHost.ShowLines(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString059(), sb.ToString(), null, foundLines, false);
     }
 
-    private void ShowSecondListStatistics(object sender, EventArgs e)
+    private void ShowDistinctRequests(object sender, EventArgs e)
     {
         Statistics stats = this.BuildStatistics();
         if (stats == null)
@@ -158,7 +158,7 @@ public sealed partial class MainForm : Form
         ChartHost.ShowLines(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString061(), sb.ToString(), null, foundLines, false);
     }
 
-    private void ShowThirdListStatistics(object sender, EventArgs e)
+    private void ShowDistinctReferrers(object sender, EventArgs e)
     {
         Statistics stats = this.BuildStatistics();
         if (stats == null)
@@ -181,7 +181,7 @@ public sealed partial class MainForm : Form
         ChartHost.ShowLines(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString060(), sb.ToString(), null, foundLines, false);
     }
 
-    private void ShowFourthListStatistics(object sender, EventArgs e)
+    private void ShowDistinctUserAgents(object sender, EventArgs e)
     {
         Statistics stats = this.BuildStatistics();
         if (stats == null)
@@ -204,7 +204,7 @@ public sealed partial class MainForm : Form
         ChartHost.ShowLines(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString062(), sb.ToString(), null, foundLines, false);
     }
 
-    private void ShowFifthListStatistics(object sender, EventArgs e)
+    private void ShowDistinctCountries(object sender, EventArgs e)
     {
         Statistics stats = this.BuildStatistics();
         if (stats == null)
@@ -227,7 +227,7 @@ public sealed partial class MainForm : Form
         ChartHost.ShowLines(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString058(), sb.ToString(), null, foundLines, false);
     }
 
-    private void ShowSixthListStatistics(object sender, EventArgs e)
+    private void ShowDistinctUsers(object sender, EventArgs e)
     {
         Statistics stats = this.BuildStatistics();
         if (stats == null)
@@ -250,7 +250,7 @@ public sealed partial class MainForm : Form
         ChartHost.ShowLines(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString063(), sb.ToString(), null, foundLines, false);
     }
 
-    private void ShowHourlyTraffic(object sender, EventArgs e)
+    private void ShowBytesPerDay(object sender, EventArgs e)
     {
         Statistics stats = this.BuildStatistics();
         if (stats == null)
@@ -275,7 +275,7 @@ public sealed partial class MainForm : Form
         ChartHost.ShowCountsByDate(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString041(), sb.ToString(), new int[] { 30, 30 }, countedItems, false);
     }
 
-    private void ShowStatusCodes(object sender, EventArgs e)
+    private void ShowCommonVisitorPaths(object sender, EventArgs e)
     {
         Statistics stats = this.BuildStatistics();
         if (stats == null)
@@ -305,7 +305,7 @@ public sealed partial class MainForm : Form
         ChartHost.ShowCountsByDate(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString043() + str2, sb.ToString(), new int[] { 90, 15 }, countedItems, false);
     }
 
-    private void ShowCountByCategory(object sender, EventArgs e)
+    private void ShowHitsPerVirtualHost(object sender, EventArgs e)
     {
         Statistics stats = this.BuildStatistics();
         if (stats == null)
@@ -328,7 +328,7 @@ public sealed partial class MainForm : Form
         ChartHost.ShowCountsByDate(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString107(), sb.ToString(), new int[] { 50, 15 }, countedItems, false);
     }
 
-    private void ShowCountByRegion(object sender, EventArgs e)
+    private void ShowVisitsPerVirtualHost(object sender, EventArgs e)
     {
         Statistics stats = this.BuildStatistics();
         if (stats == null)
@@ -351,7 +351,7 @@ public sealed partial class MainForm : Form
         ChartHost.ShowCountsByDate(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626728596) + LocalizedResources.ResourceString267(), sb.ToString(), new int[] { 50, 15 }, countedItems, false);
     }
 
-    private void ShowMemoryUsage(object sender, EventArgs e)
+    private void ShowBytesPerVirtualHost(object sender, EventArgs e)
     {
         Statistics stats = this.BuildStatistics();
         if (stats == null)
