@@ -77,7 +77,7 @@ static class ViewJobs
         string path = Path.Combine(AppHarness.Folder, Guid.NewGuid().ToString("N") + ".flt");
         Filter.Save(path, filter);
         FileDialogs.Answer(path);
-        return Click(form, "fifthMenuItem10");
+        return Click(form, "importFilterMenuItem");
     }
 
     public static string[] Ips(MainForm form) { return form.GetCurrentLogLines().Select(l => l.ipaddr).ToArray(); }
@@ -116,11 +116,11 @@ public class FilterFindTests
             // IP, as a regular expression (the plain Include/Exclude captions compare with hidden
             // strings, see the report), then unique addresses only.
             ViewJobs.Mode(form, "eighthMenuItem02", "fourthTextBox01", "^192\\.0\\.2\\.");
-            Assert.Empty(ViewJobs.Click(form, "fourthToolButton01"));
+            Assert.Empty(ViewJobs.Click(form, "applyFilterButton"));
             Assert.Equal(new[] { "192.0.2.10", "192.0.2.20", "192.0.2.10" }, ViewJobs.Ips(form));
-            Assert.True(ViewJobs.Get<ToolStripButton>(form, "fourthToolButton01").Checked);
+            Assert.True(ViewJobs.Get<ToolStripButton>(form, "applyFilterButton").Checked);
             ViewJobs.Get<ToolStripMenuItem>(form, "seventhMenuItem28").Checked = true;
-            ViewJobs.Click(form, "fourthToolButton01");
+            ViewJobs.Click(form, "applyFilterButton");
             Assert.Equal(new[] { "192.0.2.10", "192.0.2.20" }, ViewJobs.Ips(form));
 
             // Clear keeps the toolbar, shows every row again.
@@ -129,11 +129,11 @@ public class FilterFindTests
             Assert.Equal("^192\\.0\\.2\\.", ViewJobs.Get<ToolStripItem>(form, "fourthTextBox01").Text);
 
             // Reset empties the toolbar; then the request type alone: POST.
-            ViewJobs.Click(form, "fourthToolButton02");
+            ViewJobs.Click(form, "resetAllFiltersButton");
             Assert.Equal("", ViewJobs.Get<ToolStripItem>(form, "fourthTextBox01").Text);
             Assert.False(ViewJobs.Get<ToolStripMenuItem>(form, "seventhMenuItem28").Checked);
             ViewJobs.Click(form, "fourthMenuItem13");
-            ViewJobs.Click(form, "fourthToolButton01");
+            ViewJobs.Click(form, "applyFilterButton");
             Assert.Equal(new[] { "203.0.113.5" }, ViewJobs.Ips(form));
         }
         finally { ViewJobs.Close(form); }
@@ -149,12 +149,12 @@ public class FilterFindTests
             // string ParseIncludeMode compares with, so the filter is empty.
             ViewJobs.Click(form, "fourthMenuItem01");
             ViewJobs.Get<ToolStripItem>(form, "fourthComboBox").Text = "404";
-            Assert.Single(ViewJobs.Click(form, "fourthToolButton01"));
+            Assert.Single(ViewJobs.Click(form, "applyFilterButton"));
             ViewJobs.Mode(form, "eighthMenuItem02", "fourthTextBox01", "([");
-            List<string> shown = ViewJobs.Click(form, "fourthToolButton01");
+            List<string> shown = ViewJobs.Click(form, "applyFilterButton");
             Assert.StartsWith("\n", Assert.Single(shown)); // no caption (hidden), then the field named
             Assert.Equal(6, form.GetCurrentLogLines().Count);
-            Assert.False(ViewJobs.Get<ToolStripButton>(form, "fourthToolButton01").Checked);
+            Assert.False(ViewJobs.Get<ToolStripButton>(form, "applyFilterButton").Checked);
         }
         finally { ViewJobs.Close(form); }
     }
@@ -176,28 +176,28 @@ public class FilterFindTests
             ViewJobs.Mode(form, "seventhMenuItem20", "fifthTextBox01", "robots|pdf");   // request, exclude
             ViewJobs.Mode(form, "seventhMenuItem21", "fifthTextBox02", "curl|firefox"); // user agent, include
             ViewJobs.Mode(form, "seventhMenuItem25", "sixthTextBox01", "^(alice|bob)$"); // user, include
-            ViewJobs.Click(form, "fourthToolButton01");
+            ViewJobs.Click(form, "applyFilterButton");
             Assert.Equal(new[] { "192.0.2.10", "198.51.100.1" }, ViewJobs.Ips(form));
             ViewJobs.Mode(form, "seventhMenuItem23", "fifthTextBox03", "example\\.com"); // referrer, include
-            ViewJobs.Click(form, "fourthToolButton01");
+            ViewJobs.Click(form, "applyFilterButton");
             Assert.Equal(new[] { "192.0.2.10" }, ViewJobs.Ips(form));
             // A date range, from a filter file: the date menu stops on a hidden caption (report).
-            ViewJobs.Click(form, "fourthToolButton02");
+            ViewJobs.Click(form, "resetAllFiltersButton");
             ViewJobs.Load(form, new Filter { DtStart = new DateTime(2026, 10, 11), DtEnd = new DateTime(2026, 10, 12), DtRangeInclude = IncludeExcludeIgnore.Include });
             Assert.Equal(new[] { "198.51.100.1", "203.0.113.5" }, ViewJobs.Ips(form));
             // No line of this log names a virtual host ("-"): nothing is left, and an empty
             // result leaves the filter indicator off.
-            ViewJobs.Click(form, "fourthToolButton02");
+            ViewJobs.Click(form, "resetAllFiltersButton");
             ViewJobs.Mode(form, "seventhMenuItem45", "seventhTextBox01", "[a-z]");
-            ViewJobs.Click(form, "fourthToolButton01");
+            ViewJobs.Click(form, "applyFilterButton");
             Assert.Empty(form.GetCurrentLogLines());
-            Assert.False(ViewJobs.Get<ToolStripButton>(form, "fourthToolButton01").Checked);
+            Assert.False(ViewJobs.Get<ToolStripButton>(form, "applyFilterButton").Checked);
             // Unique addresses with a request test: 198.51.100.1's first line fails it, its
             // later line passes and stands for the address.
-            ViewJobs.Click(form, "fourthToolButton02");
+            ViewJobs.Click(form, "resetAllFiltersButton");
             ViewJobs.Mode(form, "seventhMenuItem19", "fifthTextBox01", "index"); // request, include
             ViewJobs.Get<ToolStripMenuItem>(form, "seventhMenuItem28").Checked = true;
-            ViewJobs.Click(form, "fourthToolButton01");
+            ViewJobs.Click(form, "applyFilterButton");
             Assert.Equal(new[] { "192.0.2.10", "198.51.100.1" }, ViewJobs.Ips(form));
         }
         finally { ViewJobs.Close(form); }
@@ -210,18 +210,18 @@ public class FilterFindTests
         try
         {
             ToolStripItem box = ViewJobs.Get<ToolStripItem>(form, "fourthTextBox01");
-            ViewJobs.Click(form, "fourthMenuItem07"); // asked for /robots.txt
+            ViewJobs.Click(form, "showTopHostsMenuItem"); // asked for /robots.txt
             Assert.Equal("192.0.2.20", box.Text);
-            ViewJobs.Click(form, "seventhMenuItem06"); // robots by agent (hidden patterns)
+            ViewJobs.Click(form, "showTopRequestsMenuItem"); // robots by agent (hidden patterns)
             Assert.Equal("192.0.2.20", box.Text);
-            ViewJobs.Click(form, "fourthMenuItem09"); // top addresses
+            ViewJobs.Click(form, "showTopAgentsMenuItem"); // top addresses
             Assert.Equal(new[] { "192.0.2.10", "198.51.100.1", "192.0.2.20", "203.0.113.5" }.OrderBy(x => x), box.Text.Split(';').OrderBy(x => x));
-            ViewJobs.Click(form, "fourthMenuItem10"); // addresses with more than ten error lines: none here
+            ViewJobs.Click(form, "showUniqueEntriesMenuItem"); // addresses with more than ten error lines: none here
             Assert.Equal("", box.Text);
             AppHarness.OnDialog("InputDialog", d => { AppHarness.Field<Control>(d, "firstTextEdit").Text = form.GetCurrentLogLines()[0].Country; AppHarness.Click(d, "okButton"); });
-            ViewJobs.Click(form, "fourthMenuItem08"); // by country
+            ViewJobs.Click(form, "showSearchResultsMenuItem"); // by country
             Assert.Equal("192.0.2.10;192.0.2.20", box.Text);
-            ViewJobs.Click(form, "fourthMenuItem11");
+            ViewJobs.Click(form, "clearIpFilterTextMenuItem");
             Assert.Equal("", box.Text);
         }
         finally { ViewJobs.Close(form); }
@@ -237,10 +237,10 @@ public class FilterFindTests
             ViewJobs.Mode(form, "eighthMenuItem02", "fourthTextBox01", "^198");
             ViewJobs.Mode(form, "seventhMenuItem19", "fifthTextBox01", "index");
             FileDialogs.Answer(saved);
-            ViewJobs.Click(form, "fifthMenuItem11");
+            ViewJobs.Click(form, "exportFilterMenuItem");
             Assert.Equal(IncludeExcludeIgnore.IncludeRegex, Filter.Load(saved).RequestInclude);
             FileDialogs.Answer(saved);
-            ViewJobs.Click(form, "fifthMenuItem10");
+            ViewJobs.Click(form, "importFilterMenuItem");
             Assert.Equal(new[] { "198.51.100.1" }, ViewJobs.Ips(form));
         }
         finally { ViewJobs.Close(form); }
@@ -249,15 +249,15 @@ public class FilterFindTests
         try
         {
             FileDialogs.Answer(saved);
-            ViewJobs.Click(form, "fifthMenuItem10");
+            ViewJobs.Click(form, "importFilterMenuItem");
             Assert.Equal(new[] { "198.51.100.1", "198.51.100.1" }, ViewJobs.Ips(form));
             Assert.Equal("^198", ViewJobs.Get<ToolStripItem>(form, "fourthTextBox01").Text);
             Assert.Equal("", ViewJobs.Get<ToolStripItem>(form, "fifthTextBox01").Text);
             // A file that is not a filter loads nothing, and the program goes on.
             FileDialogs.Answer(AppHarness.WriteLog("junk.flt", "not a filter"));
-            Assert.Empty(ViewJobs.Click(form, "fifthMenuItem10"));
+            Assert.Empty(ViewJobs.Click(form, "importFilterMenuItem"));
             Assert.Equal("^198", ViewJobs.Get<ToolStripItem>(form, "fourthTextBox01").Text);
-            ViewJobs.Click(form, "fourthToolButton02");
+            ViewJobs.Click(form, "resetAllFiltersButton");
             // Only advanced criteria: nothing is left to filter on.
             Assert.Single(ViewJobs.Load(form, new Filter { UserAgent = "curl", UserAgentInclude = IncludeExcludeIgnore.Include }));
             Assert.Equal(6, form.GetCurrentLogLines().Count);
@@ -273,13 +273,13 @@ public class FilterFindTests
         {
             ViewJobs.Load(form, new Filter { IPAddress = "192.0.2.1", IPAddressInclude = IncludeExcludeIgnore.Include });
             Assert.Equal(new[] { "192.0.2.10", "192.0.2.10" }, ViewJobs.Ips(form));
-            ViewJobs.Click(form, "fourthToolButton02");
+            ViewJobs.Click(form, "resetAllFiltersButton");
             ViewJobs.Load(form, new Filter { IPAddress = "192.0.2.1;203.0.113.5", IPAddressInclude = IncludeExcludeIgnore.Exclude });
             Assert.Equal(5, form.GetCurrentLogLines().Count);
-            ViewJobs.Click(form, "fourthToolButton02");
+            ViewJobs.Click(form, "resetAllFiltersButton");
             ViewJobs.Load(form, new Filter { Status = "4xx", StatusInclude = IncludeExcludeIgnore.Include });
             Assert.Equal(new[] { "198.51.100.1" }, ViewJobs.Ips(form));
-            ViewJobs.Click(form, "fourthToolButton02");
+            ViewJobs.Click(form, "resetAllFiltersButton");
             ViewJobs.Load(form, new Filter { Status = "200", StatusInclude = IncludeExcludeIgnore.Exclude, DtStart = new DateTime(2026, 10, 11), DtEnd = new DateTime(2026, 10, 12), DtRangeInclude = IncludeExcludeIgnore.Include });
             Assert.Equal(new[] { "198.51.100.1", "203.0.113.5", "198.51.100.1" }, ViewJobs.Ips(form)); // the date range is stripped unregistered
         }
@@ -331,20 +331,20 @@ public class FilterFindTests
         try
         {
             ViewJobs.Find("index");
-            ViewJobs.Click(form, "toolsMenuItem02");
+            ViewJobs.Click(form, "startNewSearchMenuItem");
             Assert.Equal(new[] { 0 }, ViewJobs.Selected(form));
-            ViewJobs.Click(form, "toolsMenuItem03");
+            ViewJobs.Click(form, "continueSearchMenuItem");
             Assert.Contains(5, ViewJobs.Selected(form));
-            Assert.Single(ViewJobs.Click(form, "toolsMenuItem03")); // no further match
+            Assert.Single(ViewJobs.Click(form, "continueSearchMenuItem")); // no further match
             Assert.Null(AppHarness.Field<object>(form, "statusModel"));
 
             form.GetCurrentListView().SelectedIndices.Clear();
             ViewJobs.Find("index", "198.");
-            ViewJobs.Click(form, "toolsMenuItem05");
+            ViewJobs.Click(form, "findNextMenuItem");
             Assert.Equal(new[] { 5 }, ViewJobs.Selected(form));
 
             ViewJobs.Find("nothing");
-            Assert.Single(ViewJobs.Click(form, "toolsMenuItem02"));
+            Assert.Single(ViewJobs.Click(form, "startNewSearchMenuItem"));
             Assert.Null(AppHarness.Field<object>(form, "statusModel"));
         }
         finally { ViewJobs.Close(form); }
@@ -359,14 +359,14 @@ public class FilterFindTests
             DummyListView view = form.GetCurrentListView();
             AppHarness.Call(view, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.A));
             Assert.Equal(6, view.SelectedIndices.Count);
-            Assert.EndsWith("6", Assert.Single(ViewJobs.Click(form, "mainMenuItem32")));
-            ViewJobs.Click(form, "mainMenuItem01");
+            Assert.EndsWith("6", Assert.Single(ViewJobs.Click(form, "showSelectionCountMenuItem")));
+            ViewJobs.Click(form, "clearSelectionMenuItem");
             Assert.Empty(ViewJobs.Selected(form));
             view.SelectedIndices.Add(1);
             view.SelectedIndices.Add(4);
-            ViewJobs.Click(form, "thirdMenuItem24");
+            ViewJobs.Click(form, "invertSelectionMenuItem");
             Assert.Equal(new[] { 0, 2, 3, 5 }, ViewJobs.Selected(form).OrderBy(i => i));
-            Assert.Equal("Total lines: 6", Assert.Single(ViewJobs.Click(form, "thirdMenuItem27")));
+            Assert.Equal("Total lines: 6", Assert.Single(ViewJobs.Click(form, "showCurrentItemCountMenuItem")));
         }
         finally { ViewJobs.Close(form); }
     }
@@ -391,7 +391,7 @@ public class FilterFindTests
     static void CopyParsesBack(MainForm form, int row, string format)
     {
         form.GetCurrentListView().SelectedIndices.Add(row);
-        ViewJobs.Click(form, "mainMenuItem19");
+        ViewJobs.Click(form, "copySelectedLogLinesMenuItem");
         string text = Clipboard.GetText();
         LogLine copy = new Parser().parseAccessLogEntry(ref text, new LoggerInfo("copy.log", 0, format));
         LogLine ll = form.GetCurrentLogLines()[row];
@@ -413,23 +413,23 @@ public class FilterFindTests
             Assert.Equal("203.0.113.5", Clipboard.GetText());
             ViewJobs.Click(form, "trayMenuItem02");
             Assert.Equal(form.GetCurrentLogLines()[3].request, Clipboard.GetText());
-            ViewJobs.Click(form, "pageMenuItem04");
+            ViewJobs.Click(form, "viewRowMenuReferrerMenuItem");
             Assert.Equal("http://example.org/a", Clipboard.GetText());
-            ViewJobs.Click(form, "mainMenuItem16");
+            ViewJobs.Click(form, "viewRowMenuUserAgentMenuItem");
             Assert.Equal("curl/8.0", Clipboard.GetText());
             // The scheme test is a hidden string: no referrer passes it, so a warning shows
             // instead of a browser.
-            Assert.Single(ViewJobs.Click(form, "mainMenuItem10"));
-            Assert.Single(ViewJobs.Click(form, "mainMenuItem31")); // no host name for 203.0.113.5
+            Assert.Single(ViewJobs.Click(form, "viewRowWebReferrerMenuItem"));
+            Assert.Single(ViewJobs.Click(form, "iPLocatorMenuItem")); // no host name for 203.0.113.5
 
             // Find similar: the dialog comes filled with the row's request (and address).
             view.SelectedIndices.Clear();
             view.SelectedIndices.Add(0);
             AppHarness.OnDialog("FilterForm", d => AppHarness.Click(d, "okButton"));
-            ViewJobs.Click(form, "mainMenuItem12");
+            ViewJobs.Click(form, "viewRowRequestFilterMenuItem");
             Assert.Contains(5, ViewJobs.Selected(form));
             AppHarness.OnDialog("FilterForm", d => AppHarness.Click(d, "okButton"));
-            Assert.Single(ViewJobs.Click(form, "mainMenuItem13"));
+            Assert.Single(ViewJobs.Click(form, "viewRowIPRequestFilterMenuItem"));
         }
         finally { ViewJobs.Close(form); }
     }
@@ -476,7 +476,7 @@ public class FilterFindTests
         try
         {
             form.GetCurrentLogLines()[0].IPAddressColor = Color.Red;
-            ViewJobs.Click(form, "eighthMenuItem27");
+            ViewJobs.Click(form, "clearHighlightsMenuItem");
             Assert.True(form.GetCurrentLogLines().All(l => l.IPAddressColor == Color.Empty));
             Assert.Null(form.GetCurrentLoggerInfo().Highlight);
         }
@@ -489,8 +489,8 @@ public class FilterFindTests
         MainForm form = ViewJobs.Start(true);
         try
         {
-            var toggles = new[] { new[] { "secondMenuItem07", "mainToolStrip" }, new[] { "secondMenuItem08", "fourthToolStrip" }, new[] { "secondMenuItem09", "secondToolStrip" },
-                new[] { "secondMenuItem14", "fifthToolStrip" }, new[] { "secondMenuItem17", "thirdToolStrip" }, new[] { "clearFilterMenuItem", "fifthToolStrip" } };
+            var toggles = new[] { new[] { "toggleMainToolStripMenuItem", "mainToolStrip" }, new[] { "toggleFilterToolStripMenuItem", "fourthToolStrip" }, new[] { "toggleViewToolStripMenuItem", "secondToolStrip" },
+                new[] { "toggleSortToolStripMenuItem", "fifthToolStrip" }, new[] { "toggleReportToolStripMenuItem", "thirdToolStrip" }, new[] { "clearFilterMenuItem", "fifthToolStrip" } };
             foreach (string[] t in toggles)
             {
                 ToolStrip strip = ViewJobs.Get<ToolStrip>(form, t[1]);

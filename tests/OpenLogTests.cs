@@ -69,7 +69,7 @@ public class OpenLogTests : IDisposable
         Assert.Contains("Status", form.GetCurrentListView().Columns.Cast<ColumnHeader>().Select(c => (c as DLVColumnHeader).SortOrder));
         // The toolbar's Add log opens a tab of its own, here an IIS log (the dialog's first listed format).
         string iis = Log("192.0.2.1, -, 10/10/2026, 13:55:36, W3SVC1, SRV, 192.0.2.9, 15, 100, 2000, 200, 0, GET, /x.htm, -,");
-        Open("mainToolButton01", Listed(0), iis);
+        Open("openLogFilesAndRefreshButton", Listed(0), iis);
         Assert.Equal(2, Tabs.TabPages.Count);
         LogLine line = form.GetCurrentLogLines().Single();
         Assert.Equal(new object[] { "192.0.2.1", 200, 2000 }, new object[] { line.ipaddr, line.code, line.Bytes_Sent });
@@ -142,7 +142,7 @@ public class OpenLogTests : IDisposable
         form = AppHarness.Start();
         Action<Form> range = d => AppHarness.Field<RadioButton>(d, "rbDays").Checked = true;
         // File > Add error log: the range asked for is overridden, an error log is read whole.
-        Open("sixthMenuItem43", range, Log(Error22));
+        Open("openLogFileMenuMenuItem", range, Log(Error22));
         Assert.True(form.GetCurrentLoggerInfo().readAll);
         // Dropped: an error log is recognised as one and read whole, an access log keeps the range.
         foreach (var drop in new[] { Tuple.Create(Error22, true), Tuple.Create(Access1, false) })
@@ -175,10 +175,10 @@ public class OpenLogTests : IDisposable
     {
         form = AppHarness.Start();
         // With no tab open, File > Append log opens as Add log does.
-        Open("fifthMenuItem28", Local, Log(Access1));
+        Open("openMultipleLogFilesMenuItem", Local, Log(Access1));
         Assert.Equal(1, form.GetCurrentLogLines().Count);
         // Then the files join the current tab without asking for a format again.
-        Open("fifthMenuItem28", null, Log(Access2), Log(Access3));
+        Open("openMultipleLogFilesMenuItem", null, Log(Access2), Log(Access3));
         Assert.Equal(1, Tabs.TabPages.Count);
         Assert.Equal(new[] { "127.0.0.1", "10.0.0.2", "192.0.2.7" }, form.GetCurrentLogLines().Select(l => l.ipaddr));
     }
@@ -253,8 +253,8 @@ public class OpenLogTests : IDisposable
         Assert.Equal(1, Tabs.TabPages.Count);
         Assert.Equal(2, form.GetCurrentLogLines().Count);
         // File > Close closes the selected tab; with none left it does nothing.
-        Item<ToolStripItem>("mainMenuItem09").PerformClick();
-        Item<ToolStripItem>("mainMenuItem09").PerformClick();
+        Item<ToolStripItem>("closeLogMenuItem").PerformClick();
+        Item<ToolStripItem>("closeLogMenuItem").PerformClick();
         Assert.Equal(0, Tabs.TabPages.Count);
         Assert.Empty(AppHarness.Field<List<LoggerInfo>>(form, "loggerInfos"));
     }
@@ -344,7 +344,7 @@ public class OpenLogTests : IDisposable
             AppHarness.PumpUntil(() => !d.Visible, 30000);
             done = true;
         });
-        Item<ToolStripItem>("mainToolButton02").PerformClick();
+        Item<ToolStripItem>("browseLogFileButton").PerformClick();
         Assert.True(done);
     }
 

@@ -264,7 +264,7 @@ public class OptionsLicenceTests
                 AppHarness.OnDialog("AboutForm", d => { seen.Add("about " + (F<Label>(d, "versionLabel").Text.Length > 0)); d.Close(); });
                 AppHarness.Handler(form, "OnAboutClick");
                 // The pages open through the shell, which is missing here: each click ends in the exception report.
-                foreach (string item in new[] { "trayMenuItem05", "mainMenuItem14", "helpMenuItem", "mainMenuItem28", "fifthMenuItem27", "mainMenuItem06" })
+                foreach (string item in new[] { "trayMenuItem05", "licencePageMenuItem", "helpMenuItem", "newsPageMenuItem", "openWebsiteMenuItem", "mainMenuItem06" })
                 {
                     bool reported = false;
                     AppHarness.OnDialog("ThreadExceptionDialog", d => { reported = true; d.Close(); });
@@ -284,7 +284,7 @@ public class OptionsLicenceTests
             try { typeof(AppSettings).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new string[0] }); }
             finally { typeof(Application).GetField("ThreadException", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null); } // Main's report, for this run only
         });
-        Assert.Equal(new[] { "about True", "trayMenuItem05 True", "mainMenuItem14 True", "helpMenuItem True", "mainMenuItem28 True", "fifthMenuItem27 True", "mainMenuItem06 True" }, seen);
+        Assert.Equal(new[] { "about True", "trayMenuItem05 True", "licencePageMenuItem True", "helpMenuItem True", "newsPageMenuItem True", "openWebsiteMenuItem True", "mainMenuItem06 True" }, seen);
         Assert.True(running);
     }
 

@@ -90,11 +90,11 @@ public sealed partial class MainForm : Form
         this.thirdToolButton03 = new System.Windows.Forms.ToolStripButton();
         this.eighthSeparator04 = new System.Windows.Forms.ToolStripSeparator();
         this.mainToolStrip = new System.Windows.Forms.ToolStrip();
-        this.mainToolButton01 = new System.Windows.Forms.ToolStripButton();
-        this.mainToolButton04 = new System.Windows.Forms.ToolStripButton();
-        this.mainToolButton02 = new System.Windows.Forms.ToolStripButton();
+        this.openLogFilesAndRefreshButton = new System.Windows.Forms.ToolStripButton();
+        this.openLogFileButton = new System.Windows.Forms.ToolStripButton();
+        this.browseLogFileButton = new System.Windows.Forms.ToolStripButton();
         this.mainSeparator12 = new System.Windows.Forms.ToolStripSeparator();
-        this.mainToolButton03 = new System.Windows.Forms.ToolStripButton();
+        this.confirmCloseLogButton = new System.Windows.Forms.ToolStripButton();
         this.eighthToolButton01 = new System.Windows.Forms.ToolStripButton();
         this.fourthToolStrip = new System.Windows.Forms.ToolStrip();
         this.fourthToolLabel01 = new System.Windows.Forms.ToolStripLabel();
@@ -116,13 +116,13 @@ public sealed partial class MainForm : Form
         this.seventhMenuItem28 = new System.Windows.Forms.ToolStripMenuItem();
         this.fourthTextBox01 = new System.Windows.Forms.ToolStripTextBox();
         this.fourthDropDown03 = new System.Windows.Forms.ToolStripDropDownButton();
-        this.fourthMenuItem07 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem06 = new System.Windows.Forms.ToolStripMenuItem();
-        this.fourthMenuItem08 = new System.Windows.Forms.ToolStripMenuItem();
-        this.fourthMenuItem09 = new System.Windows.Forms.ToolStripMenuItem();
-        this.fourthMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
+        this.showTopHostsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showTopRequestsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showSearchResultsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showTopAgentsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showUniqueEntriesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.seventhSeparator01 = new System.Windows.Forms.ToolStripSeparator();
-        this.fourthMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
+        this.clearIpFilterTextMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.fourthSeparator02 = new System.Windows.Forms.ToolStripSeparator();
         this.fourthDropDown04 = new System.Windows.Forms.ToolStripDropDownButton();
         this.fourthMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
@@ -132,12 +132,12 @@ public sealed partial class MainForm : Form
         this.fourthMenuItem16 = new System.Windows.Forms.ToolStripMenuItem();
         this.fourthMenuItem17 = new System.Windows.Forms.ToolStripMenuItem();
         this.fourthSeparator03 = new System.Windows.Forms.ToolStripSeparator();
-        this.fourthToolButton01 = new System.Windows.Forms.ToolStripButton();
-        this.fourthToolButton02 = new System.Windows.Forms.ToolStripButton();
+        this.applyFilterButton = new System.Windows.Forms.ToolStripButton();
+        this.resetAllFiltersButton = new System.Windows.Forms.ToolStripButton();
         this.fourthSeparator04 = new System.Windows.Forms.ToolStripSeparator();
         this.fifthDropDown04 = new System.Windows.Forms.ToolStripDropDownButton();
-        this.fifthMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
-        this.fifthMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
+        this.importFilterMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.exportFilterMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.fifthSeparator03 = new System.Windows.Forms.ToolStripSeparator();
         this.fifthMenuItem14 = new System.Windows.Forms.ToolStripMenuItem();
         this.fifthSeparator05 = new System.Windows.Forms.ToolStripSeparator();
@@ -145,264 +145,264 @@ public sealed partial class MainForm : Form
         this.mainMenu = new System.Windows.Forms.MenuStrip();
         this.fileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.fileOpenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem43 = new System.Windows.Forms.ToolStripMenuItem();
-        this.fifthMenuItem28 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem30 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem35 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem09 = new System.Windows.Forms.ToolStripMenuItem();
+        this.openLogFileMenuMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.openMultipleLogFilesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.openRemoteLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.addRemoteLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.closeLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.mainSeparator04 = new System.Windows.Forms.ToolStripSeparator();
-        this.thirdMenuItem26 = new System.Windows.Forms.ToolStripMenuItem();
+        this.reloadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.thirdSeparator03 = new System.Windows.Forms.ToolStripSeparator();
         this.trayMenuItem03 = new System.Windows.Forms.ToolStripMenuItem();
         this.trayMenuItem04 = new System.Windows.Forms.ToolStripMenuItem();
         this.traySeparator02 = new System.Windows.Forms.ToolStripSeparator();
-        this.seventhMenuItem48 = new System.Windows.Forms.ToolStripMenuItem();
+        this.showRemoteMessageLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.trayMenuItem07 = new System.Windows.Forms.ToolStripMenuItem();
         this.fileSeparator01 = new System.Windows.Forms.ToolStripSeparator();
         this.fileExitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toolsMenuItem01 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem19 = new System.Windows.Forms.ToolStripMenuItem();
+        this.copySelectedLogLinesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.pageMenuItem03 = new System.Windows.Forms.ToolStripMenuItem();
         this.mainSeparator13 = new System.Windows.Forms.ToolStripSeparator();
-        this.mainMenuItem01 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem32 = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem24 = new System.Windows.Forms.ToolStripMenuItem();
+        this.clearSelectionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showSelectionCountMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.invertSelectionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.pageSeparator01 = new System.Windows.Forms.ToolStripSeparator();
-        this.toolsMenuItem02 = new System.Windows.Forms.ToolStripMenuItem();
-        this.toolsMenuItem03 = new System.Windows.Forms.ToolStripMenuItem();
-        this.toolsMenuItem05 = new System.Windows.Forms.ToolStripMenuItem();
+        this.startNewSearchMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.continueSearchMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.findNextMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.thirdSeparator04 = new System.Windows.Forms.ToolStripSeparator();
-        this.thirdMenuItem27 = new System.Windows.Forms.ToolStripMenuItem();
+        this.showCurrentItemCountMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.mainSeparator06 = new System.Windows.Forms.ToolStripSeparator();
-        this.mainMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem20 = new System.Windows.Forms.ToolStripMenuItem();
+        this.lookupIpLocationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.lookupHostNameMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.eighthSeparator03 = new System.Windows.Forms.ToolStripSeparator();
         this.eighthMenuItem25 = new System.Windows.Forms.ToolStripMenuItem();
         this.eighthMenuItem26 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem27 = new System.Windows.Forms.ToolStripMenuItem();
+        this.clearHighlightsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toolsSeparator01 = new System.Windows.Forms.ToolStripSeparator();
         this.secondMenuItem06 = new System.Windows.Forms.ToolStripMenuItem();
-        this.secondMenuItem07 = new System.Windows.Forms.ToolStripMenuItem();
-        this.secondMenuItem08 = new System.Windows.Forms.ToolStripMenuItem();
-        this.secondMenuItem09 = new System.Windows.Forms.ToolStripMenuItem();
-        this.secondMenuItem14 = new System.Windows.Forms.ToolStripMenuItem();
-        this.secondMenuItem17 = new System.Windows.Forms.ToolStripMenuItem();
+        this.toggleMainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.toggleFilterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.toggleViewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.toggleSortToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.toggleReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toolsMenuItem04 = new System.Windows.Forms.ToolStripMenuItem();
         this.openLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.sixthMenuItem34 = new System.Windows.Forms.ToolStripMenuItem();
         this.manualMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.thirdSeparator05 = new System.Windows.Forms.ToolStripSeparator();
         this.pageMenuItem06 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem14 = new System.Windows.Forms.ToolStripMenuItem();
+        this.analyseByHitsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.seventhSeparator02 = new System.Windows.Forms.ToolStripSeparator();
         this.seventhMenuItem15 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem16 = new System.Windows.Forms.ToolStripMenuItem();
+        this.filterMobileBrowsersMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.seventhSeparator03 = new System.Windows.Forms.ToolStripSeparator();
-        this.seventhMenuItem17 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem18 = new System.Windows.Forms.ToolStripMenuItem();
+        this.filterRequestContainsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.filterByCountryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.copyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.sixthMenuItem31 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem32 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem33 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem27 = new System.Windows.Forms.ToolStripMenuItem();
+        this.visitsByCountryReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.visitsByMainCountriesReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.visitsByTopCountriesReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.sixthSeparator03 = new System.Windows.Forms.ToolStripSeparator();
-        this.sixthMenuItem38 = new System.Windows.Forms.ToolStripMenuItem();
+        this.visitsByRegionReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.thirdMenuItem03 = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem05 = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem04 = new System.Windows.Forms.ToolStripMenuItem();
+        this.filterMobileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.splitByDeviceMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.thirdSeparator01 = new System.Windows.Forms.ToolStripSeparator();
-        this.thirdMenuItem06 = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem07 = new System.Windows.Forms.ToolStripMenuItem();
+        this.filterRequestTextMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.filterCountryMatchMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.mainSeparator02 = new System.Windows.Forms.ToolStripSeparator();
         this.exportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem05 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem18 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem04 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem17 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem15 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem23 = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportVisitsForIpAddressMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportVisitsForReferrerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportVisitsForRequestMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportVisitsForCountryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportVisitsForUserAgentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportVisitsForUserMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.closeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.fifthMenuItem20 = new System.Windows.Forms.ToolStripMenuItem();
-        this.fifthMenuItem21 = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportUniqueVisitsWithoutRobotsTxtAddressesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.fifthMenuItem22 = new System.Windows.Forms.ToolStripMenuItem();
         this.fifthSeparator07 = new System.Windows.Forms.ToolStripSeparator();
-        this.seventhMenuItem29 = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportUniqueVisitsPerMonthMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.seventhSeparator05 = new System.Windows.Forms.ToolStripSeparator();
-        this.mainMenuItem40 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem41 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem42 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem43 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem44 = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem08 = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem09 = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem24 = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportUniqueVisitsForIpAddressMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportUniqueVisitsForRequestMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportUniqueVisitsForReferrerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportUniqueVisitsForCountryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportUniqueVisitsForUserAgentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportUniqueVisitsForIpAddressAndRequestMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportUniqueVisitsForRequestAndUserAgentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportUniqueVisitsForCountryAndRequestMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportUniqueVisitsForUserMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.clearMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem37 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem35 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem27 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem36 = new System.Windows.Forms.ToolStripMenuItem();
-        this.secondMenuItem16 = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportHitsPerHourFromDateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportHitsPerHourFromDateForIpAddressMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportHitsPerHourFromDateForUserMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportHitsPerHourFromDateForRequestPrefixMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportHitsPerHourFromDateForRequestSubstringMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.seventhSeparator06 = new System.Windows.Forms.ToolStripSeparator();
-        this.seventhMenuItem36 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem37 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem38 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem39 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem40 = new System.Windows.Forms.ToolStripMenuItem();
+        this.countHitsPerHourMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.countHitsPerHourForIpAddressMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.countHitsPerHourForUserMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.countHitsPerHourForRequestPrefixMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.countHitsPerHourForRequestSubstringMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.bandwidthStatsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem05 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem06 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem07 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem08 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem09 = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportHitsPerMinuteFromDateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportHitsPerMinuteFromDateForIpAddressMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportHitsPerMinuteFromDateForUserMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportHitsPerMinuteFromDateForRequestPrefixMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportHitsPerMinuteFromDateForRequestSubstringMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.sixthMenuItem35 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem36 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem37 = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportHitsPerMonthMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.hitsPerWeekReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.eighthMenuItem14 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem15 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem16 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem17 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem18 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem19 = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportUniqueVisitsPerHourFromDateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportUniqueVisitsPerHourFromDateForIpAddressMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportUniqueVisitsPerHourFromDateForUserMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportUniqueVisitsPerHourFromDateForRequestPrefixMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportUniqueVisitsPerHourFromDateForRequestSubstringMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.operatingSystemsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem08 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem09 = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportVisitsFromRobotsTxtAddressesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportVisitsFromBotAddressesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.refreshMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.secondMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
-        this.secondMenuItem13 = new System.Windows.Forms.ToolStripMenuItem();
+        this.ipv6VisitsPerDayReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.ipv6VisitsByAddressReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.fifthMenuItem23 = new System.Windows.Forms.ToolStripMenuItem();
         this.fifthMenuItem24 = new System.Windows.Forms.ToolStripMenuItem();
         this.fifthMenuItem25 = new System.Windows.Forms.ToolStripMenuItem();
-        this.fifthMenuItem26 = new System.Windows.Forms.ToolStripMenuItem();
+        this.enteredAddressesChartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.fifthMenuItem29 = new System.Windows.Forms.ToolStripMenuItem();
-        this.fifthMenuItem30 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportRequestFoldersInDateRangeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.reportRequestPagesInDateRangeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.fifthSeparator08 = new System.Windows.Forms.ToolStripSeparator();
         this.sixthMenuItem01 = new System.Windows.Forms.ToolStripMenuItem();
         this.sixthMenuItem02 = new System.Windows.Forms.ToolStripMenuItem();
         this.sixthSeparator02 = new System.Windows.Forms.ToolStripSeparator();
-        this.sixthMenuItem03 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem29 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem02 = new System.Windows.Forms.ToolStripMenuItem();
+        this.enteredRequestsChartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.averageTimeTakenPerRequestReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.timeTakenPerHourReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.seventhSeparator10 = new System.Windows.Forms.ToolStripSeparator();
-        this.eighthMenuItem01 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem22 = new System.Windows.Forms.ToolStripMenuItem();
+        this.externallyReferredRequestsPerDayReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.trafficSourcesReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.mainSeparator08 = new System.Windows.Forms.ToolStripSeparator();
         this.mainMenuItem21 = new System.Windows.Forms.ToolStripMenuItem();
         this.mainMenuItem23 = new System.Windows.Forms.ToolStripMenuItem();
         this.mainSeparator09 = new System.Windows.Forms.ToolStripSeparator();
         this.mainMenuItem26 = new System.Windows.Forms.ToolStripMenuItem();
-        this.fifthMenuItem15 = new System.Windows.Forms.ToolStripMenuItem();
-        this.fifthMenuItem16 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem27 = new System.Windows.Forms.ToolStripMenuItem();
+        this.searchEngineVisitsReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.searchTermsPerDayReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.spiderVisitsReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.secondSeparator01 = new System.Windows.Forms.ToolStripSeparator();
         this.thirdMenuItem13 = new System.Windows.Forms.ToolStripMenuItem();
         this.thirdSeparator02 = new System.Windows.Forms.ToolStripSeparator();
-        this.thirdMenuItem14 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem39 = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem15 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem40 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem01 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem41 = new System.Windows.Forms.ToolStripMenuItem();
+        this.statusClassesReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.statusCodesReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.statusClassesPerDayReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.statusCodesPerDayReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.statusClassesPerHourReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.statusCodesPerHourReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.sixthMenuItem21 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem22 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem28 = new System.Windows.Forms.ToolStripMenuItem();
-        this.secondMenuItem15 = new System.Windows.Forms.ToolStripMenuItem();
+        this.userRequestsPerDayReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.averageTimeTakenPerUserReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.operatingSystemsReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.optionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem22 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem21 = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem23 = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem21 = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem25 = new System.Windows.Forms.ToolStripMenuItem();
+        this.bandwidthPerDayChartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.bandwidthPerHourChartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.fileTypeBytesPerDayChartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.fileTypeHitsPerDayChartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.referringDomainsPerDayReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.columnsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.eighthMenuItem20 = new System.Windows.Forms.ToolStripMenuItem();
-        this.fifthMenuItem13 = new System.Windows.Forms.ToolStripMenuItem();
+        this.toggleStatsFullMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.fifthSeparator04 = new System.Windows.Forms.ToolStripSeparator();
-        this.mainMenuItem07 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem08 = new System.Windows.Forms.ToolStripMenuItem();
+        this.hitsPerDayStatsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showBytesPerDayMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.eighthMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem13 = new System.Windows.Forms.ToolStripMenuItem();
+        this.statusClassesPerDayStatsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showStatusCodesPerDayMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.mainSeparator03 = new System.Windows.Forms.ToolStripSeparator();
         this.showAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem05 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem06 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem07 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem08 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem09 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem13 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem20 = new System.Windows.Forms.ToolStripMenuItem();
+        this.showTopClientErrorRequestsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showTopClientErrorIpsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.topCountriesStatsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.statsIpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.topRequestsStatsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.topClientErrorRequestsStatsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showTopReferrersMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showTopReferrerDomainsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showTopUserAgentsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showTopBrowsersMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showTopUsersMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.mainSeparator10 = new System.Windows.Forms.ToolStripSeparator();
         this.browsersMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem04 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem05 = new System.Windows.Forms.ToolStripMenuItem();
+        this.showRobotsTxtIpsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showRobotsTxtIpsAlternateTitleMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.eighthSeparator01 = new System.Windows.Forms.ToolStripSeparator();
-        this.eighthMenuItem22 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem23 = new System.Windows.Forms.ToolStripMenuItem();
+        this.showRobotsTxtUserAgentsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showBotUserAgentsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.eighthSeparator02 = new System.Windows.Forms.ToolStripSeparator();
-        this.eighthMenuItem24 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem30 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem38 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem38 = new System.Windows.Forms.ToolStripMenuItem();
+        this.showHitsPerBotMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showIpsInCountryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showIpsInCityMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.errorAddressesStatsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.mainSeparator11 = new System.Windows.Forms.ToolStripSeparator();
         this.daysMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.eighthMenuItem30 = new System.Windows.Forms.ToolStripMenuItem();
         this.eighthMenuItem36 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem29 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem41 = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem28 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem42 = new System.Windows.Forms.ToolStripMenuItem();
+        this.showFileTypesPerDayMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showHitsPerIpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showIpVersionsPerDayMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showIpHostNamesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showHitsPerUrlMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.seventhMenuItem31 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem32 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem33 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem34 = new System.Windows.Forms.ToolStripMenuItem();
+        this.showExternalReferrersMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showReferringSitesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showHotlinkingReferrersMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.errorsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem13 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem50 = new System.Windows.Forms.ToolStripMenuItem();
-        this.seventhMenuItem49 = new System.Windows.Forms.ToolStripMenuItem();
+        this.showTopRequestsWithoutParametersMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showTopDirectoriesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showHitsPerRequestAndIpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showHitsPerDirectoryAndIpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.seventhSeparator09 = new System.Windows.Forms.ToolStripSeparator();
-        this.seventhMenuItem51 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem24 = new System.Windows.Forms.ToolStripMenuItem();
+        this.showRequestsFromExternalReferrersMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showSearchTermsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.bandwidthMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem45 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem46 = new System.Windows.Forms.ToolStripMenuItem();
+        this.showBytesPerUserMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showBytesPerRequestMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.sixthMenuItem14 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem15 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem16 = new System.Windows.Forms.ToolStripMenuItem();
+        this.showTimeTakenPerUserMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showTimeTakenPerRequestMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem40 = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem17 = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem18 = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem19 = new System.Windows.Forms.ToolStripMenuItem();
-        this.thirdMenuItem20 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sixthMenuItem41 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem33 = new System.Windows.Forms.ToolStripMenuItem();
+        this.showDistinctCountriesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showDistinctIpsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showDistinctRequestsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showDistinctReferrersMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showDistinctUserAgentsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showDistinctUsersMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showVisitsPerIpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.eighthMenuItem42 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem43 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem44 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem45 = new System.Windows.Forms.ToolStripMenuItem();
+        this.showHitsPerVirtualHostMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showVisitsPerVirtualHostMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.showBytesPerVirtualHostMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.eighthMenuItem31 = new System.Windows.Forms.ToolStripMenuItem();
         this.eighthMenuItem34 = new System.Windows.Forms.ToolStripMenuItem();
-        this.eighthMenuItem33 = new System.Windows.Forms.ToolStripMenuItem();
+        this.toggleGraphFullMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.eighthSeparator05 = new System.Windows.Forms.ToolStripSeparator();
         this.eighthMenuItem32 = new System.Windows.Forms.ToolStripMenuItem();
         this.eighthMenuItem35 = new System.Windows.Forms.ToolStripMenuItem();
         this.viewMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.trayMenuItem05 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem14 = new System.Windows.Forms.ToolStripMenuItem();
+        this.licencePageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem28 = new System.Windows.Forms.ToolStripMenuItem();
-        this.fifthMenuItem27 = new System.Windows.Forms.ToolStripMenuItem();
+        this.newsPageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.openWebsiteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.firstSeparator = new System.Windows.Forms.ToolStripSeparator();
         this.mainMenuItem06 = new System.Windows.Forms.ToolStripMenuItem();
-        this.fileOpenMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+        this.enterRegistrationKeyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.traySeparator01 = new System.Windows.Forms.ToolStripSeparator();
         this.viewOptionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.refreshTimer = new System.Windows.Forms.Timer(this.components);
@@ -414,22 +414,22 @@ public sealed partial class MainForm : Form
         this.statusLabel03 = new System.Windows.Forms.ToolStripStatusLabel();
         this.statusLabel04 = new System.Windows.Forms.ToolStripStatusLabel();
         this.trayContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-        this.mainMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem31 = new System.Windows.Forms.ToolStripMenuItem();
+        this.viewRowWebReferrerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.iPLocatorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.mainSeparator05 = new System.Windows.Forms.ToolStripSeparator();
         this.trayMenuItem01 = new System.Windows.Forms.ToolStripMenuItem();
-        this.pageMenuItem04 = new System.Windows.Forms.ToolStripMenuItem();
+        this.viewRowMenuReferrerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.trayMenuItem02 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem16 = new System.Windows.Forms.ToolStripMenuItem();
+        this.viewRowMenuUserAgentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.mainSeparator07 = new System.Windows.Forms.ToolStripSeparator();
-        this.mainMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
-        this.mainMenuItem13 = new System.Windows.Forms.ToolStripMenuItem();
+        this.viewRowRequestFilterMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.viewRowIPRequestFilterMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.trayNotifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
         this.pageContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-        this.pageMenuItem01 = new System.Windows.Forms.ToolStripMenuItem();
+        this.trayIconDoubleClickMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.pageMenuItem02 = new System.Windows.Forms.ToolStripMenuItem();
         this.styleController = new DevExpress.XtraEditors.StyleController(this.components);
-        this.eighthMenuItem46 = new System.Windows.Forms.ToolStripMenuItem();
+        this.vhostBytesPerDayChartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toolStripContainer.TopToolStripPanel.SuspendLayout();
         this.toolStripContainer.SuspendLayout();
         this.secondToolStrip.SuspendLayout();
@@ -1028,46 +1028,46 @@ public sealed partial class MainForm : Form
         // 
         resources.ApplyResources(this.mainToolStrip, "xo");
         this.mainToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.mainToolButton01,
-        this.mainToolButton04,
-        this.mainToolButton02,
+        this.openLogFilesAndRefreshButton,
+        this.openLogFileButton,
+        this.browseLogFileButton,
         this.mainSeparator12,
-        this.mainToolButton03,
+        this.confirmCloseLogButton,
         this.eighthToolButton01});
         this.mainToolStrip.Name = "xo";
         // 
-        // mainToolButton01
+        // openLogFilesAndRefreshButton
         // 
-        this.mainToolButton01.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-        resources.ApplyResources(this.mainToolButton01, "xp");
-        this.mainToolButton01.Name = "xp";
-        this.mainToolButton01.Click += new System.EventHandler(this.OpenLogFilesAndRefresh);
+        this.openLogFilesAndRefreshButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+        resources.ApplyResources(this.openLogFilesAndRefreshButton, "xp");
+        this.openLogFilesAndRefreshButton.Name = "xp";
+        this.openLogFilesAndRefreshButton.Click += new System.EventHandler(this.OpenLogFilesAndRefresh);
         // 
-        // mainToolButton04
+        // openLogFileButton
         // 
-        this.mainToolButton04.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-        resources.ApplyResources(this.mainToolButton04, "zj");
-        this.mainToolButton04.Name = "zj";
-        this.mainToolButton04.Click += new System.EventHandler(this.OpenLogFile);
+        this.openLogFileButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+        resources.ApplyResources(this.openLogFileButton, "zj");
+        this.openLogFileButton.Name = "zj";
+        this.openLogFileButton.Click += new System.EventHandler(this.OpenLogFile);
         // 
-        // mainToolButton02
+        // browseLogFileButton
         // 
-        this.mainToolButton02.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-        resources.ApplyResources(this.mainToolButton02, "zf");
-        this.mainToolButton02.Name = "zf";
-        this.mainToolButton02.Click += new System.EventHandler(this.BrowseLogFile);
+        this.browseLogFileButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+        resources.ApplyResources(this.browseLogFileButton, "zf");
+        this.browseLogFileButton.Name = "zf";
+        this.browseLogFileButton.Click += new System.EventHandler(this.BrowseLogFile);
         // 
         // mainSeparator12
         // 
         this.mainSeparator12.Name = "zg";
         resources.ApplyResources(this.mainSeparator12, "zg");
         // 
-        // mainToolButton03
+        // confirmCloseLogButton
         // 
-        this.mainToolButton03.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-        resources.ApplyResources(this.mainToolButton03, "zh");
-        this.mainToolButton03.Name = "zh";
-        this.mainToolButton03.Click += new System.EventHandler(this.ConfirmCloseLog);
+        this.confirmCloseLogButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+        resources.ApplyResources(this.confirmCloseLogButton, "zh");
+        this.confirmCloseLogButton.Name = "zh";
+        this.confirmCloseLogButton.Click += new System.EventHandler(this.ConfirmCloseLog);
         // 
         // eighthToolButton01
         // 
@@ -1092,8 +1092,8 @@ public sealed partial class MainForm : Form
         this.fourthSeparator02,
         this.fourthDropDown04,
         this.fourthSeparator03,
-        this.fourthToolButton01,
-        this.fourthToolButton02,
+        this.applyFilterButton,
+        this.resetAllFiltersButton,
         this.fourthSeparator04,
         this.fifthDropDown04});
         this.fourthToolStrip.Name = "acf";
@@ -1224,56 +1224,56 @@ public sealed partial class MainForm : Form
         // 
         this.fourthDropDown03.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
         this.fourthDropDown03.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.fourthMenuItem07,
-        this.seventhMenuItem06,
-        this.fourthMenuItem08,
-        this.fourthMenuItem09,
-        this.fourthMenuItem10,
+        this.showTopHostsMenuItem,
+        this.showTopRequestsMenuItem,
+        this.showSearchResultsMenuItem,
+        this.showTopAgentsMenuItem,
+        this.showUniqueEntriesMenuItem,
         this.seventhSeparator01,
-        this.fourthMenuItem11});
+        this.clearIpFilterTextMenuItem});
         resources.ApplyResources(this.fourthDropDown03, "acu");
         this.fourthDropDown03.Name = "acu";
         // 
-        // fourthMenuItem07
+        // showTopHostsMenuItem
         // 
-        this.fourthMenuItem07.Name = "acv";
-        resources.ApplyResources(this.fourthMenuItem07, "acv");
-        this.fourthMenuItem07.Click += new System.EventHandler(this.ShowTopHosts);
+        this.showTopHostsMenuItem.Name = "acv";
+        resources.ApplyResources(this.showTopHostsMenuItem, "acv");
+        this.showTopHostsMenuItem.Click += new System.EventHandler(this.ShowTopHosts);
         // 
-        // seventhMenuItem06
+        // showTopRequestsMenuItem
         // 
-        this.seventhMenuItem06.Name = "ahu";
-        resources.ApplyResources(this.seventhMenuItem06, "ahu");
-        this.seventhMenuItem06.Click += new System.EventHandler(this.ShowTopRequests);
+        this.showTopRequestsMenuItem.Name = "ahu";
+        resources.ApplyResources(this.showTopRequestsMenuItem, "ahu");
+        this.showTopRequestsMenuItem.Click += new System.EventHandler(this.ShowTopRequests);
         // 
-        // fourthMenuItem08
+        // showSearchResultsMenuItem
         // 
-        this.fourthMenuItem08.Name = "acw";
-        resources.ApplyResources(this.fourthMenuItem08, "acw");
-        this.fourthMenuItem08.Click += new System.EventHandler(this.ShowSearchResults);
+        this.showSearchResultsMenuItem.Name = "acw";
+        resources.ApplyResources(this.showSearchResultsMenuItem, "acw");
+        this.showSearchResultsMenuItem.Click += new System.EventHandler(this.ShowSearchResults);
         // 
-        // fourthMenuItem09
+        // showTopAgentsMenuItem
         // 
-        this.fourthMenuItem09.Name = "acx";
-        resources.ApplyResources(this.fourthMenuItem09, "acx");
-        this.fourthMenuItem09.Click += new System.EventHandler(this.ShowTopAgents);
+        this.showTopAgentsMenuItem.Name = "acx";
+        resources.ApplyResources(this.showTopAgentsMenuItem, "acx");
+        this.showTopAgentsMenuItem.Click += new System.EventHandler(this.ShowTopAgents);
         // 
-        // fourthMenuItem10
+        // showUniqueEntriesMenuItem
         // 
-        this.fourthMenuItem10.Name = "acy";
-        resources.ApplyResources(this.fourthMenuItem10, "acy");
-        this.fourthMenuItem10.Click += new System.EventHandler(this.ShowUniqueEntries);
+        this.showUniqueEntriesMenuItem.Name = "acy";
+        resources.ApplyResources(this.showUniqueEntriesMenuItem, "acy");
+        this.showUniqueEntriesMenuItem.Click += new System.EventHandler(this.ShowUniqueEntries);
         // 
         // seventhSeparator01
         // 
         this.seventhSeparator01.Name = "ahv";
         resources.ApplyResources(this.seventhSeparator01, "ahv");
         // 
-        // fourthMenuItem11
+        // clearIpFilterTextMenuItem
         // 
-        this.fourthMenuItem11.Name = "acz";
-        resources.ApplyResources(this.fourthMenuItem11, "acz");
-        this.fourthMenuItem11.Click += new System.EventHandler(this.ClearIpFilterText);
+        this.clearIpFilterTextMenuItem.Name = "acz";
+        resources.ApplyResources(this.clearIpFilterTextMenuItem, "acz");
+        this.clearIpFilterTextMenuItem.Click += new System.EventHandler(this.ClearIpFilterText);
         // 
         // fourthSeparator02
         // 
@@ -1341,19 +1341,19 @@ public sealed partial class MainForm : Form
         this.fourthSeparator03.Name = "adk";
         resources.ApplyResources(this.fourthSeparator03, "adk");
         // 
-        // fourthToolButton01
+        // applyFilterButton
         // 
-        this.fourthToolButton01.Image = LocalizedResources.ResourceBitmap028();
-        resources.ApplyResources(this.fourthToolButton01, "adj");
-        this.fourthToolButton01.Name = "adj";
-        this.fourthToolButton01.Click += new System.EventHandler(this.ApplyFilter);
+        this.applyFilterButton.Image = LocalizedResources.ResourceBitmap028();
+        resources.ApplyResources(this.applyFilterButton, "adj");
+        this.applyFilterButton.Name = "adj";
+        this.applyFilterButton.Click += new System.EventHandler(this.ApplyFilter);
         // 
-        // fourthToolButton02
+        // resetAllFiltersButton
         // 
-        this.fourthToolButton02.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-        resources.ApplyResources(this.fourthToolButton02, "adl");
-        this.fourthToolButton02.Name = "adl";
-        this.fourthToolButton02.Click += new System.EventHandler(this.ResetAllFilters);
+        this.resetAllFiltersButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+        resources.ApplyResources(this.resetAllFiltersButton, "adl");
+        this.resetAllFiltersButton.Name = "adl";
+        this.resetAllFiltersButton.Click += new System.EventHandler(this.ResetAllFilters);
         // 
         // fourthSeparator04
         // 
@@ -1364,8 +1364,8 @@ public sealed partial class MainForm : Form
         // 
         this.fifthDropDown04.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
         this.fifthDropDown04.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.fifthMenuItem10,
-        this.fifthMenuItem11,
+        this.importFilterMenuItem,
+        this.exportFilterMenuItem,
         this.fifthSeparator03,
         this.fifthMenuItem14,
         this.fifthSeparator05,
@@ -1374,19 +1374,19 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.fifthDropDown04, "aej");
         this.fifthDropDown04.Name = "aej";
         // 
-        // fifthMenuItem10
+        // importFilterMenuItem
         // 
-        this.fifthMenuItem10.Image = LocalizedResources.ResourceBitmap029();
-        this.fifthMenuItem10.Name = "aek";
-        resources.ApplyResources(this.fifthMenuItem10, "aek");
-        this.fifthMenuItem10.Click += new System.EventHandler(this.ImportFilter);
+        this.importFilterMenuItem.Image = LocalizedResources.ResourceBitmap029();
+        this.importFilterMenuItem.Name = "aek";
+        resources.ApplyResources(this.importFilterMenuItem, "aek");
+        this.importFilterMenuItem.Click += new System.EventHandler(this.ImportFilter);
         // 
-        // fifthMenuItem11
+        // exportFilterMenuItem
         // 
-        this.fifthMenuItem11.Image = LocalizedResources.ResourceBitmap033();
-        this.fifthMenuItem11.Name = "ael";
-        resources.ApplyResources(this.fifthMenuItem11, "ael");
-        this.fifthMenuItem11.Click += new System.EventHandler(this.ExportFilter);
+        this.exportFilterMenuItem.Image = LocalizedResources.ResourceBitmap033();
+        this.exportFilterMenuItem.Name = "ael";
+        resources.ApplyResources(this.exportFilterMenuItem, "ael");
+        this.exportFilterMenuItem.Click += new System.EventHandler(this.ExportFilter);
         // 
         // fifthSeparator03
         // 
@@ -1427,18 +1427,18 @@ public sealed partial class MainForm : Form
         // 
         this.fileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.fileOpenMenuItem,
-        this.sixthMenuItem43,
-        this.fifthMenuItem28,
-        this.seventhMenuItem30,
-        this.seventhMenuItem35,
-        this.mainMenuItem09,
+        this.openLogFileMenuMenuItem,
+        this.openMultipleLogFilesMenuItem,
+        this.openRemoteLogMenuItem,
+        this.addRemoteLogMenuItem,
+        this.closeLogMenuItem,
         this.mainSeparator04,
-        this.thirdMenuItem26,
+        this.reloadMenuItem,
         this.thirdSeparator03,
         this.trayMenuItem03,
         this.trayMenuItem04,
         this.traySeparator02,
-        this.seventhMenuItem48,
+        this.showRemoteMessageLogMenuItem,
         this.trayMenuItem07,
         this.fileSeparator01,
         this.fileExitMenuItem});
@@ -1451,46 +1451,46 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.fileOpenMenuItem, "wc");
         this.fileOpenMenuItem.Click += new System.EventHandler(this.OpenLogFilesAndRefresh);
         // 
-        // sixthMenuItem43
+        // openLogFileMenuMenuItem
         // 
-        this.sixthMenuItem43.Name = "ahj";
-        resources.ApplyResources(this.sixthMenuItem43, "ahj");
-        this.sixthMenuItem43.Click += new System.EventHandler(this.OpenLogFileMenu);
+        this.openLogFileMenuMenuItem.Name = "ahj";
+        resources.ApplyResources(this.openLogFileMenuMenuItem, "ahj");
+        this.openLogFileMenuMenuItem.Click += new System.EventHandler(this.OpenLogFileMenu);
         // 
-        // fifthMenuItem28
+        // openMultipleLogFilesMenuItem
         // 
-        this.fifthMenuItem28.Name = "afj";
-        resources.ApplyResources(this.fifthMenuItem28, "afj");
-        this.fifthMenuItem28.Click += new System.EventHandler(this.OpenMultipleLogFiles);
+        this.openMultipleLogFilesMenuItem.Name = "afj";
+        resources.ApplyResources(this.openMultipleLogFilesMenuItem, "afj");
+        this.openMultipleLogFilesMenuItem.Click += new System.EventHandler(this.OpenMultipleLogFiles);
         // 
-        // seventhMenuItem30
+        // openRemoteLogMenuItem
         // 
-        this.seventhMenuItem30.Name = "aix";
-        resources.ApplyResources(this.seventhMenuItem30, "aix");
-        this.seventhMenuItem30.Click += new System.EventHandler(this.OpenRemoteLog);
+        this.openRemoteLogMenuItem.Name = "aix";
+        resources.ApplyResources(this.openRemoteLogMenuItem, "aix");
+        this.openRemoteLogMenuItem.Click += new System.EventHandler(this.OpenRemoteLog);
         // 
-        // seventhMenuItem35
+        // addRemoteLogMenuItem
         // 
-        this.seventhMenuItem35.Name = "ajc";
-        resources.ApplyResources(this.seventhMenuItem35, "ajc");
-        this.seventhMenuItem35.Click += new System.EventHandler(this.AddRemoteLog);
+        this.addRemoteLogMenuItem.Name = "ajc";
+        resources.ApplyResources(this.addRemoteLogMenuItem, "ajc");
+        this.addRemoteLogMenuItem.Click += new System.EventHandler(this.AddRemoteLog);
         // 
-        // mainMenuItem09
+        // closeLogMenuItem
         // 
-        this.mainMenuItem09.Name = "yb";
-        resources.ApplyResources(this.mainMenuItem09, "yb");
-        this.mainMenuItem09.Click += new System.EventHandler(this.OnCloseLogClick);
+        this.closeLogMenuItem.Name = "yb";
+        resources.ApplyResources(this.closeLogMenuItem, "yb");
+        this.closeLogMenuItem.Click += new System.EventHandler(this.OnCloseLogClick);
         // 
         // mainSeparator04
         // 
         this.mainSeparator04.Name = "yc";
         resources.ApplyResources(this.mainSeparator04, "yc");
         // 
-        // thirdMenuItem26
+        // reloadMenuItem
         // 
-        this.thirdMenuItem26.Name = "aby";
-        resources.ApplyResources(this.thirdMenuItem26, "aby");
-        this.thirdMenuItem26.Click += new System.EventHandler(this.OnReloadClick);
+        this.reloadMenuItem.Name = "aby";
+        resources.ApplyResources(this.reloadMenuItem, "aby");
+        this.reloadMenuItem.Click += new System.EventHandler(this.OnReloadClick);
         // 
         // thirdSeparator03
         // 
@@ -1514,11 +1514,11 @@ public sealed partial class MainForm : Form
         this.traySeparator02.Name = "wx";
         resources.ApplyResources(this.traySeparator02, "wx");
         // 
-        // seventhMenuItem48
+        // showRemoteMessageLogMenuItem
         // 
-        this.seventhMenuItem48.Name = "ajv";
-        resources.ApplyResources(this.seventhMenuItem48, "ajv");
-        this.seventhMenuItem48.Click += new System.EventHandler(this.ShowRemoteMessageLog);
+        this.showRemoteMessageLogMenuItem.Name = "ajv";
+        resources.ApplyResources(this.showRemoteMessageLogMenuItem, "ajv");
+        this.showRemoteMessageLogMenuItem.Click += new System.EventHandler(this.ShowRemoteMessageLog);
         // 
         // trayMenuItem07
         // 
@@ -1540,21 +1540,21 @@ public sealed partial class MainForm : Form
         // toolsMenuItem01
         // 
         this.toolsMenuItem01.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.mainMenuItem19,
+        this.copySelectedLogLinesMenuItem,
         this.pageMenuItem03,
         this.mainSeparator13,
-        this.mainMenuItem01,
-        this.mainMenuItem32,
-        this.thirdMenuItem24,
+        this.clearSelectionMenuItem,
+        this.showSelectionCountMenuItem,
+        this.invertSelectionMenuItem,
         this.pageSeparator01,
-        this.toolsMenuItem02,
-        this.toolsMenuItem03,
-        this.toolsMenuItem05,
+        this.startNewSearchMenuItem,
+        this.continueSearchMenuItem,
+        this.findNextMenuItem,
         this.thirdSeparator04,
-        this.thirdMenuItem27,
+        this.showCurrentItemCountMenuItem,
         this.mainSeparator06,
-        this.mainMenuItem11,
-        this.mainMenuItem20,
+        this.lookupIpLocationMenuItem,
+        this.lookupHostNameMenuItem,
         this.eighthSeparator03,
         this.eighthMenuItem25,
         this.toolsSeparator01,
@@ -1563,11 +1563,11 @@ public sealed partial class MainForm : Form
         this.toolsMenuItem01.Name = "wj";
         resources.ApplyResources(this.toolsMenuItem01, "wj");
         // 
-        // mainMenuItem19
+        // copySelectedLogLinesMenuItem
         // 
-        this.mainMenuItem19.Name = "yp";
-        resources.ApplyResources(this.mainMenuItem19, "yp");
-        this.mainMenuItem19.Click += new System.EventHandler(this.CopySelectedLogLines);
+        this.copySelectedLogLinesMenuItem.Name = "yp";
+        resources.ApplyResources(this.copySelectedLogLinesMenuItem, "yp");
+        this.copySelectedLogLinesMenuItem.Click += new System.EventHandler(this.CopySelectedLogLines);
         // 
         // pageMenuItem03
         // 
@@ -1580,74 +1580,74 @@ public sealed partial class MainForm : Form
         this.mainSeparator13.Name = "zk";
         resources.ApplyResources(this.mainSeparator13, "zk");
         // 
-        // mainMenuItem01
+        // clearSelectionMenuItem
         // 
-        this.mainMenuItem01.Name = "xq";
-        resources.ApplyResources(this.mainMenuItem01, "xq");
-        this.mainMenuItem01.Click += new System.EventHandler(this.OnClearSelectionClick);
+        this.clearSelectionMenuItem.Name = "xq";
+        resources.ApplyResources(this.clearSelectionMenuItem, "xq");
+        this.clearSelectionMenuItem.Click += new System.EventHandler(this.OnClearSelectionClick);
         // 
-        // mainMenuItem32
+        // showSelectionCountMenuItem
         // 
-        this.mainMenuItem32.Name = "zl";
-        resources.ApplyResources(this.mainMenuItem32, "zl");
-        this.mainMenuItem32.Click += new System.EventHandler(this.OnShowSelectionCountClick);
+        this.showSelectionCountMenuItem.Name = "zl";
+        resources.ApplyResources(this.showSelectionCountMenuItem, "zl");
+        this.showSelectionCountMenuItem.Click += new System.EventHandler(this.OnShowSelectionCountClick);
         // 
-        // thirdMenuItem24
+        // invertSelectionMenuItem
         // 
-        this.thirdMenuItem24.Name = "abw";
-        resources.ApplyResources(this.thirdMenuItem24, "abw");
-        this.thirdMenuItem24.Click += new System.EventHandler(this.OnInvertSelectionClick);
+        this.invertSelectionMenuItem.Name = "abw";
+        resources.ApplyResources(this.invertSelectionMenuItem, "abw");
+        this.invertSelectionMenuItem.Click += new System.EventHandler(this.OnInvertSelectionClick);
         // 
         // pageSeparator01
         // 
         this.pageSeparator01.Name = "xf";
         resources.ApplyResources(this.pageSeparator01, "xf");
         // 
-        // toolsMenuItem02
+        // startNewSearchMenuItem
         // 
-        this.toolsMenuItem02.Name = "wk";
-        resources.ApplyResources(this.toolsMenuItem02, "wk");
-        this.toolsMenuItem02.Click += new System.EventHandler(this.StartNewSearch);
+        this.startNewSearchMenuItem.Name = "wk";
+        resources.ApplyResources(this.startNewSearchMenuItem, "wk");
+        this.startNewSearchMenuItem.Click += new System.EventHandler(this.StartNewSearch);
         // 
-        // toolsMenuItem03
+        // continueSearchMenuItem
         // 
-        this.toolsMenuItem03.Name = "wl";
-        resources.ApplyResources(this.toolsMenuItem03, "wl");
-        this.toolsMenuItem03.Click += new System.EventHandler(this.ContinueSearch);
+        this.continueSearchMenuItem.Name = "wl";
+        resources.ApplyResources(this.continueSearchMenuItem, "wl");
+        this.continueSearchMenuItem.Click += new System.EventHandler(this.ContinueSearch);
         // 
-        // toolsMenuItem05
+        // findNextMenuItem
         // 
-        this.toolsMenuItem05.Name = "wo";
-        resources.ApplyResources(this.toolsMenuItem05, "wo");
-        this.toolsMenuItem05.Click += new System.EventHandler(this.OnFindNext);
+        this.findNextMenuItem.Name = "wo";
+        resources.ApplyResources(this.findNextMenuItem, "wo");
+        this.findNextMenuItem.Click += new System.EventHandler(this.OnFindNext);
         // 
         // thirdSeparator04
         // 
         this.thirdSeparator04.Name = "aca";
         resources.ApplyResources(this.thirdSeparator04, "aca");
         // 
-        // thirdMenuItem27
+        // showCurrentItemCountMenuItem
         // 
-        this.thirdMenuItem27.Name = "acb";
-        resources.ApplyResources(this.thirdMenuItem27, "acb");
-        this.thirdMenuItem27.Click += new System.EventHandler(this.ShowCurrentItemCount);
+        this.showCurrentItemCountMenuItem.Name = "acb";
+        resources.ApplyResources(this.showCurrentItemCountMenuItem, "acb");
+        this.showCurrentItemCountMenuItem.Click += new System.EventHandler(this.ShowCurrentItemCount);
         // 
         // mainSeparator06
         // 
         this.mainSeparator06.Name = "yg";
         resources.ApplyResources(this.mainSeparator06, "yg");
         // 
-        // mainMenuItem11
+        // lookupIpLocationMenuItem
         // 
-        this.mainMenuItem11.Name = "yf";
-        resources.ApplyResources(this.mainMenuItem11, "yf");
-        this.mainMenuItem11.Click += new System.EventHandler(this.LookupIpLocation);
+        this.lookupIpLocationMenuItem.Name = "yf";
+        resources.ApplyResources(this.lookupIpLocationMenuItem, "yf");
+        this.lookupIpLocationMenuItem.Click += new System.EventHandler(this.LookupIpLocation);
         // 
-        // mainMenuItem20
+        // lookupHostNameMenuItem
         // 
-        this.mainMenuItem20.Name = "yq";
-        resources.ApplyResources(this.mainMenuItem20, "yq");
-        this.mainMenuItem20.Click += new System.EventHandler(this.LookupHostName);
+        this.lookupHostNameMenuItem.Name = "yq";
+        resources.ApplyResources(this.lookupHostNameMenuItem, "yq");
+        this.lookupHostNameMenuItem.Click += new System.EventHandler(this.LookupHostName);
         // 
         // eighthSeparator03
         // 
@@ -1658,7 +1658,7 @@ public sealed partial class MainForm : Form
         // 
         this.eighthMenuItem25.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.eighthMenuItem26,
-        this.eighthMenuItem27});
+        this.clearHighlightsMenuItem});
         this.eighthMenuItem25.Name = "ald";
         resources.ApplyResources(this.eighthMenuItem25, "ald");
         // 
@@ -1668,11 +1668,11 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.eighthMenuItem26, "ale");
         this.eighthMenuItem26.Click += new System.EventHandler(this.EditHighlights);
         // 
-        // eighthMenuItem27
+        // clearHighlightsMenuItem
         // 
-        this.eighthMenuItem27.Name = "alf";
-        resources.ApplyResources(this.eighthMenuItem27, "alf");
-        this.eighthMenuItem27.Click += new System.EventHandler(this.ClearHighlights);
+        this.clearHighlightsMenuItem.Name = "alf";
+        resources.ApplyResources(this.clearHighlightsMenuItem, "alf");
+        this.clearHighlightsMenuItem.Click += new System.EventHandler(this.ClearHighlights);
         // 
         // toolsSeparator01
         // 
@@ -1682,43 +1682,43 @@ public sealed partial class MainForm : Form
         // secondMenuItem06
         // 
         this.secondMenuItem06.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.secondMenuItem07,
-        this.secondMenuItem08,
-        this.secondMenuItem09,
-        this.secondMenuItem14,
-        this.secondMenuItem17});
+        this.toggleMainToolStripMenuItem,
+        this.toggleFilterToolStripMenuItem,
+        this.toggleViewToolStripMenuItem,
+        this.toggleSortToolStripMenuItem,
+        this.toggleReportToolStripMenuItem});
         this.secondMenuItem06.Name = "aaf";
         resources.ApplyResources(this.secondMenuItem06, "aaf");
         // 
-        // secondMenuItem07
+        // toggleMainToolStripMenuItem
         // 
-        this.secondMenuItem07.Name = "aag";
-        resources.ApplyResources(this.secondMenuItem07, "aag");
-        this.secondMenuItem07.Click += new System.EventHandler(this.ToggleMainToolStrip);
+        this.toggleMainToolStripMenuItem.Name = "aag";
+        resources.ApplyResources(this.toggleMainToolStripMenuItem, "aag");
+        this.toggleMainToolStripMenuItem.Click += new System.EventHandler(this.ToggleMainToolStrip);
         // 
-        // secondMenuItem08
+        // toggleFilterToolStripMenuItem
         // 
-        this.secondMenuItem08.Name = "aah";
-        resources.ApplyResources(this.secondMenuItem08, "aah");
-        this.secondMenuItem08.Click += new System.EventHandler(this.ToggleFilterToolStrip);
+        this.toggleFilterToolStripMenuItem.Name = "aah";
+        resources.ApplyResources(this.toggleFilterToolStripMenuItem, "aah");
+        this.toggleFilterToolStripMenuItem.Click += new System.EventHandler(this.ToggleFilterToolStrip);
         // 
-        // secondMenuItem09
+        // toggleViewToolStripMenuItem
         // 
-        this.secondMenuItem09.Name = "aai";
-        resources.ApplyResources(this.secondMenuItem09, "aai");
-        this.secondMenuItem09.Click += new System.EventHandler(this.ToggleViewToolStrip);
+        this.toggleViewToolStripMenuItem.Name = "aai";
+        resources.ApplyResources(this.toggleViewToolStripMenuItem, "aai");
+        this.toggleViewToolStripMenuItem.Click += new System.EventHandler(this.ToggleViewToolStrip);
         // 
-        // secondMenuItem14
+        // toggleSortToolStripMenuItem
         // 
-        this.secondMenuItem14.Name = "aan";
-        resources.ApplyResources(this.secondMenuItem14, "aan");
-        this.secondMenuItem14.Click += new System.EventHandler(this.ToggleSortToolStrip);
+        this.toggleSortToolStripMenuItem.Name = "aan";
+        resources.ApplyResources(this.toggleSortToolStripMenuItem, "aan");
+        this.toggleSortToolStripMenuItem.Click += new System.EventHandler(this.ToggleSortToolStrip);
         // 
-        // secondMenuItem17
+        // toggleReportToolStripMenuItem
         // 
-        this.secondMenuItem17.Name = "aar";
-        resources.ApplyResources(this.secondMenuItem17, "aar");
-        this.secondMenuItem17.Click += new System.EventHandler(this.ToggleReportToolStrip);
+        this.toggleReportToolStripMenuItem.Name = "aar";
+        resources.ApplyResources(this.toggleReportToolStripMenuItem, "aar");
+        this.toggleReportToolStripMenuItem.Click += new System.EventHandler(this.ToggleReportToolStrip);
         // 
         // toolsMenuItem04
         // 
@@ -1747,20 +1747,20 @@ public sealed partial class MainForm : Form
         this.refreshMenuItem,
         this.fifthMenuItem23,
         this.fifthMenuItem29,
-        this.mainMenuItem22,
+        this.trafficSourcesReportMenuItem,
         this.mainSeparator08,
         this.mainMenuItem21,
         this.mainMenuItem23,
         this.mainSeparator09,
         this.mainMenuItem26,
-        this.mainMenuItem27,
+        this.spiderVisitsReportMenuItem,
         this.secondSeparator01,
         this.thirdMenuItem13,
         this.sixthMenuItem21,
-        this.secondMenuItem15,
+        this.operatingSystemsReportMenuItem,
         this.optionsMenuItem,
-        this.thirdMenuItem21,
-        this.thirdMenuItem25});
+        this.fileTypeHitsPerDayChartMenuItem,
+        this.referringDomainsPerDayReportMenuItem});
         this.openLogMenuItem.Name = "xh";
         resources.ApplyResources(this.openLogMenuItem, "xh");
         // 
@@ -1785,21 +1785,21 @@ public sealed partial class MainForm : Form
         // pageMenuItem06
         // 
         this.pageMenuItem06.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.seventhMenuItem14,
+        this.analyseByHitsMenuItem,
         this.seventhSeparator02,
         this.seventhMenuItem15,
-        this.seventhMenuItem16,
+        this.filterMobileBrowsersMenuItem,
         this.seventhSeparator03,
-        this.seventhMenuItem17,
-        this.seventhMenuItem18});
+        this.filterRequestContainsMenuItem,
+        this.filterByCountryMenuItem});
         this.pageMenuItem06.Name = "xi";
         resources.ApplyResources(this.pageMenuItem06, "xi");
         // 
-        // seventhMenuItem14
+        // analyseByHitsMenuItem
         // 
-        this.seventhMenuItem14.Name = "aid";
-        resources.ApplyResources(this.seventhMenuItem14, "aid");
-        this.seventhMenuItem14.Click += new System.EventHandler(this.OnAnalyseByHits);
+        this.analyseByHitsMenuItem.Name = "aid";
+        resources.ApplyResources(this.analyseByHitsMenuItem, "aid");
+        this.analyseByHitsMenuItem.Click += new System.EventHandler(this.OnAnalyseByHits);
         // 
         // seventhSeparator02
         // 
@@ -1812,28 +1812,28 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.seventhMenuItem15, "aie");
         this.seventhMenuItem15.Click += new System.EventHandler(this.OnFilterDesktopBrowsers);
         // 
-        // seventhMenuItem16
+        // filterMobileBrowsersMenuItem
         // 
-        this.seventhMenuItem16.Name = "aig";
-        resources.ApplyResources(this.seventhMenuItem16, "aig");
-        this.seventhMenuItem16.Click += new System.EventHandler(this.OnFilterMobileBrowsers);
+        this.filterMobileBrowsersMenuItem.Name = "aig";
+        resources.ApplyResources(this.filterMobileBrowsersMenuItem, "aig");
+        this.filterMobileBrowsersMenuItem.Click += new System.EventHandler(this.OnFilterMobileBrowsers);
         // 
         // seventhSeparator03
         // 
         this.seventhSeparator03.Name = "aih";
         resources.ApplyResources(this.seventhSeparator03, "aih");
         // 
-        // seventhMenuItem17
+        // filterRequestContainsMenuItem
         // 
-        this.seventhMenuItem17.Name = "aii";
-        resources.ApplyResources(this.seventhMenuItem17, "aii");
-        this.seventhMenuItem17.Click += new System.EventHandler(this.OnFilterRequestContains);
+        this.filterRequestContainsMenuItem.Name = "aii";
+        resources.ApplyResources(this.filterRequestContainsMenuItem, "aii");
+        this.filterRequestContainsMenuItem.Click += new System.EventHandler(this.OnFilterRequestContains);
         // 
-        // seventhMenuItem18
+        // filterByCountryMenuItem
         // 
-        this.seventhMenuItem18.Name = "aij";
-        resources.ApplyResources(this.seventhMenuItem18, "aij");
-        this.seventhMenuItem18.Click += new System.EventHandler(this.OnFilterByCountry);
+        this.filterByCountryMenuItem.Name = "aij";
+        resources.ApplyResources(this.filterByCountryMenuItem, "aij");
+        this.filterByCountryMenuItem.Click += new System.EventHandler(this.OnFilterByCountry);
         // 
         // copyMenuItem
         // 
@@ -1844,52 +1844,52 @@ public sealed partial class MainForm : Form
         // sixthMenuItem31
         // 
         this.sixthMenuItem31.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.sixthMenuItem32,
-        this.sixthMenuItem33,
-        this.seventhMenuItem27,
+        this.visitsByCountryReportMenuItem,
+        this.visitsByMainCountriesReportMenuItem,
+        this.visitsByTopCountriesReportMenuItem,
         this.sixthSeparator03,
-        this.sixthMenuItem38});
+        this.visitsByRegionReportMenuItem});
         this.sixthMenuItem31.Name = "agw";
         resources.ApplyResources(this.sixthMenuItem31, "agw");
         // 
-        // sixthMenuItem32
+        // visitsByCountryReportMenuItem
         // 
-        this.sixthMenuItem32.Name = "agx";
-        resources.ApplyResources(this.sixthMenuItem32, "agx");
-        this.sixthMenuItem32.Click += new System.EventHandler(this.OnVisitsByCountryReportClick);
+        this.visitsByCountryReportMenuItem.Name = "agx";
+        resources.ApplyResources(this.visitsByCountryReportMenuItem, "agx");
+        this.visitsByCountryReportMenuItem.Click += new System.EventHandler(this.OnVisitsByCountryReportClick);
         // 
-        // sixthMenuItem33
+        // visitsByMainCountriesReportMenuItem
         // 
-        this.sixthMenuItem33.Name = "agy";
-        resources.ApplyResources(this.sixthMenuItem33, "agy");
-        this.sixthMenuItem33.Click += new System.EventHandler(this.OnVisitsByMainCountriesReportClick);
+        this.visitsByMainCountriesReportMenuItem.Name = "agy";
+        resources.ApplyResources(this.visitsByMainCountriesReportMenuItem, "agy");
+        this.visitsByMainCountriesReportMenuItem.Click += new System.EventHandler(this.OnVisitsByMainCountriesReportClick);
         // 
-        // seventhMenuItem27
+        // visitsByTopCountriesReportMenuItem
         // 
-        this.seventhMenuItem27.Name = "ais";
-        resources.ApplyResources(this.seventhMenuItem27, "ais");
-        this.seventhMenuItem27.Click += new System.EventHandler(this.OnVisitsByTopCountriesReportClick);
+        this.visitsByTopCountriesReportMenuItem.Name = "ais";
+        resources.ApplyResources(this.visitsByTopCountriesReportMenuItem, "ais");
+        this.visitsByTopCountriesReportMenuItem.Click += new System.EventHandler(this.OnVisitsByTopCountriesReportClick);
         // 
         // sixthSeparator03
         // 
         this.sixthSeparator03.Name = "ahe";
         resources.ApplyResources(this.sixthSeparator03, "ahe");
         // 
-        // sixthMenuItem38
+        // visitsByRegionReportMenuItem
         // 
-        this.sixthMenuItem38.Name = "ahd";
-        resources.ApplyResources(this.sixthMenuItem38, "ahd");
-        this.sixthMenuItem38.Click += new System.EventHandler(this.OnVisitsByRegionReportClick);
+        this.visitsByRegionReportMenuItem.Name = "ahd";
+        resources.ApplyResources(this.visitsByRegionReportMenuItem, "ahd");
+        this.visitsByRegionReportMenuItem.Click += new System.EventHandler(this.OnVisitsByRegionReportClick);
         // 
         // aboutMenuItem
         // 
         this.aboutMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.thirdMenuItem03,
-        this.thirdMenuItem05,
-        this.thirdMenuItem04,
+        this.filterMobileMenuItem,
+        this.splitByDeviceMenuItem,
         this.thirdSeparator01,
-        this.thirdMenuItem06,
-        this.thirdMenuItem07});
+        this.filterRequestTextMenuItem,
+        this.filterCountryMatchMenuItem});
         this.aboutMenuItem.Name = "aax";
         resources.ApplyResources(this.aboutMenuItem, "aax");
         // 
@@ -1899,34 +1899,34 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.thirdMenuItem03, "aay");
         this.thirdMenuItem03.Click += new System.EventHandler(this.OnFilterDesktopBrowsers);
         // 
-        // thirdMenuItem05
+        // filterMobileMenuItem
         // 
-        this.thirdMenuItem05.Name = "aba";
-        resources.ApplyResources(this.thirdMenuItem05, "aba");
-        this.thirdMenuItem05.Click += new System.EventHandler(this.OnFilterMobile);
+        this.filterMobileMenuItem.Name = "aba";
+        resources.ApplyResources(this.filterMobileMenuItem, "aba");
+        this.filterMobileMenuItem.Click += new System.EventHandler(this.OnFilterMobile);
         // 
-        // thirdMenuItem04
+        // splitByDeviceMenuItem
         // 
-        this.thirdMenuItem04.Name = "aaz";
-        resources.ApplyResources(this.thirdMenuItem04, "aaz");
-        this.thirdMenuItem04.Click += new System.EventHandler(this.OnSplitByDevice);
+        this.splitByDeviceMenuItem.Name = "aaz";
+        resources.ApplyResources(this.splitByDeviceMenuItem, "aaz");
+        this.splitByDeviceMenuItem.Click += new System.EventHandler(this.OnSplitByDevice);
         // 
         // thirdSeparator01
         // 
         this.thirdSeparator01.Name = "abc";
         resources.ApplyResources(this.thirdSeparator01, "abc");
         // 
-        // thirdMenuItem06
+        // filterRequestTextMenuItem
         // 
-        this.thirdMenuItem06.Name = "abd";
-        resources.ApplyResources(this.thirdMenuItem06, "abd");
-        this.thirdMenuItem06.Click += new System.EventHandler(this.OnFilterRequestText);
+        this.filterRequestTextMenuItem.Name = "abd";
+        resources.ApplyResources(this.filterRequestTextMenuItem, "abd");
+        this.filterRequestTextMenuItem.Click += new System.EventHandler(this.OnFilterRequestText);
         // 
-        // thirdMenuItem07
+        // filterCountryMatchMenuItem
         // 
-        this.thirdMenuItem07.Name = "abe";
-        resources.ApplyResources(this.thirdMenuItem07, "abe");
-        this.thirdMenuItem07.Click += new System.EventHandler(this.OnFilterCountryMatch);
+        this.filterCountryMatchMenuItem.Name = "abe";
+        resources.ApplyResources(this.filterCountryMatchMenuItem, "abe");
+        this.filterCountryMatchMenuItem.Click += new System.EventHandler(this.OnFilterCountryMatch);
         // 
         // mainSeparator02
         // 
@@ -1936,69 +1936,69 @@ public sealed partial class MainForm : Form
         // exportMenuItem
         // 
         this.exportMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.mainMenuItem05,
-        this.mainMenuItem18,
-        this.mainMenuItem04,
-        this.mainMenuItem17,
-        this.mainMenuItem15,
-        this.sixthMenuItem23});
+        this.reportVisitsForIpAddressMenuItem,
+        this.reportVisitsForReferrerMenuItem,
+        this.reportVisitsForRequestMenuItem,
+        this.reportVisitsForCountryMenuItem,
+        this.reportVisitsForUserAgentMenuItem,
+        this.reportVisitsForUserMenuItem});
         this.exportMenuItem.Name = "yw";
         resources.ApplyResources(this.exportMenuItem, "yw");
         // 
-        // mainMenuItem05
+        // reportVisitsForIpAddressMenuItem
         // 
-        this.mainMenuItem05.Name = "xw";
-        resources.ApplyResources(this.mainMenuItem05, "xw");
-        this.mainMenuItem05.Click += new System.EventHandler(this.OnReportVisitsForIpAddress);
+        this.reportVisitsForIpAddressMenuItem.Name = "xw";
+        resources.ApplyResources(this.reportVisitsForIpAddressMenuItem, "xw");
+        this.reportVisitsForIpAddressMenuItem.Click += new System.EventHandler(this.OnReportVisitsForIpAddress);
         // 
-        // mainMenuItem18
+        // reportVisitsForReferrerMenuItem
         // 
-        this.mainMenuItem18.Name = "yo";
-        resources.ApplyResources(this.mainMenuItem18, "yo");
-        this.mainMenuItem18.Click += new System.EventHandler(this.OnReportVisitsForReferrer);
+        this.reportVisitsForReferrerMenuItem.Name = "yo";
+        resources.ApplyResources(this.reportVisitsForReferrerMenuItem, "yo");
+        this.reportVisitsForReferrerMenuItem.Click += new System.EventHandler(this.OnReportVisitsForReferrer);
         // 
-        // mainMenuItem04
+        // reportVisitsForRequestMenuItem
         // 
-        this.mainMenuItem04.Name = "xv";
-        resources.ApplyResources(this.mainMenuItem04, "xv");
-        this.mainMenuItem04.Click += new System.EventHandler(this.OnReportVisitsForRequest);
+        this.reportVisitsForRequestMenuItem.Name = "xv";
+        resources.ApplyResources(this.reportVisitsForRequestMenuItem, "xv");
+        this.reportVisitsForRequestMenuItem.Click += new System.EventHandler(this.OnReportVisitsForRequest);
         // 
-        // mainMenuItem17
+        // reportVisitsForCountryMenuItem
         // 
-        this.mainMenuItem17.Name = "yn";
-        resources.ApplyResources(this.mainMenuItem17, "yn");
-        this.mainMenuItem17.Click += new System.EventHandler(this.OnReportVisitsForCountry);
+        this.reportVisitsForCountryMenuItem.Name = "yn";
+        resources.ApplyResources(this.reportVisitsForCountryMenuItem, "yn");
+        this.reportVisitsForCountryMenuItem.Click += new System.EventHandler(this.OnReportVisitsForCountry);
         // 
-        // mainMenuItem15
+        // reportVisitsForUserAgentMenuItem
         // 
-        this.mainMenuItem15.Name = "yl";
-        resources.ApplyResources(this.mainMenuItem15, "yl");
-        this.mainMenuItem15.Click += new System.EventHandler(this.OnReportVisitsForUserAgent);
+        this.reportVisitsForUserAgentMenuItem.Name = "yl";
+        resources.ApplyResources(this.reportVisitsForUserAgentMenuItem, "yl");
+        this.reportVisitsForUserAgentMenuItem.Click += new System.EventHandler(this.OnReportVisitsForUserAgent);
         // 
-        // sixthMenuItem23
+        // reportVisitsForUserMenuItem
         // 
-        this.sixthMenuItem23.Name = "agn";
-        resources.ApplyResources(this.sixthMenuItem23, "agn");
-        this.sixthMenuItem23.Click += new System.EventHandler(this.OnReportVisitsForUser);
+        this.reportVisitsForUserMenuItem.Name = "agn";
+        resources.ApplyResources(this.reportVisitsForUserMenuItem, "agn");
+        this.reportVisitsForUserMenuItem.Click += new System.EventHandler(this.OnReportVisitsForUser);
         // 
         // closeMenuItem
         // 
         this.closeMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.fifthMenuItem20,
-        this.fifthMenuItem21,
+        this.reportUniqueVisitsWithoutRobotsTxtAddressesMenuItem,
         this.fifthMenuItem22,
         this.fifthSeparator07,
-        this.seventhMenuItem29,
+        this.reportUniqueVisitsPerMonthMenuItem,
         this.seventhSeparator05,
-        this.mainMenuItem40,
-        this.mainMenuItem41,
-        this.mainMenuItem42,
-        this.mainMenuItem43,
-        this.mainMenuItem44,
-        this.thirdMenuItem08,
-        this.thirdMenuItem09,
-        this.thirdMenuItem10,
-        this.sixthMenuItem24});
+        this.reportUniqueVisitsForIpAddressMenuItem,
+        this.reportUniqueVisitsForRequestMenuItem,
+        this.reportUniqueVisitsForReferrerMenuItem,
+        this.reportUniqueVisitsForCountryMenuItem,
+        this.reportUniqueVisitsForUserAgentMenuItem,
+        this.reportUniqueVisitsForIpAddressAndRequestMenuItem,
+        this.reportUniqueVisitsForRequestAndUserAgentMenuItem,
+        this.reportUniqueVisitsForCountryAndRequestMenuItem,
+        this.reportUniqueVisitsForUserMenuItem});
         this.closeMenuItem.Name = "zs";
         resources.ApplyResources(this.closeMenuItem, "zs");
         // 
@@ -2008,11 +2008,11 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.fifthMenuItem20, "afa");
         this.fifthMenuItem20.Click += new System.EventHandler(this.OnReportUniqueVisits);
         // 
-        // fifthMenuItem21
+        // reportUniqueVisitsWithoutRobotsTxtAddressesMenuItem
         // 
-        this.fifthMenuItem21.Name = "afb";
-        resources.ApplyResources(this.fifthMenuItem21, "afb");
-        this.fifthMenuItem21.Click += new System.EventHandler(this.OnReportUniqueVisitsWithoutRobotsTxtAddresses);
+        this.reportUniqueVisitsWithoutRobotsTxtAddressesMenuItem.Name = "afb";
+        resources.ApplyResources(this.reportUniqueVisitsWithoutRobotsTxtAddressesMenuItem, "afb");
+        this.reportUniqueVisitsWithoutRobotsTxtAddressesMenuItem.Click += new System.EventHandler(this.OnReportUniqueVisitsWithoutRobotsTxtAddresses);
         // 
         // fifthMenuItem22
         // 
@@ -2025,301 +2025,301 @@ public sealed partial class MainForm : Form
         this.fifthSeparator07.Name = "afd";
         resources.ApplyResources(this.fifthSeparator07, "afd");
         // 
-        // seventhMenuItem29
+        // reportUniqueVisitsPerMonthMenuItem
         // 
-        this.seventhMenuItem29.Name = "aiv";
-        resources.ApplyResources(this.seventhMenuItem29, "aiv");
-        this.seventhMenuItem29.Click += new System.EventHandler(this.OnReportUniqueVisitsPerMonth);
+        this.reportUniqueVisitsPerMonthMenuItem.Name = "aiv";
+        resources.ApplyResources(this.reportUniqueVisitsPerMonthMenuItem, "aiv");
+        this.reportUniqueVisitsPerMonthMenuItem.Click += new System.EventHandler(this.OnReportUniqueVisitsPerMonth);
         // 
         // seventhSeparator05
         // 
         this.seventhSeparator05.Name = "aiw";
         resources.ApplyResources(this.seventhSeparator05, "aiw");
         // 
-        // mainMenuItem40
+        // reportUniqueVisitsForIpAddressMenuItem
         // 
-        this.mainMenuItem40.Name = "zt";
-        resources.ApplyResources(this.mainMenuItem40, "zt");
-        this.mainMenuItem40.Click += new System.EventHandler(this.OnReportUniqueVisitsForIpAddress);
+        this.reportUniqueVisitsForIpAddressMenuItem.Name = "zt";
+        resources.ApplyResources(this.reportUniqueVisitsForIpAddressMenuItem, "zt");
+        this.reportUniqueVisitsForIpAddressMenuItem.Click += new System.EventHandler(this.OnReportUniqueVisitsForIpAddress);
         // 
-        // mainMenuItem41
+        // reportUniqueVisitsForRequestMenuItem
         // 
-        this.mainMenuItem41.Name = "zu";
-        resources.ApplyResources(this.mainMenuItem41, "zu");
-        this.mainMenuItem41.Click += new System.EventHandler(this.OnReportUniqueVisitsForRequest);
+        this.reportUniqueVisitsForRequestMenuItem.Name = "zu";
+        resources.ApplyResources(this.reportUniqueVisitsForRequestMenuItem, "zu");
+        this.reportUniqueVisitsForRequestMenuItem.Click += new System.EventHandler(this.OnReportUniqueVisitsForRequest);
         // 
-        // mainMenuItem42
+        // reportUniqueVisitsForReferrerMenuItem
         // 
-        this.mainMenuItem42.Name = "zv";
-        resources.ApplyResources(this.mainMenuItem42, "zv");
-        this.mainMenuItem42.Click += new System.EventHandler(this.OnReportUniqueVisitsForReferrer);
+        this.reportUniqueVisitsForReferrerMenuItem.Name = "zv";
+        resources.ApplyResources(this.reportUniqueVisitsForReferrerMenuItem, "zv");
+        this.reportUniqueVisitsForReferrerMenuItem.Click += new System.EventHandler(this.OnReportUniqueVisitsForReferrer);
         // 
-        // mainMenuItem43
+        // reportUniqueVisitsForCountryMenuItem
         // 
-        this.mainMenuItem43.Name = "zw";
-        resources.ApplyResources(this.mainMenuItem43, "zw");
-        this.mainMenuItem43.Click += new System.EventHandler(this.OnReportUniqueVisitsForCountry);
+        this.reportUniqueVisitsForCountryMenuItem.Name = "zw";
+        resources.ApplyResources(this.reportUniqueVisitsForCountryMenuItem, "zw");
+        this.reportUniqueVisitsForCountryMenuItem.Click += new System.EventHandler(this.OnReportUniqueVisitsForCountry);
         // 
-        // mainMenuItem44
+        // reportUniqueVisitsForUserAgentMenuItem
         // 
-        this.mainMenuItem44.Name = "zx";
-        resources.ApplyResources(this.mainMenuItem44, "zx");
-        this.mainMenuItem44.Click += new System.EventHandler(this.OnReportUniqueVisitsForUserAgent);
+        this.reportUniqueVisitsForUserAgentMenuItem.Name = "zx";
+        resources.ApplyResources(this.reportUniqueVisitsForUserAgentMenuItem, "zx");
+        this.reportUniqueVisitsForUserAgentMenuItem.Click += new System.EventHandler(this.OnReportUniqueVisitsForUserAgent);
         // 
-        // thirdMenuItem08
+        // reportUniqueVisitsForIpAddressAndRequestMenuItem
         // 
-        this.thirdMenuItem08.Name = "abf";
-        resources.ApplyResources(this.thirdMenuItem08, "abf");
-        this.thirdMenuItem08.Click += new System.EventHandler(this.OnReportUniqueVisitsForIpAddressAndRequest);
+        this.reportUniqueVisitsForIpAddressAndRequestMenuItem.Name = "abf";
+        resources.ApplyResources(this.reportUniqueVisitsForIpAddressAndRequestMenuItem, "abf");
+        this.reportUniqueVisitsForIpAddressAndRequestMenuItem.Click += new System.EventHandler(this.OnReportUniqueVisitsForIpAddressAndRequest);
         // 
-        // thirdMenuItem09
+        // reportUniqueVisitsForRequestAndUserAgentMenuItem
         // 
-        this.thirdMenuItem09.Name = "abg";
-        resources.ApplyResources(this.thirdMenuItem09, "abg");
-        this.thirdMenuItem09.Click += new System.EventHandler(this.OnReportUniqueVisitsForRequestAndUserAgent);
+        this.reportUniqueVisitsForRequestAndUserAgentMenuItem.Name = "abg";
+        resources.ApplyResources(this.reportUniqueVisitsForRequestAndUserAgentMenuItem, "abg");
+        this.reportUniqueVisitsForRequestAndUserAgentMenuItem.Click += new System.EventHandler(this.OnReportUniqueVisitsForRequestAndUserAgent);
         // 
-        // thirdMenuItem10
+        // reportUniqueVisitsForCountryAndRequestMenuItem
         // 
-        this.thirdMenuItem10.Name = "abh";
-        resources.ApplyResources(this.thirdMenuItem10, "abh");
-        this.thirdMenuItem10.Click += new System.EventHandler(this.OnReportUniqueVisitsForCountryAndRequest);
+        this.reportUniqueVisitsForCountryAndRequestMenuItem.Name = "abh";
+        resources.ApplyResources(this.reportUniqueVisitsForCountryAndRequestMenuItem, "abh");
+        this.reportUniqueVisitsForCountryAndRequestMenuItem.Click += new System.EventHandler(this.OnReportUniqueVisitsForCountryAndRequest);
         // 
-        // sixthMenuItem24
+        // reportUniqueVisitsForUserMenuItem
         // 
-        this.sixthMenuItem24.Name = "ago";
-        resources.ApplyResources(this.sixthMenuItem24, "ago");
-        this.sixthMenuItem24.Click += new System.EventHandler(this.OnReportUniqueVisitsForUser);
+        this.reportUniqueVisitsForUserMenuItem.Name = "ago";
+        resources.ApplyResources(this.reportUniqueVisitsForUserMenuItem, "ago");
+        this.reportUniqueVisitsForUserMenuItem.Click += new System.EventHandler(this.OnReportUniqueVisitsForUser);
         // 
         // clearMenuItem
         // 
         this.clearMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.mainMenuItem37,
-        this.mainMenuItem35,
-        this.sixthMenuItem27,
-        this.mainMenuItem36,
-        this.secondMenuItem16,
+        this.reportHitsPerHourFromDateMenuItem,
+        this.reportHitsPerHourFromDateForIpAddressMenuItem,
+        this.reportHitsPerHourFromDateForUserMenuItem,
+        this.reportHitsPerHourFromDateForRequestPrefixMenuItem,
+        this.reportHitsPerHourFromDateForRequestSubstringMenuItem,
         this.seventhSeparator06,
-        this.seventhMenuItem36,
-        this.seventhMenuItem37,
-        this.seventhMenuItem38,
-        this.seventhMenuItem39,
-        this.seventhMenuItem40});
+        this.countHitsPerHourMenuItem,
+        this.countHitsPerHourForIpAddressMenuItem,
+        this.countHitsPerHourForUserMenuItem,
+        this.countHitsPerHourForRequestPrefixMenuItem,
+        this.countHitsPerHourForRequestSubstringMenuItem});
         this.clearMenuItem.Name = "zn";
         resources.ApplyResources(this.clearMenuItem, "zn");
         // 
-        // mainMenuItem37
+        // reportHitsPerHourFromDateMenuItem
         // 
-        this.mainMenuItem37.Name = "zq";
-        resources.ApplyResources(this.mainMenuItem37, "zq");
-        this.mainMenuItem37.Click += new System.EventHandler(this.OnReportHitsPerHourFromDate);
+        this.reportHitsPerHourFromDateMenuItem.Name = "zq";
+        resources.ApplyResources(this.reportHitsPerHourFromDateMenuItem, "zq");
+        this.reportHitsPerHourFromDateMenuItem.Click += new System.EventHandler(this.OnReportHitsPerHourFromDate);
         // 
-        // mainMenuItem35
+        // reportHitsPerHourFromDateForIpAddressMenuItem
         // 
-        this.mainMenuItem35.Name = "zo";
-        resources.ApplyResources(this.mainMenuItem35, "zo");
-        this.mainMenuItem35.Click += new System.EventHandler(this.OnReportHitsPerHourFromDateForIpAddress);
+        this.reportHitsPerHourFromDateForIpAddressMenuItem.Name = "zo";
+        resources.ApplyResources(this.reportHitsPerHourFromDateForIpAddressMenuItem, "zo");
+        this.reportHitsPerHourFromDateForIpAddressMenuItem.Click += new System.EventHandler(this.OnReportHitsPerHourFromDateForIpAddress);
         // 
-        // sixthMenuItem27
+        // reportHitsPerHourFromDateForUserMenuItem
         // 
-        this.sixthMenuItem27.Name = "agr";
-        resources.ApplyResources(this.sixthMenuItem27, "agr");
-        this.sixthMenuItem27.Click += new System.EventHandler(this.OnReportHitsPerHourFromDateForUser);
+        this.reportHitsPerHourFromDateForUserMenuItem.Name = "agr";
+        resources.ApplyResources(this.reportHitsPerHourFromDateForUserMenuItem, "agr");
+        this.reportHitsPerHourFromDateForUserMenuItem.Click += new System.EventHandler(this.OnReportHitsPerHourFromDateForUser);
         // 
-        // mainMenuItem36
+        // reportHitsPerHourFromDateForRequestPrefixMenuItem
         // 
-        this.mainMenuItem36.Name = "zp";
-        resources.ApplyResources(this.mainMenuItem36, "zp");
-        this.mainMenuItem36.Click += new System.EventHandler(this.OnReportHitsPerHourFromDateForRequestPrefix);
+        this.reportHitsPerHourFromDateForRequestPrefixMenuItem.Name = "zp";
+        resources.ApplyResources(this.reportHitsPerHourFromDateForRequestPrefixMenuItem, "zp");
+        this.reportHitsPerHourFromDateForRequestPrefixMenuItem.Click += new System.EventHandler(this.OnReportHitsPerHourFromDateForRequestPrefix);
         // 
-        // secondMenuItem16
+        // reportHitsPerHourFromDateForRequestSubstringMenuItem
         // 
-        this.secondMenuItem16.Name = "aaq";
-        resources.ApplyResources(this.secondMenuItem16, "aaq");
-        this.secondMenuItem16.Click += new System.EventHandler(this.OnReportHitsPerHourFromDateForRequestSubstring);
+        this.reportHitsPerHourFromDateForRequestSubstringMenuItem.Name = "aaq";
+        resources.ApplyResources(this.reportHitsPerHourFromDateForRequestSubstringMenuItem, "aaq");
+        this.reportHitsPerHourFromDateForRequestSubstringMenuItem.Click += new System.EventHandler(this.OnReportHitsPerHourFromDateForRequestSubstring);
         // 
         // seventhSeparator06
         // 
         this.seventhSeparator06.Name = "ajd";
         resources.ApplyResources(this.seventhSeparator06, "ajd");
         // 
-        // seventhMenuItem36
+        // countHitsPerHourMenuItem
         // 
-        this.seventhMenuItem36.Name = "aje";
-        resources.ApplyResources(this.seventhMenuItem36, "aje");
-        this.seventhMenuItem36.Click += new System.EventHandler(this.OnCountHitsPerHour);
+        this.countHitsPerHourMenuItem.Name = "aje";
+        resources.ApplyResources(this.countHitsPerHourMenuItem, "aje");
+        this.countHitsPerHourMenuItem.Click += new System.EventHandler(this.OnCountHitsPerHour);
         // 
-        // seventhMenuItem37
+        // countHitsPerHourForIpAddressMenuItem
         // 
-        this.seventhMenuItem37.Name = "ajf";
-        resources.ApplyResources(this.seventhMenuItem37, "ajf");
-        this.seventhMenuItem37.Click += new System.EventHandler(this.OnCountHitsPerHourForIpAddress);
+        this.countHitsPerHourForIpAddressMenuItem.Name = "ajf";
+        resources.ApplyResources(this.countHitsPerHourForIpAddressMenuItem, "ajf");
+        this.countHitsPerHourForIpAddressMenuItem.Click += new System.EventHandler(this.OnCountHitsPerHourForIpAddress);
         // 
-        // seventhMenuItem38
+        // countHitsPerHourForUserMenuItem
         // 
-        this.seventhMenuItem38.Name = "ajg";
-        resources.ApplyResources(this.seventhMenuItem38, "ajg");
-        this.seventhMenuItem38.Click += new System.EventHandler(this.OnCountHitsPerHourForUser);
+        this.countHitsPerHourForUserMenuItem.Name = "ajg";
+        resources.ApplyResources(this.countHitsPerHourForUserMenuItem, "ajg");
+        this.countHitsPerHourForUserMenuItem.Click += new System.EventHandler(this.OnCountHitsPerHourForUser);
         // 
-        // seventhMenuItem39
+        // countHitsPerHourForRequestPrefixMenuItem
         // 
-        this.seventhMenuItem39.Name = "ajh";
-        resources.ApplyResources(this.seventhMenuItem39, "ajh");
-        this.seventhMenuItem39.Click += new System.EventHandler(this.OnCountHitsPerHourForRequestPrefix);
+        this.countHitsPerHourForRequestPrefixMenuItem.Name = "ajh";
+        resources.ApplyResources(this.countHitsPerHourForRequestPrefixMenuItem, "ajh");
+        this.countHitsPerHourForRequestPrefixMenuItem.Click += new System.EventHandler(this.OnCountHitsPerHourForRequestPrefix);
         // 
-        // seventhMenuItem40
+        // countHitsPerHourForRequestSubstringMenuItem
         // 
-        this.seventhMenuItem40.Name = "aji";
-        resources.ApplyResources(this.seventhMenuItem40, "aji");
-        this.seventhMenuItem40.Click += new System.EventHandler(this.OnCountHitsPerHourForRequestSubstring);
+        this.countHitsPerHourForRequestSubstringMenuItem.Name = "aji";
+        resources.ApplyResources(this.countHitsPerHourForRequestSubstringMenuItem, "aji");
+        this.countHitsPerHourForRequestSubstringMenuItem.Click += new System.EventHandler(this.OnCountHitsPerHourForRequestSubstring);
         // 
         // bandwidthStatsMenuItem
         // 
         this.bandwidthStatsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.eighthMenuItem05,
-        this.eighthMenuItem06,
-        this.eighthMenuItem07,
-        this.eighthMenuItem08,
-        this.eighthMenuItem09});
+        this.reportHitsPerMinuteFromDateMenuItem,
+        this.reportHitsPerMinuteFromDateForIpAddressMenuItem,
+        this.reportHitsPerMinuteFromDateForUserMenuItem,
+        this.reportHitsPerMinuteFromDateForRequestPrefixMenuItem,
+        this.reportHitsPerMinuteFromDateForRequestSubstringMenuItem});
         this.bandwidthStatsMenuItem.Name = "ake";
         resources.ApplyResources(this.bandwidthStatsMenuItem, "ake");
         // 
-        // eighthMenuItem05
+        // reportHitsPerMinuteFromDateMenuItem
         // 
-        this.eighthMenuItem05.Name = "akf";
-        resources.ApplyResources(this.eighthMenuItem05, "akf");
-        this.eighthMenuItem05.Click += new System.EventHandler(this.OnReportHitsPerMinuteFromDate);
+        this.reportHitsPerMinuteFromDateMenuItem.Name = "akf";
+        resources.ApplyResources(this.reportHitsPerMinuteFromDateMenuItem, "akf");
+        this.reportHitsPerMinuteFromDateMenuItem.Click += new System.EventHandler(this.OnReportHitsPerMinuteFromDate);
         // 
-        // eighthMenuItem06
+        // reportHitsPerMinuteFromDateForIpAddressMenuItem
         // 
-        this.eighthMenuItem06.Name = "akg";
-        resources.ApplyResources(this.eighthMenuItem06, "akg");
-        this.eighthMenuItem06.Click += new System.EventHandler(this.OnReportHitsPerMinuteFromDateForIpAddress);
+        this.reportHitsPerMinuteFromDateForIpAddressMenuItem.Name = "akg";
+        resources.ApplyResources(this.reportHitsPerMinuteFromDateForIpAddressMenuItem, "akg");
+        this.reportHitsPerMinuteFromDateForIpAddressMenuItem.Click += new System.EventHandler(this.OnReportHitsPerMinuteFromDateForIpAddress);
         // 
-        // eighthMenuItem07
+        // reportHitsPerMinuteFromDateForUserMenuItem
         // 
-        this.eighthMenuItem07.Name = "akh";
-        resources.ApplyResources(this.eighthMenuItem07, "akh");
-        this.eighthMenuItem07.Click += new System.EventHandler(this.OnReportHitsPerMinuteFromDateForUser);
+        this.reportHitsPerMinuteFromDateForUserMenuItem.Name = "akh";
+        resources.ApplyResources(this.reportHitsPerMinuteFromDateForUserMenuItem, "akh");
+        this.reportHitsPerMinuteFromDateForUserMenuItem.Click += new System.EventHandler(this.OnReportHitsPerMinuteFromDateForUser);
         // 
-        // eighthMenuItem08
+        // reportHitsPerMinuteFromDateForRequestPrefixMenuItem
         // 
-        this.eighthMenuItem08.Name = "aki";
-        resources.ApplyResources(this.eighthMenuItem08, "aki");
-        this.eighthMenuItem08.Click += new System.EventHandler(this.OnReportHitsPerMinuteFromDateForRequestPrefix);
+        this.reportHitsPerMinuteFromDateForRequestPrefixMenuItem.Name = "aki";
+        resources.ApplyResources(this.reportHitsPerMinuteFromDateForRequestPrefixMenuItem, "aki");
+        this.reportHitsPerMinuteFromDateForRequestPrefixMenuItem.Click += new System.EventHandler(this.OnReportHitsPerMinuteFromDateForRequestPrefix);
         // 
-        // eighthMenuItem09
+        // reportHitsPerMinuteFromDateForRequestSubstringMenuItem
         // 
-        this.eighthMenuItem09.Name = "akj";
-        resources.ApplyResources(this.eighthMenuItem09, "akj");
-        this.eighthMenuItem09.Click += new System.EventHandler(this.OnReportHitsPerMinuteFromDateForRequestSubstring);
+        this.reportHitsPerMinuteFromDateForRequestSubstringMenuItem.Name = "akj";
+        resources.ApplyResources(this.reportHitsPerMinuteFromDateForRequestSubstringMenuItem, "akj");
+        this.reportHitsPerMinuteFromDateForRequestSubstringMenuItem.Click += new System.EventHandler(this.OnReportHitsPerMinuteFromDateForRequestSubstring);
         // 
         // sixthMenuItem35
         // 
         this.sixthMenuItem35.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.sixthMenuItem36,
-        this.sixthMenuItem37});
+        this.reportHitsPerMonthMenuItem,
+        this.hitsPerWeekReportMenuItem});
         this.sixthMenuItem35.Name = "aha";
         resources.ApplyResources(this.sixthMenuItem35, "aha");
         // 
-        // sixthMenuItem36
+        // reportHitsPerMonthMenuItem
         // 
-        this.sixthMenuItem36.Name = "ahb";
-        resources.ApplyResources(this.sixthMenuItem36, "ahb");
-        this.sixthMenuItem36.Click += new System.EventHandler(this.OnReportHitsPerMonth);
+        this.reportHitsPerMonthMenuItem.Name = "ahb";
+        resources.ApplyResources(this.reportHitsPerMonthMenuItem, "ahb");
+        this.reportHitsPerMonthMenuItem.Click += new System.EventHandler(this.OnReportHitsPerMonth);
         // 
-        // sixthMenuItem37
+        // hitsPerWeekReportMenuItem
         // 
-        this.sixthMenuItem37.Name = "ahc";
-        resources.ApplyResources(this.sixthMenuItem37, "ahc");
-        this.sixthMenuItem37.Click += new System.EventHandler(this.OnHitsPerWeekReportClick);
+        this.hitsPerWeekReportMenuItem.Name = "ahc";
+        resources.ApplyResources(this.hitsPerWeekReportMenuItem, "ahc");
+        this.hitsPerWeekReportMenuItem.Click += new System.EventHandler(this.OnHitsPerWeekReportClick);
         // 
         // eighthMenuItem14
         // 
         this.eighthMenuItem14.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.eighthMenuItem15,
-        this.eighthMenuItem16,
-        this.eighthMenuItem17,
-        this.eighthMenuItem18,
-        this.eighthMenuItem19});
+        this.reportUniqueVisitsPerHourFromDateMenuItem,
+        this.reportUniqueVisitsPerHourFromDateForIpAddressMenuItem,
+        this.reportUniqueVisitsPerHourFromDateForUserMenuItem,
+        this.reportUniqueVisitsPerHourFromDateForRequestPrefixMenuItem,
+        this.reportUniqueVisitsPerHourFromDateForRequestSubstringMenuItem});
         this.eighthMenuItem14.Name = "ako";
         resources.ApplyResources(this.eighthMenuItem14, "ako");
         // 
-        // eighthMenuItem15
+        // reportUniqueVisitsPerHourFromDateMenuItem
         // 
-        this.eighthMenuItem15.Name = "akp";
-        resources.ApplyResources(this.eighthMenuItem15, "akp");
-        this.eighthMenuItem15.Click += new System.EventHandler(this.OnReportUniqueVisitsPerHourFromDate);
+        this.reportUniqueVisitsPerHourFromDateMenuItem.Name = "akp";
+        resources.ApplyResources(this.reportUniqueVisitsPerHourFromDateMenuItem, "akp");
+        this.reportUniqueVisitsPerHourFromDateMenuItem.Click += new System.EventHandler(this.OnReportUniqueVisitsPerHourFromDate);
         // 
-        // eighthMenuItem16
+        // reportUniqueVisitsPerHourFromDateForIpAddressMenuItem
         // 
-        this.eighthMenuItem16.Name = "akq";
-        resources.ApplyResources(this.eighthMenuItem16, "akq");
-        this.eighthMenuItem16.Click += new System.EventHandler(this.OnReportUniqueVisitsPerHourFromDateForIpAddress);
+        this.reportUniqueVisitsPerHourFromDateForIpAddressMenuItem.Name = "akq";
+        resources.ApplyResources(this.reportUniqueVisitsPerHourFromDateForIpAddressMenuItem, "akq");
+        this.reportUniqueVisitsPerHourFromDateForIpAddressMenuItem.Click += new System.EventHandler(this.OnReportUniqueVisitsPerHourFromDateForIpAddress);
         // 
-        // eighthMenuItem17
+        // reportUniqueVisitsPerHourFromDateForUserMenuItem
         // 
-        this.eighthMenuItem17.Name = "akr";
-        resources.ApplyResources(this.eighthMenuItem17, "akr");
-        this.eighthMenuItem17.Click += new System.EventHandler(this.OnReportUniqueVisitsPerHourFromDateForUser);
+        this.reportUniqueVisitsPerHourFromDateForUserMenuItem.Name = "akr";
+        resources.ApplyResources(this.reportUniqueVisitsPerHourFromDateForUserMenuItem, "akr");
+        this.reportUniqueVisitsPerHourFromDateForUserMenuItem.Click += new System.EventHandler(this.OnReportUniqueVisitsPerHourFromDateForUser);
         // 
-        // eighthMenuItem18
+        // reportUniqueVisitsPerHourFromDateForRequestPrefixMenuItem
         // 
-        this.eighthMenuItem18.Name = "aks";
-        resources.ApplyResources(this.eighthMenuItem18, "aks");
-        this.eighthMenuItem18.Click += new System.EventHandler(this.OnReportUniqueVisitsPerHourFromDateForRequestPrefix);
+        this.reportUniqueVisitsPerHourFromDateForRequestPrefixMenuItem.Name = "aks";
+        resources.ApplyResources(this.reportUniqueVisitsPerHourFromDateForRequestPrefixMenuItem, "aks");
+        this.reportUniqueVisitsPerHourFromDateForRequestPrefixMenuItem.Click += new System.EventHandler(this.OnReportUniqueVisitsPerHourFromDateForRequestPrefix);
         // 
-        // eighthMenuItem19
+        // reportUniqueVisitsPerHourFromDateForRequestSubstringMenuItem
         // 
-        this.eighthMenuItem19.Name = "akt";
-        resources.ApplyResources(this.eighthMenuItem19, "akt");
-        this.eighthMenuItem19.Click += new System.EventHandler(this.OnReportUniqueVisitsPerHourFromDateForRequestSubstring);
+        this.reportUniqueVisitsPerHourFromDateForRequestSubstringMenuItem.Name = "akt";
+        resources.ApplyResources(this.reportUniqueVisitsPerHourFromDateForRequestSubstringMenuItem, "akt");
+        this.reportUniqueVisitsPerHourFromDateForRequestSubstringMenuItem.Click += new System.EventHandler(this.OnReportUniqueVisitsPerHourFromDateForRequestSubstring);
         // 
         // operatingSystemsMenuItem
         // 
         this.operatingSystemsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.seventhMenuItem08,
-        this.seventhMenuItem09});
+        this.reportVisitsFromRobotsTxtAddressesMenuItem,
+        this.reportVisitsFromBotAddressesMenuItem});
         this.operatingSystemsMenuItem.Name = "ahw";
         resources.ApplyResources(this.operatingSystemsMenuItem, "ahw");
         // 
-        // seventhMenuItem08
+        // reportVisitsFromRobotsTxtAddressesMenuItem
         // 
-        this.seventhMenuItem08.Name = "ahx";
-        resources.ApplyResources(this.seventhMenuItem08, "ahx");
-        this.seventhMenuItem08.Click += new System.EventHandler(this.OnReportVisitsFromRobotsTxtAddresses);
+        this.reportVisitsFromRobotsTxtAddressesMenuItem.Name = "ahx";
+        resources.ApplyResources(this.reportVisitsFromRobotsTxtAddressesMenuItem, "ahx");
+        this.reportVisitsFromRobotsTxtAddressesMenuItem.Click += new System.EventHandler(this.OnReportVisitsFromRobotsTxtAddresses);
         // 
-        // seventhMenuItem09
+        // reportVisitsFromBotAddressesMenuItem
         // 
-        this.seventhMenuItem09.Name = "ahy";
-        resources.ApplyResources(this.seventhMenuItem09, "ahy");
-        this.seventhMenuItem09.Click += new System.EventHandler(this.OnReportVisitsFromBotAddresses);
+        this.reportVisitsFromBotAddressesMenuItem.Name = "ahy";
+        resources.ApplyResources(this.reportVisitsFromBotAddressesMenuItem, "ahy");
+        this.reportVisitsFromBotAddressesMenuItem.Click += new System.EventHandler(this.OnReportVisitsFromBotAddresses);
         // 
         // refreshMenuItem
         // 
         this.refreshMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.secondMenuItem12,
-        this.secondMenuItem13});
+        this.ipv6VisitsPerDayReportMenuItem,
+        this.ipv6VisitsByAddressReportMenuItem});
         this.refreshMenuItem.Name = "aak";
         resources.ApplyResources(this.refreshMenuItem, "aak");
         // 
-        // secondMenuItem12
+        // ipv6VisitsPerDayReportMenuItem
         // 
-        this.secondMenuItem12.Name = "aal";
-        resources.ApplyResources(this.secondMenuItem12, "aal");
-        this.secondMenuItem12.Click += new System.EventHandler(this.OnIpv6VisitsPerDayReportClick);
+        this.ipv6VisitsPerDayReportMenuItem.Name = "aal";
+        resources.ApplyResources(this.ipv6VisitsPerDayReportMenuItem, "aal");
+        this.ipv6VisitsPerDayReportMenuItem.Click += new System.EventHandler(this.OnIpv6VisitsPerDayReportClick);
         // 
-        // secondMenuItem13
+        // ipv6VisitsByAddressReportMenuItem
         // 
-        this.secondMenuItem13.Name = "aam";
-        resources.ApplyResources(this.secondMenuItem13, "aam");
-        this.secondMenuItem13.Click += new System.EventHandler(this.OnIpv6VisitsByAddressReportClick);
+        this.ipv6VisitsByAddressReportMenuItem.Name = "aam";
+        resources.ApplyResources(this.ipv6VisitsByAddressReportMenuItem, "aam");
+        this.ipv6VisitsByAddressReportMenuItem.Click += new System.EventHandler(this.OnIpv6VisitsByAddressReportClick);
         // 
         // fifthMenuItem23
         // 
         this.fifthMenuItem23.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.fifthMenuItem24,
         this.fifthMenuItem25,
-        this.fifthMenuItem26});
+        this.enteredAddressesChartMenuItem});
         this.fifthMenuItem23.Name = "afe";
         resources.ApplyResources(this.fifthMenuItem23, "afe");
         // 
@@ -2335,40 +2335,40 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.fifthMenuItem25, "afg");
         this.fifthMenuItem25.Click += new System.EventHandler(this.OnChartIpClick);
         // 
-        // fifthMenuItem26
+        // enteredAddressesChartMenuItem
         // 
-        this.fifthMenuItem26.Name = "afh";
-        resources.ApplyResources(this.fifthMenuItem26, "afh");
-        this.fifthMenuItem26.Click += new System.EventHandler(this.OnEnteredAddressesChartClick);
+        this.enteredAddressesChartMenuItem.Name = "afh";
+        resources.ApplyResources(this.enteredAddressesChartMenuItem, "afh");
+        this.enteredAddressesChartMenuItem.Click += new System.EventHandler(this.OnEnteredAddressesChartClick);
         // 
         // fifthMenuItem29
         // 
         this.fifthMenuItem29.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.fifthMenuItem30,
-        this.seventhMenuItem10,
+        this.reportRequestFoldersInDateRangeMenuItem,
+        this.reportRequestPagesInDateRangeMenuItem,
         this.fifthSeparator08,
         this.sixthMenuItem01,
         this.sixthMenuItem02,
         this.sixthSeparator02,
-        this.sixthMenuItem03,
-        this.sixthMenuItem29,
-        this.seventhMenuItem02,
+        this.enteredRequestsChartMenuItem,
+        this.averageTimeTakenPerRequestReportMenuItem,
+        this.timeTakenPerHourReportMenuItem,
         this.seventhSeparator10,
-        this.eighthMenuItem01});
+        this.externallyReferredRequestsPerDayReportMenuItem});
         this.fifthMenuItem29.Name = "afk";
         resources.ApplyResources(this.fifthMenuItem29, "afk");
         // 
-        // fifthMenuItem30
+        // reportRequestFoldersInDateRangeMenuItem
         // 
-        this.fifthMenuItem30.Name = "afl";
-        resources.ApplyResources(this.fifthMenuItem30, "afl");
-        this.fifthMenuItem30.Click += new System.EventHandler(this.OnReportRequestFoldersInDateRange);
+        this.reportRequestFoldersInDateRangeMenuItem.Name = "afl";
+        resources.ApplyResources(this.reportRequestFoldersInDateRangeMenuItem, "afl");
+        this.reportRequestFoldersInDateRangeMenuItem.Click += new System.EventHandler(this.OnReportRequestFoldersInDateRange);
         // 
-        // seventhMenuItem10
+        // reportRequestPagesInDateRangeMenuItem
         // 
-        this.seventhMenuItem10.Name = "ahz";
-        resources.ApplyResources(this.seventhMenuItem10, "ahz");
-        this.seventhMenuItem10.Click += new System.EventHandler(this.OnReportRequestPagesInDateRange);
+        this.reportRequestPagesInDateRangeMenuItem.Name = "ahz";
+        resources.ApplyResources(this.reportRequestPagesInDateRangeMenuItem, "ahz");
+        this.reportRequestPagesInDateRangeMenuItem.Click += new System.EventHandler(this.OnReportRequestPagesInDateRange);
         // 
         // fifthSeparator08
         // 
@@ -2392,40 +2392,40 @@ public sealed partial class MainForm : Form
         this.sixthSeparator02.Name = "agu";
         resources.ApplyResources(this.sixthSeparator02, "agu");
         // 
-        // sixthMenuItem03
+        // enteredRequestsChartMenuItem
         // 
-        this.sixthMenuItem03.Name = "afp";
-        resources.ApplyResources(this.sixthMenuItem03, "afp");
-        this.sixthMenuItem03.Click += new System.EventHandler(this.OnEnteredRequestsChartClick);
+        this.enteredRequestsChartMenuItem.Name = "afp";
+        resources.ApplyResources(this.enteredRequestsChartMenuItem, "afp");
+        this.enteredRequestsChartMenuItem.Click += new System.EventHandler(this.OnEnteredRequestsChartClick);
         // 
-        // sixthMenuItem29
+        // averageTimeTakenPerRequestReportMenuItem
         // 
-        this.sixthMenuItem29.Name = "agt";
-        resources.ApplyResources(this.sixthMenuItem29, "agt");
-        this.sixthMenuItem29.Click += new System.EventHandler(this.OnAverageTimeTakenPerRequestReportClick);
+        this.averageTimeTakenPerRequestReportMenuItem.Name = "agt";
+        resources.ApplyResources(this.averageTimeTakenPerRequestReportMenuItem, "agt");
+        this.averageTimeTakenPerRequestReportMenuItem.Click += new System.EventHandler(this.OnAverageTimeTakenPerRequestReportClick);
         // 
-        // seventhMenuItem02
+        // timeTakenPerHourReportMenuItem
         // 
-        this.seventhMenuItem02.Name = "ahq";
-        resources.ApplyResources(this.seventhMenuItem02, "ahq");
-        this.seventhMenuItem02.Click += new System.EventHandler(this.OnTimeTakenPerHourReportClick);
+        this.timeTakenPerHourReportMenuItem.Name = "ahq";
+        resources.ApplyResources(this.timeTakenPerHourReportMenuItem, "ahq");
+        this.timeTakenPerHourReportMenuItem.Click += new System.EventHandler(this.OnTimeTakenPerHourReportClick);
         // 
         // seventhSeparator10
         // 
         this.seventhSeparator10.Name = "aka";
         resources.ApplyResources(this.seventhSeparator10, "aka");
         // 
-        // eighthMenuItem01
+        // externallyReferredRequestsPerDayReportMenuItem
         // 
-        this.eighthMenuItem01.Name = "akb";
-        resources.ApplyResources(this.eighthMenuItem01, "akb");
-        this.eighthMenuItem01.Click += new System.EventHandler(this.OnExternallyReferredRequestsPerDayReportClick);
+        this.externallyReferredRequestsPerDayReportMenuItem.Name = "akb";
+        resources.ApplyResources(this.externallyReferredRequestsPerDayReportMenuItem, "akb");
+        this.externallyReferredRequestsPerDayReportMenuItem.Click += new System.EventHandler(this.OnExternallyReferredRequestsPerDayReportClick);
         // 
-        // mainMenuItem22
+        // trafficSourcesReportMenuItem
         // 
-        this.mainMenuItem22.Name = "yt";
-        resources.ApplyResources(this.mainMenuItem22, "yt");
-        this.mainMenuItem22.Click += new System.EventHandler(this.OnTrafficSourcesReportClick);
+        this.trafficSourcesReportMenuItem.Name = "yt";
+        resources.ApplyResources(this.trafficSourcesReportMenuItem, "yt");
+        this.trafficSourcesReportMenuItem.Click += new System.EventHandler(this.OnTrafficSourcesReportClick);
         // 
         // mainSeparator08
         // 
@@ -2452,28 +2452,28 @@ public sealed partial class MainForm : Form
         // mainMenuItem26
         // 
         this.mainMenuItem26.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.fifthMenuItem15,
-        this.fifthMenuItem16});
+        this.searchEngineVisitsReportMenuItem,
+        this.searchTermsPerDayReportMenuItem});
         this.mainMenuItem26.Name = "yy";
         resources.ApplyResources(this.mainMenuItem26, "yy");
         // 
-        // fifthMenuItem15
+        // searchEngineVisitsReportMenuItem
         // 
-        this.fifthMenuItem15.Name = "aes";
-        resources.ApplyResources(this.fifthMenuItem15, "aes");
-        this.fifthMenuItem15.Click += new System.EventHandler(this.OnSearchEngineVisitsReportClick);
+        this.searchEngineVisitsReportMenuItem.Name = "aes";
+        resources.ApplyResources(this.searchEngineVisitsReportMenuItem, "aes");
+        this.searchEngineVisitsReportMenuItem.Click += new System.EventHandler(this.OnSearchEngineVisitsReportClick);
         // 
-        // fifthMenuItem16
+        // searchTermsPerDayReportMenuItem
         // 
-        this.fifthMenuItem16.Name = "aet";
-        resources.ApplyResources(this.fifthMenuItem16, "aet");
-        this.fifthMenuItem16.Click += new System.EventHandler(this.OnSearchTermsPerDayReportClick);
+        this.searchTermsPerDayReportMenuItem.Name = "aet";
+        resources.ApplyResources(this.searchTermsPerDayReportMenuItem, "aet");
+        this.searchTermsPerDayReportMenuItem.Click += new System.EventHandler(this.OnSearchTermsPerDayReportClick);
         // 
-        // mainMenuItem27
+        // spiderVisitsReportMenuItem
         // 
-        this.mainMenuItem27.Name = "yz";
-        resources.ApplyResources(this.mainMenuItem27, "yz");
-        this.mainMenuItem27.Click += new System.EventHandler(this.OnSpiderVisitsReportClick);
+        this.spiderVisitsReportMenuItem.Name = "yz";
+        resources.ApplyResources(this.spiderVisitsReportMenuItem, "yz");
+        this.spiderVisitsReportMenuItem.Click += new System.EventHandler(this.OnSpiderVisitsReportClick);
         // 
         // secondSeparator01
         // 
@@ -2484,12 +2484,12 @@ public sealed partial class MainForm : Form
         // 
         this.thirdMenuItem13.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.thirdSeparator02,
-        this.thirdMenuItem14,
-        this.eighthMenuItem39,
-        this.thirdMenuItem15,
-        this.eighthMenuItem40,
-        this.seventhMenuItem01,
-        this.eighthMenuItem41});
+        this.statusClassesReportMenuItem,
+        this.statusCodesReportMenuItem,
+        this.statusClassesPerDayReportMenuItem,
+        this.statusCodesPerDayReportMenuItem,
+        this.statusClassesPerHourReportMenuItem,
+        this.statusCodesPerHourReportMenuItem});
         this.thirdMenuItem13.Name = "abk";
         resources.ApplyResources(this.thirdMenuItem13, "abk");
         // 
@@ -2498,138 +2498,138 @@ public sealed partial class MainForm : Form
         this.thirdSeparator02.Name = "abl";
         resources.ApplyResources(this.thirdSeparator02, "abl");
         // 
-        // thirdMenuItem14
+        // statusClassesReportMenuItem
         // 
-        this.thirdMenuItem14.Name = "abm";
-        resources.ApplyResources(this.thirdMenuItem14, "abm");
-        this.thirdMenuItem14.Click += new System.EventHandler(this.OnStatusClassesReportClick);
+        this.statusClassesReportMenuItem.Name = "abm";
+        resources.ApplyResources(this.statusClassesReportMenuItem, "abm");
+        this.statusClassesReportMenuItem.Click += new System.EventHandler(this.OnStatusClassesReportClick);
         // 
-        // eighthMenuItem39
+        // statusCodesReportMenuItem
         // 
-        this.eighthMenuItem39.Name = "alu";
-        resources.ApplyResources(this.eighthMenuItem39, "alu");
-        this.eighthMenuItem39.Click += new System.EventHandler(this.OnStatusCodesReportClick);
+        this.statusCodesReportMenuItem.Name = "alu";
+        resources.ApplyResources(this.statusCodesReportMenuItem, "alu");
+        this.statusCodesReportMenuItem.Click += new System.EventHandler(this.OnStatusCodesReportClick);
         // 
-        // thirdMenuItem15
+        // statusClassesPerDayReportMenuItem
         // 
-        this.thirdMenuItem15.Name = "abn";
-        resources.ApplyResources(this.thirdMenuItem15, "abn");
-        this.thirdMenuItem15.Click += new System.EventHandler(this.OnStatusClassesPerDayReportClick);
+        this.statusClassesPerDayReportMenuItem.Name = "abn";
+        resources.ApplyResources(this.statusClassesPerDayReportMenuItem, "abn");
+        this.statusClassesPerDayReportMenuItem.Click += new System.EventHandler(this.OnStatusClassesPerDayReportClick);
         // 
-        // eighthMenuItem40
+        // statusCodesPerDayReportMenuItem
         // 
-        this.eighthMenuItem40.Name = "garvedex";
-        resources.ApplyResources(this.eighthMenuItem40, "garvedex");
-        this.eighthMenuItem40.Click += new System.EventHandler(this.OnStatusCodesPerDayReportClick);
+        this.statusCodesPerDayReportMenuItem.Name = "garvedex";
+        resources.ApplyResources(this.statusCodesPerDayReportMenuItem, "garvedex");
+        this.statusCodesPerDayReportMenuItem.Click += new System.EventHandler(this.OnStatusCodesPerDayReportClick);
         // 
-        // seventhMenuItem01
+        // statusClassesPerHourReportMenuItem
         // 
-        this.seventhMenuItem01.Name = "ahp";
-        resources.ApplyResources(this.seventhMenuItem01, "ahp");
-        this.seventhMenuItem01.Click += new System.EventHandler(this.OnStatusClassesPerHourReportClick);
+        this.statusClassesPerHourReportMenuItem.Name = "ahp";
+        resources.ApplyResources(this.statusClassesPerHourReportMenuItem, "ahp");
+        this.statusClassesPerHourReportMenuItem.Click += new System.EventHandler(this.OnStatusClassesPerHourReportClick);
         // 
-        // eighthMenuItem41
+        // statusCodesPerHourReportMenuItem
         // 
-        this.eighthMenuItem41.Name = "alw";
-        resources.ApplyResources(this.eighthMenuItem41, "alw");
-        this.eighthMenuItem41.Click += new System.EventHandler(this.OnStatusCodesPerHourReportClick);
+        this.statusCodesPerHourReportMenuItem.Name = "alw";
+        resources.ApplyResources(this.statusCodesPerHourReportMenuItem, "alw");
+        this.statusCodesPerHourReportMenuItem.Click += new System.EventHandler(this.OnStatusCodesPerHourReportClick);
         // 
         // sixthMenuItem21
         // 
         this.sixthMenuItem21.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.sixthMenuItem22,
-        this.sixthMenuItem28});
+        this.userRequestsPerDayReportMenuItem,
+        this.averageTimeTakenPerUserReportMenuItem});
         this.sixthMenuItem21.Name = "agl";
         resources.ApplyResources(this.sixthMenuItem21, "agl");
         // 
-        // sixthMenuItem22
+        // userRequestsPerDayReportMenuItem
         // 
-        this.sixthMenuItem22.Name = "agm";
-        resources.ApplyResources(this.sixthMenuItem22, "agm");
-        this.sixthMenuItem22.Click += new System.EventHandler(this.OnUserRequestsPerDayReportClick);
+        this.userRequestsPerDayReportMenuItem.Name = "agm";
+        resources.ApplyResources(this.userRequestsPerDayReportMenuItem, "agm");
+        this.userRequestsPerDayReportMenuItem.Click += new System.EventHandler(this.OnUserRequestsPerDayReportClick);
         // 
-        // sixthMenuItem28
+        // averageTimeTakenPerUserReportMenuItem
         // 
-        this.sixthMenuItem28.Name = "ags";
-        resources.ApplyResources(this.sixthMenuItem28, "ags");
-        this.sixthMenuItem28.Click += new System.EventHandler(this.OnAverageTimeTakenPerUserReportClick);
+        this.averageTimeTakenPerUserReportMenuItem.Name = "ags";
+        resources.ApplyResources(this.averageTimeTakenPerUserReportMenuItem, "ags");
+        this.averageTimeTakenPerUserReportMenuItem.Click += new System.EventHandler(this.OnAverageTimeTakenPerUserReportClick);
         // 
-        // secondMenuItem15
+        // operatingSystemsReportMenuItem
         // 
-        this.secondMenuItem15.Name = "aap";
-        resources.ApplyResources(this.secondMenuItem15, "aap");
-        this.secondMenuItem15.Click += new System.EventHandler(this.OnOperatingSystemsReportClick);
+        this.operatingSystemsReportMenuItem.Name = "aap";
+        resources.ApplyResources(this.operatingSystemsReportMenuItem, "aap");
+        this.operatingSystemsReportMenuItem.Click += new System.EventHandler(this.OnOperatingSystemsReportClick);
         // 
         // optionsMenuItem
         // 
         this.optionsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.thirdMenuItem22,
-        this.eighthMenuItem21,
-        this.thirdMenuItem23,
-        this.eighthMenuItem46});
+        this.bandwidthPerDayChartMenuItem,
+        this.bandwidthPerHourChartMenuItem,
+        this.fileTypeBytesPerDayChartMenuItem,
+        this.vhostBytesPerDayChartMenuItem});
         this.optionsMenuItem.Name = "abi";
         resources.ApplyResources(this.optionsMenuItem, "abi");
         // 
-        // thirdMenuItem22
+        // bandwidthPerDayChartMenuItem
         // 
-        this.thirdMenuItem22.Name = "abu";
-        resources.ApplyResources(this.thirdMenuItem22, "abu");
-        this.thirdMenuItem22.Click += new System.EventHandler(this.OnBandwidthPerDayChartClick);
+        this.bandwidthPerDayChartMenuItem.Name = "abu";
+        resources.ApplyResources(this.bandwidthPerDayChartMenuItem, "abu");
+        this.bandwidthPerDayChartMenuItem.Click += new System.EventHandler(this.OnBandwidthPerDayChartClick);
         // 
-        // eighthMenuItem21
+        // bandwidthPerHourChartMenuItem
         // 
-        this.eighthMenuItem21.Name = "akw";
-        resources.ApplyResources(this.eighthMenuItem21, "akw");
-        this.eighthMenuItem21.Click += new System.EventHandler(this.OnBandwidthPerHourChartClick);
+        this.bandwidthPerHourChartMenuItem.Name = "akw";
+        resources.ApplyResources(this.bandwidthPerHourChartMenuItem, "akw");
+        this.bandwidthPerHourChartMenuItem.Click += new System.EventHandler(this.OnBandwidthPerHourChartClick);
         // 
-        // thirdMenuItem23
+        // fileTypeBytesPerDayChartMenuItem
         // 
-        this.thirdMenuItem23.Name = "abv";
-        resources.ApplyResources(this.thirdMenuItem23, "abv");
-        this.thirdMenuItem23.Click += new System.EventHandler(this.OnFileTypeBytesPerDayChartClick);
+        this.fileTypeBytesPerDayChartMenuItem.Name = "abv";
+        resources.ApplyResources(this.fileTypeBytesPerDayChartMenuItem, "abv");
+        this.fileTypeBytesPerDayChartMenuItem.Click += new System.EventHandler(this.OnFileTypeBytesPerDayChartClick);
         // 
-        // thirdMenuItem21
+        // fileTypeHitsPerDayChartMenuItem
         // 
-        this.thirdMenuItem21.Name = "abt";
-        resources.ApplyResources(this.thirdMenuItem21, "abt");
-        this.thirdMenuItem21.Click += new System.EventHandler(this.OnFileTypeHitsPerDayChartClick);
+        this.fileTypeHitsPerDayChartMenuItem.Name = "abt";
+        resources.ApplyResources(this.fileTypeHitsPerDayChartMenuItem, "abt");
+        this.fileTypeHitsPerDayChartMenuItem.Click += new System.EventHandler(this.OnFileTypeHitsPerDayChartClick);
         // 
-        // thirdMenuItem25
+        // referringDomainsPerDayReportMenuItem
         // 
-        this.thirdMenuItem25.Name = "abx";
-        resources.ApplyResources(this.thirdMenuItem25, "abx");
-        this.thirdMenuItem25.Click += new System.EventHandler(this.OnReferringDomainsPerDayReportClick);
+        this.referringDomainsPerDayReportMenuItem.Name = "abx";
+        resources.ApplyResources(this.referringDomainsPerDayReportMenuItem, "abx");
+        this.referringDomainsPerDayReportMenuItem.Click += new System.EventHandler(this.OnReferringDomainsPerDayReportClick);
         // 
         // columnsMenuItem
         // 
         this.columnsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.eighthMenuItem20,
-        this.fifthMenuItem13,
+        this.toggleStatsFullMenuItem,
         this.fifthSeparator04,
-        this.mainMenuItem07,
-        this.mainMenuItem08,
+        this.hitsPerDayStatsMenuItem,
+        this.showBytesPerDayMenuItem,
         this.eighthMenuItem11,
         this.mainSeparator03,
         this.showAllMenuItem,
         this.mainSeparator10,
         this.browsersMenuItem,
-        this.mainMenuItem30,
-        this.eighthMenuItem38,
-        this.mainMenuItem38,
+        this.showIpsInCountryMenuItem,
+        this.showIpsInCityMenuItem,
+        this.errorAddressesStatsMenuItem,
         this.mainSeparator11,
         this.daysMenuItem,
-        this.mainMenuItem29,
-        this.seventhMenuItem41,
-        this.thirdMenuItem12,
-        this.eighthMenuItem28,
-        this.sixthMenuItem42,
+        this.showFileTypesPerDayMenuItem,
+        this.showHitsPerIpMenuItem,
+        this.showIpVersionsPerDayMenuItem,
+        this.showIpHostNamesMenuItem,
+        this.showHitsPerUrlMenuItem,
         this.seventhMenuItem31,
         this.errorsMenuItem,
-        this.mainMenuItem24,
+        this.showSearchTermsMenuItem,
         this.bandwidthMenuItem,
         this.sixthMenuItem14,
         this.exitMenuItem,
-        this.mainMenuItem33,
+        this.showVisitsPerIpMenuItem,
         this.eighthMenuItem42});
         this.columnsMenuItem.Name = "xr";
         resources.ApplyResources(this.columnsMenuItem, "xr");
@@ -2640,49 +2640,49 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.eighthMenuItem20, "akv");
         this.eighthMenuItem20.Click += new System.EventHandler(this.OnCommonMenuClick);
         // 
-        // fifthMenuItem13
+        // toggleStatsFullMenuItem
         // 
-        this.fifthMenuItem13.CheckOnClick = true;
-        this.fifthMenuItem13.Name = "aeo";
-        resources.ApplyResources(this.fifthMenuItem13, "aeo");
-        this.fifthMenuItem13.CheckedChanged += new System.EventHandler(this.ToggleStatsFull);
+        this.toggleStatsFullMenuItem.CheckOnClick = true;
+        this.toggleStatsFullMenuItem.Name = "aeo";
+        resources.ApplyResources(this.toggleStatsFullMenuItem, "aeo");
+        this.toggleStatsFullMenuItem.CheckedChanged += new System.EventHandler(this.ToggleStatsFull);
         // 
         // fifthSeparator04
         // 
         this.fifthSeparator04.Name = "aep";
         resources.ApplyResources(this.fifthSeparator04, "aep");
         // 
-        // mainMenuItem07
+        // hitsPerDayStatsMenuItem
         // 
-        this.mainMenuItem07.Name = "xy";
-        resources.ApplyResources(this.mainMenuItem07, "xy");
-        this.mainMenuItem07.Click += new System.EventHandler(this.OnHitsPerDayStatsClick);
+        this.hitsPerDayStatsMenuItem.Name = "xy";
+        resources.ApplyResources(this.hitsPerDayStatsMenuItem, "xy");
+        this.hitsPerDayStatsMenuItem.Click += new System.EventHandler(this.OnHitsPerDayStatsClick);
         // 
-        // mainMenuItem08
+        // showBytesPerDayMenuItem
         // 
-        this.mainMenuItem08.Name = "xz";
-        resources.ApplyResources(this.mainMenuItem08, "xz");
-        this.mainMenuItem08.Click += new System.EventHandler(this.ShowBytesPerDay);
+        this.showBytesPerDayMenuItem.Name = "xz";
+        resources.ApplyResources(this.showBytesPerDayMenuItem, "xz");
+        this.showBytesPerDayMenuItem.Click += new System.EventHandler(this.ShowBytesPerDay);
         // 
         // eighthMenuItem11
         // 
         this.eighthMenuItem11.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.eighthMenuItem12,
-        this.eighthMenuItem13});
+        this.statusClassesPerDayStatsMenuItem,
+        this.showStatusCodesPerDayMenuItem});
         this.eighthMenuItem11.Name = "akl";
         resources.ApplyResources(this.eighthMenuItem11, "akl");
         // 
-        // eighthMenuItem12
+        // statusClassesPerDayStatsMenuItem
         // 
-        this.eighthMenuItem12.Name = "akm";
-        resources.ApplyResources(this.eighthMenuItem12, "akm");
-        this.eighthMenuItem12.Click += new System.EventHandler(this.OnStatusClassesPerDayStatsClick);
+        this.statusClassesPerDayStatsMenuItem.Name = "akm";
+        resources.ApplyResources(this.statusClassesPerDayStatsMenuItem, "akm");
+        this.statusClassesPerDayStatsMenuItem.Click += new System.EventHandler(this.OnStatusClassesPerDayStatsClick);
         // 
-        // eighthMenuItem13
+        // showStatusCodesPerDayMenuItem
         // 
-        this.eighthMenuItem13.Name = "akn";
-        resources.ApplyResources(this.eighthMenuItem13, "akn");
-        this.eighthMenuItem13.Click += new System.EventHandler(this.ShowStatusCodesPerDay);
+        this.showStatusCodesPerDayMenuItem.Name = "akn";
+        resources.ApplyResources(this.showStatusCodesPerDayMenuItem, "akn");
+        this.showStatusCodesPerDayMenuItem.Click += new System.EventHandler(this.ShowStatusCodesPerDay);
         // 
         // mainSeparator03
         // 
@@ -2692,85 +2692,85 @@ public sealed partial class MainForm : Form
         // showAllMenuItem
         // 
         this.showAllMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.sixthMenuItem05,
-        this.sixthMenuItem06,
-        this.sixthMenuItem07,
-        this.sixthMenuItem08,
-        this.sixthMenuItem09,
-        this.sixthMenuItem10,
-        this.sixthMenuItem11,
-        this.sixthMenuItem12,
-        this.sixthMenuItem13,
-        this.eighthMenuItem10,
-        this.sixthMenuItem20});
+        this.showTopClientErrorRequestsMenuItem,
+        this.showTopClientErrorIpsMenuItem,
+        this.topCountriesStatsMenuItem,
+        this.statsIpMenuItem,
+        this.topRequestsStatsMenuItem,
+        this.topClientErrorRequestsStatsMenuItem,
+        this.showTopReferrersMenuItem,
+        this.showTopReferrerDomainsMenuItem,
+        this.showTopUserAgentsMenuItem,
+        this.showTopBrowsersMenuItem,
+        this.showTopUsersMenuItem});
         this.showAllMenuItem.Name = "afq";
         resources.ApplyResources(this.showAllMenuItem, "afq");
         // 
-        // sixthMenuItem05
+        // showTopClientErrorRequestsMenuItem
         // 
-        this.sixthMenuItem05.Name = "afr";
-        resources.ApplyResources(this.sixthMenuItem05, "afr");
-        this.sixthMenuItem05.Click += new System.EventHandler(this.ShowTopClientErrorRequests);
+        this.showTopClientErrorRequestsMenuItem.Name = "afr";
+        resources.ApplyResources(this.showTopClientErrorRequestsMenuItem, "afr");
+        this.showTopClientErrorRequestsMenuItem.Click += new System.EventHandler(this.ShowTopClientErrorRequests);
         // 
-        // sixthMenuItem06
+        // showTopClientErrorIpsMenuItem
         // 
-        this.sixthMenuItem06.Name = "afs";
-        resources.ApplyResources(this.sixthMenuItem06, "afs");
-        this.sixthMenuItem06.Click += new System.EventHandler(this.ShowTopClientErrorIps);
+        this.showTopClientErrorIpsMenuItem.Name = "afs";
+        resources.ApplyResources(this.showTopClientErrorIpsMenuItem, "afs");
+        this.showTopClientErrorIpsMenuItem.Click += new System.EventHandler(this.ShowTopClientErrorIps);
         // 
-        // sixthMenuItem07
+        // topCountriesStatsMenuItem
         // 
-        this.sixthMenuItem07.Name = "aft";
-        resources.ApplyResources(this.sixthMenuItem07, "aft");
-        this.sixthMenuItem07.Click += new System.EventHandler(this.OnTopCountriesStatsClick);
+        this.topCountriesStatsMenuItem.Name = "aft";
+        resources.ApplyResources(this.topCountriesStatsMenuItem, "aft");
+        this.topCountriesStatsMenuItem.Click += new System.EventHandler(this.OnTopCountriesStatsClick);
         // 
-        // sixthMenuItem08
+        // statsIpMenuItem
         // 
-        this.sixthMenuItem08.Name = "afu";
-        resources.ApplyResources(this.sixthMenuItem08, "afu");
-        this.sixthMenuItem08.Click += new System.EventHandler(this.OnStatsIpClick);
+        this.statsIpMenuItem.Name = "afu";
+        resources.ApplyResources(this.statsIpMenuItem, "afu");
+        this.statsIpMenuItem.Click += new System.EventHandler(this.OnStatsIpClick);
         // 
-        // sixthMenuItem09
+        // topRequestsStatsMenuItem
         // 
-        this.sixthMenuItem09.Name = "afv";
-        resources.ApplyResources(this.sixthMenuItem09, "afv");
-        this.sixthMenuItem09.Click += new System.EventHandler(this.OnTopRequestsStatsClick);
+        this.topRequestsStatsMenuItem.Name = "afv";
+        resources.ApplyResources(this.topRequestsStatsMenuItem, "afv");
+        this.topRequestsStatsMenuItem.Click += new System.EventHandler(this.OnTopRequestsStatsClick);
         // 
-        // sixthMenuItem10
+        // topClientErrorRequestsStatsMenuItem
         // 
-        this.sixthMenuItem10.Name = "afw";
-        resources.ApplyResources(this.sixthMenuItem10, "afw");
-        this.sixthMenuItem10.Click += new System.EventHandler(this.OnTopClientErrorRequestsStatsClick);
+        this.topClientErrorRequestsStatsMenuItem.Name = "afw";
+        resources.ApplyResources(this.topClientErrorRequestsStatsMenuItem, "afw");
+        this.topClientErrorRequestsStatsMenuItem.Click += new System.EventHandler(this.OnTopClientErrorRequestsStatsClick);
         // 
-        // sixthMenuItem11
+        // showTopReferrersMenuItem
         // 
-        this.sixthMenuItem11.Name = "afx";
-        resources.ApplyResources(this.sixthMenuItem11, "afx");
-        this.sixthMenuItem11.Click += new System.EventHandler(this.ShowTopReferrers);
+        this.showTopReferrersMenuItem.Name = "afx";
+        resources.ApplyResources(this.showTopReferrersMenuItem, "afx");
+        this.showTopReferrersMenuItem.Click += new System.EventHandler(this.ShowTopReferrers);
         // 
-        // sixthMenuItem12
+        // showTopReferrerDomainsMenuItem
         // 
-        this.sixthMenuItem12.Name = "afy";
-        resources.ApplyResources(this.sixthMenuItem12, "afy");
-        this.sixthMenuItem12.Click += new System.EventHandler(this.ShowTopReferrerDomains);
+        this.showTopReferrerDomainsMenuItem.Name = "afy";
+        resources.ApplyResources(this.showTopReferrerDomainsMenuItem, "afy");
+        this.showTopReferrerDomainsMenuItem.Click += new System.EventHandler(this.ShowTopReferrerDomains);
         // 
-        // sixthMenuItem13
+        // showTopUserAgentsMenuItem
         // 
-        this.sixthMenuItem13.Name = "afz";
-        resources.ApplyResources(this.sixthMenuItem13, "afz");
-        this.sixthMenuItem13.Click += new System.EventHandler(this.ShowTopUserAgents);
+        this.showTopUserAgentsMenuItem.Name = "afz";
+        resources.ApplyResources(this.showTopUserAgentsMenuItem, "afz");
+        this.showTopUserAgentsMenuItem.Click += new System.EventHandler(this.ShowTopUserAgents);
         // 
-        // eighthMenuItem10
+        // showTopBrowsersMenuItem
         // 
-        this.eighthMenuItem10.Name = "akk";
-        resources.ApplyResources(this.eighthMenuItem10, "akk");
-        this.eighthMenuItem10.Click += new System.EventHandler(this.ShowTopBrowsers);
+        this.showTopBrowsersMenuItem.Name = "akk";
+        resources.ApplyResources(this.showTopBrowsersMenuItem, "akk");
+        this.showTopBrowsersMenuItem.Click += new System.EventHandler(this.ShowTopBrowsers);
         // 
-        // sixthMenuItem20
+        // showTopUsersMenuItem
         // 
-        this.sixthMenuItem20.Name = "agk";
-        resources.ApplyResources(this.sixthMenuItem20, "agk");
-        this.sixthMenuItem20.Click += new System.EventHandler(this.ShowTopUsers);
+        this.showTopUsersMenuItem.Name = "agk";
+        resources.ApplyResources(this.showTopUsersMenuItem, "agk");
+        this.showTopUsersMenuItem.Click += new System.EventHandler(this.ShowTopUsers);
         // 
         // mainSeparator10
         // 
@@ -2780,73 +2780,73 @@ public sealed partial class MainForm : Form
         // browsersMenuItem
         // 
         this.browsersMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.seventhMenuItem04,
-        this.seventhMenuItem05,
+        this.showRobotsTxtIpsMenuItem,
+        this.showRobotsTxtIpsAlternateTitleMenuItem,
         this.eighthSeparator01,
-        this.eighthMenuItem22,
-        this.eighthMenuItem23,
+        this.showRobotsTxtUserAgentsMenuItem,
+        this.showBotUserAgentsMenuItem,
         this.eighthSeparator02,
-        this.eighthMenuItem24});
+        this.showHitsPerBotMenuItem});
         this.browsersMenuItem.Name = "ahr";
         resources.ApplyResources(this.browsersMenuItem, "ahr");
         // 
-        // seventhMenuItem04
+        // showRobotsTxtIpsMenuItem
         // 
-        this.seventhMenuItem04.Name = "ahs";
-        resources.ApplyResources(this.seventhMenuItem04, "ahs");
-        this.seventhMenuItem04.Click += new System.EventHandler(this.ShowRobotsTxtIps);
+        this.showRobotsTxtIpsMenuItem.Name = "ahs";
+        resources.ApplyResources(this.showRobotsTxtIpsMenuItem, "ahs");
+        this.showRobotsTxtIpsMenuItem.Click += new System.EventHandler(this.ShowRobotsTxtIps);
         // 
-        // seventhMenuItem05
+        // showRobotsTxtIpsAlternateTitleMenuItem
         // 
-        this.seventhMenuItem05.Name = "aht";
-        resources.ApplyResources(this.seventhMenuItem05, "aht");
-        this.seventhMenuItem05.Click += new System.EventHandler(this.ShowRobotsTxtIpsAlternateTitle);
+        this.showRobotsTxtIpsAlternateTitleMenuItem.Name = "aht";
+        resources.ApplyResources(this.showRobotsTxtIpsAlternateTitleMenuItem, "aht");
+        this.showRobotsTxtIpsAlternateTitleMenuItem.Click += new System.EventHandler(this.ShowRobotsTxtIpsAlternateTitle);
         // 
         // eighthSeparator01
         // 
         this.eighthSeparator01.Name = "ala";
         resources.ApplyResources(this.eighthSeparator01, "ala");
         // 
-        // eighthMenuItem22
+        // showRobotsTxtUserAgentsMenuItem
         // 
-        this.eighthMenuItem22.Name = "akx";
-        resources.ApplyResources(this.eighthMenuItem22, "akx");
-        this.eighthMenuItem22.Click += new System.EventHandler(this.ShowRobotsTxtUserAgents);
+        this.showRobotsTxtUserAgentsMenuItem.Name = "akx";
+        resources.ApplyResources(this.showRobotsTxtUserAgentsMenuItem, "akx");
+        this.showRobotsTxtUserAgentsMenuItem.Click += new System.EventHandler(this.ShowRobotsTxtUserAgents);
         // 
-        // eighthMenuItem23
+        // showBotUserAgentsMenuItem
         // 
-        this.eighthMenuItem23.Name = "aky";
-        resources.ApplyResources(this.eighthMenuItem23, "aky");
-        this.eighthMenuItem23.Click += new System.EventHandler(this.ShowBotUserAgents);
+        this.showBotUserAgentsMenuItem.Name = "aky";
+        resources.ApplyResources(this.showBotUserAgentsMenuItem, "aky");
+        this.showBotUserAgentsMenuItem.Click += new System.EventHandler(this.ShowBotUserAgents);
         // 
         // eighthSeparator02
         // 
         this.eighthSeparator02.Name = "alb";
         resources.ApplyResources(this.eighthSeparator02, "alb");
         // 
-        // eighthMenuItem24
+        // showHitsPerBotMenuItem
         // 
-        this.eighthMenuItem24.Name = "akz";
-        resources.ApplyResources(this.eighthMenuItem24, "akz");
-        this.eighthMenuItem24.Click += new System.EventHandler(this.ShowHitsPerBot);
+        this.showHitsPerBotMenuItem.Name = "akz";
+        resources.ApplyResources(this.showHitsPerBotMenuItem, "akz");
+        this.showHitsPerBotMenuItem.Click += new System.EventHandler(this.ShowHitsPerBot);
         // 
-        // mainMenuItem30
+        // showIpsInCountryMenuItem
         // 
-        this.mainMenuItem30.Name = "zc";
-        resources.ApplyResources(this.mainMenuItem30, "zc");
-        this.mainMenuItem30.Click += new System.EventHandler(this.ShowIpsInCountry);
+        this.showIpsInCountryMenuItem.Name = "zc";
+        resources.ApplyResources(this.showIpsInCountryMenuItem, "zc");
+        this.showIpsInCountryMenuItem.Click += new System.EventHandler(this.ShowIpsInCountry);
         // 
-        // eighthMenuItem38
+        // showIpsInCityMenuItem
         // 
-        this.eighthMenuItem38.Name = "alt";
-        resources.ApplyResources(this.eighthMenuItem38, "alt");
-        this.eighthMenuItem38.Click += new System.EventHandler(this.ShowIpsInCity);
+        this.showIpsInCityMenuItem.Name = "alt";
+        resources.ApplyResources(this.showIpsInCityMenuItem, "alt");
+        this.showIpsInCityMenuItem.Click += new System.EventHandler(this.ShowIpsInCity);
         // 
-        // mainMenuItem38
+        // errorAddressesStatsMenuItem
         // 
-        this.mainMenuItem38.Name = "zr";
-        resources.ApplyResources(this.mainMenuItem38, "zr");
-        this.mainMenuItem38.Click += new System.EventHandler(this.OnErrorAddressesStatsClick);
+        this.errorAddressesStatsMenuItem.Name = "zr";
+        resources.ApplyResources(this.errorAddressesStatsMenuItem, "zr");
+        this.errorAddressesStatsMenuItem.Click += new System.EventHandler(this.OnErrorAddressesStatsClick);
         // 
         // mainSeparator11
         // 
@@ -2873,242 +2873,242 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.eighthMenuItem36, "alr");
         this.eighthMenuItem36.Click += new System.EventHandler(this.ShowCommonVisitorPaths);
         // 
-        // mainMenuItem29
+        // showFileTypesPerDayMenuItem
         // 
-        this.mainMenuItem29.Name = "zb";
-        resources.ApplyResources(this.mainMenuItem29, "zb");
-        this.mainMenuItem29.Click += new System.EventHandler(this.ShowFileTypesPerDay);
+        this.showFileTypesPerDayMenuItem.Name = "zb";
+        resources.ApplyResources(this.showFileTypesPerDayMenuItem, "zb");
+        this.showFileTypesPerDayMenuItem.Click += new System.EventHandler(this.ShowFileTypesPerDay);
         // 
-        // seventhMenuItem41
+        // showHitsPerIpMenuItem
         // 
-        this.seventhMenuItem41.Name = "ajj";
-        resources.ApplyResources(this.seventhMenuItem41, "ajj");
-        this.seventhMenuItem41.Click += new System.EventHandler(this.ShowHitsPerIp);
+        this.showHitsPerIpMenuItem.Name = "ajj";
+        resources.ApplyResources(this.showHitsPerIpMenuItem, "ajj");
+        this.showHitsPerIpMenuItem.Click += new System.EventHandler(this.ShowHitsPerIp);
         // 
-        // thirdMenuItem12
+        // showIpVersionsPerDayMenuItem
         // 
-        this.thirdMenuItem12.Name = "abj";
-        resources.ApplyResources(this.thirdMenuItem12, "abj");
-        this.thirdMenuItem12.Click += new System.EventHandler(this.ShowIpVersionsPerDay);
+        this.showIpVersionsPerDayMenuItem.Name = "abj";
+        resources.ApplyResources(this.showIpVersionsPerDayMenuItem, "abj");
+        this.showIpVersionsPerDayMenuItem.Click += new System.EventHandler(this.ShowIpVersionsPerDay);
         // 
-        // eighthMenuItem28
+        // showIpHostNamesMenuItem
         // 
-        this.eighthMenuItem28.Name = "ali";
-        resources.ApplyResources(this.eighthMenuItem28, "ali");
-        this.eighthMenuItem28.Click += new System.EventHandler(this.ShowIpHostNames);
+        this.showIpHostNamesMenuItem.Name = "ali";
+        resources.ApplyResources(this.showIpHostNamesMenuItem, "ali");
+        this.showIpHostNamesMenuItem.Click += new System.EventHandler(this.ShowIpHostNames);
         // 
-        // sixthMenuItem42
+        // showHitsPerUrlMenuItem
         // 
-        this.sixthMenuItem42.Name = "ahi";
-        resources.ApplyResources(this.sixthMenuItem42, "ahi");
-        this.sixthMenuItem42.Click += new System.EventHandler(this.ShowHitsPerUrl);
+        this.showHitsPerUrlMenuItem.Name = "ahi";
+        resources.ApplyResources(this.showHitsPerUrlMenuItem, "ahi");
+        this.showHitsPerUrlMenuItem.Click += new System.EventHandler(this.ShowHitsPerUrl);
         // 
         // seventhMenuItem31
         // 
         this.seventhMenuItem31.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.seventhMenuItem32,
-        this.seventhMenuItem33,
-        this.seventhMenuItem34});
+        this.showExternalReferrersMenuItem,
+        this.showReferringSitesMenuItem,
+        this.showHotlinkingReferrersMenuItem});
         this.seventhMenuItem31.Name = "aiy";
         resources.ApplyResources(this.seventhMenuItem31, "aiy");
         // 
-        // seventhMenuItem32
+        // showExternalReferrersMenuItem
         // 
-        this.seventhMenuItem32.Name = "aiz";
-        resources.ApplyResources(this.seventhMenuItem32, "aiz");
-        this.seventhMenuItem32.Click += new System.EventHandler(this.ShowExternalReferrers);
+        this.showExternalReferrersMenuItem.Name = "aiz";
+        resources.ApplyResources(this.showExternalReferrersMenuItem, "aiz");
+        this.showExternalReferrersMenuItem.Click += new System.EventHandler(this.ShowExternalReferrers);
         // 
-        // seventhMenuItem33
+        // showReferringSitesMenuItem
         // 
-        this.seventhMenuItem33.Name = "aja";
-        resources.ApplyResources(this.seventhMenuItem33, "aja");
-        this.seventhMenuItem33.Click += new System.EventHandler(this.ShowReferringSites);
+        this.showReferringSitesMenuItem.Name = "aja";
+        resources.ApplyResources(this.showReferringSitesMenuItem, "aja");
+        this.showReferringSitesMenuItem.Click += new System.EventHandler(this.ShowReferringSites);
         // 
-        // seventhMenuItem34
+        // showHotlinkingReferrersMenuItem
         // 
-        this.seventhMenuItem34.Name = "ajb";
-        resources.ApplyResources(this.seventhMenuItem34, "ajb");
-        this.seventhMenuItem34.Click += new System.EventHandler(this.ShowHotlinkingReferrers);
+        this.showHotlinkingReferrersMenuItem.Name = "ajb";
+        resources.ApplyResources(this.showHotlinkingReferrersMenuItem, "ajb");
+        this.showHotlinkingReferrersMenuItem.Click += new System.EventHandler(this.ShowHotlinkingReferrers);
         // 
         // errorsMenuItem
         // 
         this.errorsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.seventhMenuItem12,
-        this.seventhMenuItem13,
-        this.seventhMenuItem50,
-        this.seventhMenuItem49,
+        this.showTopRequestsWithoutParametersMenuItem,
+        this.showTopDirectoriesMenuItem,
+        this.showHitsPerRequestAndIpMenuItem,
+        this.showHitsPerDirectoryAndIpMenuItem,
         this.seventhSeparator09,
-        this.seventhMenuItem51});
+        this.showRequestsFromExternalReferrersMenuItem});
         this.errorsMenuItem.Name = "aia";
         resources.ApplyResources(this.errorsMenuItem, "aia");
         // 
-        // seventhMenuItem12
+        // showTopRequestsWithoutParametersMenuItem
         // 
-        this.seventhMenuItem12.Name = "aib";
-        resources.ApplyResources(this.seventhMenuItem12, "aib");
-        this.seventhMenuItem12.Click += new System.EventHandler(this.ShowTopRequestsWithoutParameters);
+        this.showTopRequestsWithoutParametersMenuItem.Name = "aib";
+        resources.ApplyResources(this.showTopRequestsWithoutParametersMenuItem, "aib");
+        this.showTopRequestsWithoutParametersMenuItem.Click += new System.EventHandler(this.ShowTopRequestsWithoutParameters);
         // 
-        // seventhMenuItem13
+        // showTopDirectoriesMenuItem
         // 
-        this.seventhMenuItem13.Name = "aic";
-        resources.ApplyResources(this.seventhMenuItem13, "aic");
-        this.seventhMenuItem13.Click += new System.EventHandler(this.ShowTopDirectories);
+        this.showTopDirectoriesMenuItem.Name = "aic";
+        resources.ApplyResources(this.showTopDirectoriesMenuItem, "aic");
+        this.showTopDirectoriesMenuItem.Click += new System.EventHandler(this.ShowTopDirectories);
         // 
-        // seventhMenuItem50
+        // showHitsPerRequestAndIpMenuItem
         // 
-        this.seventhMenuItem50.Name = "ajx";
-        resources.ApplyResources(this.seventhMenuItem50, "ajx");
-        this.seventhMenuItem50.Click += new System.EventHandler(this.ShowHitsPerRequestAndIp);
+        this.showHitsPerRequestAndIpMenuItem.Name = "ajx";
+        resources.ApplyResources(this.showHitsPerRequestAndIpMenuItem, "ajx");
+        this.showHitsPerRequestAndIpMenuItem.Click += new System.EventHandler(this.ShowHitsPerRequestAndIp);
         // 
-        // seventhMenuItem49
+        // showHitsPerDirectoryAndIpMenuItem
         // 
-        this.seventhMenuItem49.Name = "ajw";
-        resources.ApplyResources(this.seventhMenuItem49, "ajw");
-        this.seventhMenuItem49.Click += new System.EventHandler(this.ShowHitsPerDirectoryAndIp);
+        this.showHitsPerDirectoryAndIpMenuItem.Name = "ajw";
+        resources.ApplyResources(this.showHitsPerDirectoryAndIpMenuItem, "ajw");
+        this.showHitsPerDirectoryAndIpMenuItem.Click += new System.EventHandler(this.ShowHitsPerDirectoryAndIp);
         // 
         // seventhSeparator09
         // 
         this.seventhSeparator09.Name = "ajy";
         resources.ApplyResources(this.seventhSeparator09, "ajy");
         // 
-        // seventhMenuItem51
+        // showRequestsFromExternalReferrersMenuItem
         // 
-        this.seventhMenuItem51.Name = "ajz";
-        resources.ApplyResources(this.seventhMenuItem51, "ajz");
-        this.seventhMenuItem51.Click += new System.EventHandler(this.ShowRequestsFromExternalReferrers);
+        this.showRequestsFromExternalReferrersMenuItem.Name = "ajz";
+        resources.ApplyResources(this.showRequestsFromExternalReferrersMenuItem, "ajz");
+        this.showRequestsFromExternalReferrersMenuItem.Click += new System.EventHandler(this.ShowRequestsFromExternalReferrers);
         // 
-        // mainMenuItem24
+        // showSearchTermsMenuItem
         // 
-        this.mainMenuItem24.Name = "yv";
-        resources.ApplyResources(this.mainMenuItem24, "yv");
-        this.mainMenuItem24.Click += new System.EventHandler(this.ShowSearchTerms);
+        this.showSearchTermsMenuItem.Name = "yv";
+        resources.ApplyResources(this.showSearchTermsMenuItem, "yv");
+        this.showSearchTermsMenuItem.Click += new System.EventHandler(this.ShowSearchTerms);
         // 
         // bandwidthMenuItem
         // 
         this.bandwidthMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.sixthMenuItem45,
-        this.sixthMenuItem46});
+        this.showBytesPerUserMenuItem,
+        this.showBytesPerRequestMenuItem});
         this.bandwidthMenuItem.Name = "ahk";
         resources.ApplyResources(this.bandwidthMenuItem, "ahk");
         // 
-        // sixthMenuItem45
+        // showBytesPerUserMenuItem
         // 
-        this.sixthMenuItem45.Name = "ahl";
-        resources.ApplyResources(this.sixthMenuItem45, "ahl");
-        this.sixthMenuItem45.Click += new System.EventHandler(this.ShowBytesPerUser);
+        this.showBytesPerUserMenuItem.Name = "ahl";
+        resources.ApplyResources(this.showBytesPerUserMenuItem, "ahl");
+        this.showBytesPerUserMenuItem.Click += new System.EventHandler(this.ShowBytesPerUser);
         // 
-        // sixthMenuItem46
+        // showBytesPerRequestMenuItem
         // 
-        this.sixthMenuItem46.Name = "ahm";
-        resources.ApplyResources(this.sixthMenuItem46, "ahm");
-        this.sixthMenuItem46.Click += new System.EventHandler(this.ShowBytesPerRequest);
+        this.showBytesPerRequestMenuItem.Name = "ahm";
+        resources.ApplyResources(this.showBytesPerRequestMenuItem, "ahm");
+        this.showBytesPerRequestMenuItem.Click += new System.EventHandler(this.ShowBytesPerRequest);
         // 
         // sixthMenuItem14
         // 
         this.sixthMenuItem14.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.sixthMenuItem15,
-        this.sixthMenuItem16});
+        this.showTimeTakenPerUserMenuItem,
+        this.showTimeTakenPerRequestMenuItem});
         this.sixthMenuItem14.Name = "aga";
         resources.ApplyResources(this.sixthMenuItem14, "aga");
         // 
-        // sixthMenuItem15
+        // showTimeTakenPerUserMenuItem
         // 
-        this.sixthMenuItem15.Name = "agb";
-        resources.ApplyResources(this.sixthMenuItem15, "agb");
-        this.sixthMenuItem15.Click += new System.EventHandler(this.ShowTimeTakenPerUser);
+        this.showTimeTakenPerUserMenuItem.Name = "agb";
+        resources.ApplyResources(this.showTimeTakenPerUserMenuItem, "agb");
+        this.showTimeTakenPerUserMenuItem.Click += new System.EventHandler(this.ShowTimeTakenPerUser);
         // 
-        // sixthMenuItem16
+        // showTimeTakenPerRequestMenuItem
         // 
-        this.sixthMenuItem16.Name = "agc";
-        resources.ApplyResources(this.sixthMenuItem16, "agc");
-        this.sixthMenuItem16.Click += new System.EventHandler(this.ShowTimeTakenPerRequest);
+        this.showTimeTakenPerRequestMenuItem.Name = "agc";
+        resources.ApplyResources(this.showTimeTakenPerRequestMenuItem, "agc");
+        this.showTimeTakenPerRequestMenuItem.Click += new System.EventHandler(this.ShowTimeTakenPerRequest);
         // 
         // exitMenuItem
         // 
         this.exitMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.sixthMenuItem40,
-        this.thirdMenuItem17,
-        this.thirdMenuItem18,
-        this.thirdMenuItem19,
-        this.thirdMenuItem20,
-        this.sixthMenuItem41});
+        this.showDistinctCountriesMenuItem,
+        this.showDistinctIpsMenuItem,
+        this.showDistinctRequestsMenuItem,
+        this.showDistinctReferrersMenuItem,
+        this.showDistinctUserAgentsMenuItem,
+        this.showDistinctUsersMenuItem});
         this.exitMenuItem.Name = "abo";
         resources.ApplyResources(this.exitMenuItem, "abo");
         // 
-        // sixthMenuItem40
+        // showDistinctCountriesMenuItem
         // 
-        this.sixthMenuItem40.Name = "ahg";
-        resources.ApplyResources(this.sixthMenuItem40, "ahg");
-        this.sixthMenuItem40.Click += new System.EventHandler(this.ShowDistinctCountries);
+        this.showDistinctCountriesMenuItem.Name = "ahg";
+        resources.ApplyResources(this.showDistinctCountriesMenuItem, "ahg");
+        this.showDistinctCountriesMenuItem.Click += new System.EventHandler(this.ShowDistinctCountries);
         // 
-        // thirdMenuItem17
+        // showDistinctIpsMenuItem
         // 
-        this.thirdMenuItem17.Name = "abp";
-        resources.ApplyResources(this.thirdMenuItem17, "abp");
-        this.thirdMenuItem17.Click += new System.EventHandler(this.ShowDistinctIps);
+        this.showDistinctIpsMenuItem.Name = "abp";
+        resources.ApplyResources(this.showDistinctIpsMenuItem, "abp");
+        this.showDistinctIpsMenuItem.Click += new System.EventHandler(this.ShowDistinctIps);
         // 
-        // thirdMenuItem18
+        // showDistinctRequestsMenuItem
         // 
-        this.thirdMenuItem18.Name = "abq";
-        resources.ApplyResources(this.thirdMenuItem18, "abq");
-        this.thirdMenuItem18.Click += new System.EventHandler(this.ShowDistinctRequests);
+        this.showDistinctRequestsMenuItem.Name = "abq";
+        resources.ApplyResources(this.showDistinctRequestsMenuItem, "abq");
+        this.showDistinctRequestsMenuItem.Click += new System.EventHandler(this.ShowDistinctRequests);
         // 
-        // thirdMenuItem19
+        // showDistinctReferrersMenuItem
         // 
-        this.thirdMenuItem19.Name = "abr";
-        resources.ApplyResources(this.thirdMenuItem19, "abr");
-        this.thirdMenuItem19.Click += new System.EventHandler(this.ShowDistinctReferrers);
+        this.showDistinctReferrersMenuItem.Name = "abr";
+        resources.ApplyResources(this.showDistinctReferrersMenuItem, "abr");
+        this.showDistinctReferrersMenuItem.Click += new System.EventHandler(this.ShowDistinctReferrers);
         // 
-        // thirdMenuItem20
+        // showDistinctUserAgentsMenuItem
         // 
-        this.thirdMenuItem20.Name = "abs";
-        resources.ApplyResources(this.thirdMenuItem20, "abs");
-        this.thirdMenuItem20.Click += new System.EventHandler(this.ShowDistinctUserAgents);
+        this.showDistinctUserAgentsMenuItem.Name = "abs";
+        resources.ApplyResources(this.showDistinctUserAgentsMenuItem, "abs");
+        this.showDistinctUserAgentsMenuItem.Click += new System.EventHandler(this.ShowDistinctUserAgents);
         // 
-        // sixthMenuItem41
+        // showDistinctUsersMenuItem
         // 
-        this.sixthMenuItem41.Name = "ahh";
-        resources.ApplyResources(this.sixthMenuItem41, "ahh");
-        this.sixthMenuItem41.Click += new System.EventHandler(this.ShowDistinctUsers);
+        this.showDistinctUsersMenuItem.Name = "ahh";
+        resources.ApplyResources(this.showDistinctUsersMenuItem, "ahh");
+        this.showDistinctUsersMenuItem.Click += new System.EventHandler(this.ShowDistinctUsers);
         // 
-        // mainMenuItem33
+        // showVisitsPerIpMenuItem
         // 
-        this.mainMenuItem33.Name = "zm";
-        resources.ApplyResources(this.mainMenuItem33, "zm");
-        this.mainMenuItem33.Click += new System.EventHandler(this.ShowVisitsPerIp);
+        this.showVisitsPerIpMenuItem.Name = "zm";
+        resources.ApplyResources(this.showVisitsPerIpMenuItem, "zm");
+        this.showVisitsPerIpMenuItem.Click += new System.EventHandler(this.ShowVisitsPerIp);
         // 
         // eighthMenuItem42
         // 
         this.eighthMenuItem42.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.eighthMenuItem43,
-        this.eighthMenuItem44,
-        this.eighthMenuItem45});
+        this.showHitsPerVirtualHostMenuItem,
+        this.showVisitsPerVirtualHostMenuItem,
+        this.showBytesPerVirtualHostMenuItem});
         this.eighthMenuItem42.Name = "alx";
         resources.ApplyResources(this.eighthMenuItem42, "alx");
         // 
-        // eighthMenuItem43
+        // showHitsPerVirtualHostMenuItem
         // 
-        this.eighthMenuItem43.Name = "aly";
-        resources.ApplyResources(this.eighthMenuItem43, "aly");
-        this.eighthMenuItem43.Click += new System.EventHandler(this.ShowHitsPerVirtualHost);
+        this.showHitsPerVirtualHostMenuItem.Name = "aly";
+        resources.ApplyResources(this.showHitsPerVirtualHostMenuItem, "aly");
+        this.showHitsPerVirtualHostMenuItem.Click += new System.EventHandler(this.ShowHitsPerVirtualHost);
         // 
-        // eighthMenuItem44
+        // showVisitsPerVirtualHostMenuItem
         // 
-        this.eighthMenuItem44.Name = "alz";
-        resources.ApplyResources(this.eighthMenuItem44, "alz");
-        this.eighthMenuItem44.Click += new System.EventHandler(this.ShowVisitsPerVirtualHost);
+        this.showVisitsPerVirtualHostMenuItem.Name = "alz";
+        resources.ApplyResources(this.showVisitsPerVirtualHostMenuItem, "alz");
+        this.showVisitsPerVirtualHostMenuItem.Click += new System.EventHandler(this.ShowVisitsPerVirtualHost);
         // 
-        // eighthMenuItem45
+        // showBytesPerVirtualHostMenuItem
         // 
-        this.eighthMenuItem45.Name = "ama";
-        resources.ApplyResources(this.eighthMenuItem45, "ama");
-        this.eighthMenuItem45.Click += new System.EventHandler(this.ShowBytesPerVirtualHost);
+        this.showBytesPerVirtualHostMenuItem.Name = "ama";
+        resources.ApplyResources(this.showBytesPerVirtualHostMenuItem, "ama");
+        this.showBytesPerVirtualHostMenuItem.Click += new System.EventHandler(this.ShowBytesPerVirtualHost);
         // 
         // eighthMenuItem31
         // 
         this.eighthMenuItem31.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.eighthMenuItem34,
-        this.eighthMenuItem33,
+        this.toggleGraphFullMenuItem,
         this.eighthSeparator05,
         this.eighthMenuItem32,
         this.eighthMenuItem35});
@@ -3121,12 +3121,12 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.eighthMenuItem34, "alp");
         this.eighthMenuItem34.Click += new System.EventHandler(this.OnCommonMenuClick);
         // 
-        // eighthMenuItem33
+        // toggleGraphFullMenuItem
         // 
-        this.eighthMenuItem33.CheckOnClick = true;
-        this.eighthMenuItem33.Name = "aln";
-        resources.ApplyResources(this.eighthMenuItem33, "aln");
-        this.eighthMenuItem33.CheckedChanged += new System.EventHandler(this.ToggleGraphFull);
+        this.toggleGraphFullMenuItem.CheckOnClick = true;
+        this.toggleGraphFullMenuItem.Name = "aln";
+        resources.ApplyResources(this.toggleGraphFullMenuItem, "aln");
+        this.toggleGraphFullMenuItem.CheckedChanged += new System.EventHandler(this.ToggleGraphFull);
         // 
         // eighthSeparator05
         // 
@@ -3149,13 +3149,13 @@ public sealed partial class MainForm : Form
         // 
         this.viewMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.trayMenuItem05,
-        this.mainMenuItem14,
+        this.licencePageMenuItem,
         this.helpMenuItem,
-        this.mainMenuItem28,
-        this.fifthMenuItem27,
+        this.newsPageMenuItem,
+        this.openWebsiteMenuItem,
         this.firstSeparator,
         this.mainMenuItem06,
-        this.fileOpenMenuItem2,
+        this.enterRegistrationKeyMenuItem,
         this.traySeparator01,
         this.viewOptionsMenuItem});
         this.viewMenuItem.Name = "wg";
@@ -3167,11 +3167,11 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.trayMenuItem05, "wu");
         this.trayMenuItem05.Click += new System.EventHandler(this.OnSupportGARVEDEXPages);
         // 
-        // mainMenuItem14
+        // licencePageMenuItem
         // 
-        this.mainMenuItem14.Name = "yk";
-        resources.ApplyResources(this.mainMenuItem14, "yk");
-        this.mainMenuItem14.Click += new System.EventHandler(this.OnLicencePage);
+        this.licencePageMenuItem.Name = "yk";
+        resources.ApplyResources(this.licencePageMenuItem, "yk");
+        this.licencePageMenuItem.Click += new System.EventHandler(this.OnLicencePage);
         // 
         // helpMenuItem
         // 
@@ -3179,17 +3179,17 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.helpMenuItem, "wv");
         this.helpMenuItem.Click += new System.EventHandler(this.OnInformationPage);
         // 
-        // mainMenuItem28
+        // newsPageMenuItem
         // 
-        this.mainMenuItem28.Name = "za";
-        resources.ApplyResources(this.mainMenuItem28, "za");
-        this.mainMenuItem28.Click += new System.EventHandler(this.OnNewsPage);
+        this.newsPageMenuItem.Name = "za";
+        resources.ApplyResources(this.newsPageMenuItem, "za");
+        this.newsPageMenuItem.Click += new System.EventHandler(this.OnNewsPage);
         // 
-        // fifthMenuItem27
+        // openWebsiteMenuItem
         // 
-        this.fifthMenuItem27.Name = "afi";
-        resources.ApplyResources(this.fifthMenuItem27, "afi");
-        this.fifthMenuItem27.Click += new System.EventHandler(this.OpenWebsite);
+        this.openWebsiteMenuItem.Name = "afi";
+        resources.ApplyResources(this.openWebsiteMenuItem, "afi");
+        this.openWebsiteMenuItem.Click += new System.EventHandler(this.OpenWebsite);
         // 
         // firstSeparator
         // 
@@ -3202,11 +3202,11 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.mainMenuItem06, "xx");
         this.mainMenuItem06.Click += new System.EventHandler(this.OnCommonMenuClick);
         // 
-        // fileOpenMenuItem2
+        // enterRegistrationKeyMenuItem
         // 
-        this.fileOpenMenuItem2.Name = "xs";
-        resources.ApplyResources(this.fileOpenMenuItem2, "xs");
-        this.fileOpenMenuItem2.Click += new System.EventHandler(this.EnterRegistrationKey);
+        this.enterRegistrationKeyMenuItem.Name = "xs";
+        resources.ApplyResources(this.enterRegistrationKeyMenuItem, "xs");
+        this.enterRegistrationKeyMenuItem.Click += new System.EventHandler(this.EnterRegistrationKey);
         // 
         // traySeparator01
         // 
@@ -3273,30 +3273,30 @@ public sealed partial class MainForm : Form
         // trayContextMenu
         // 
         this.trayContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.mainMenuItem10,
-        this.mainMenuItem31,
+        this.viewRowWebReferrerMenuItem,
+        this.iPLocatorMenuItem,
         this.mainSeparator05,
         this.trayMenuItem01,
-        this.pageMenuItem04,
+        this.viewRowMenuReferrerMenuItem,
         this.trayMenuItem02,
-        this.mainMenuItem16,
+        this.viewRowMenuUserAgentMenuItem,
         this.mainSeparator07,
-        this.mainMenuItem12,
-        this.mainMenuItem13});
+        this.viewRowRequestFilterMenuItem,
+        this.viewRowIPRequestFilterMenuItem});
         this.trayContextMenu.Name = "wp";
         resources.ApplyResources(this.trayContextMenu, "wp");
         // 
-        // mainMenuItem10
+        // viewRowWebReferrerMenuItem
         // 
-        this.mainMenuItem10.Name = "yd";
-        resources.ApplyResources(this.mainMenuItem10, "yd");
-        this.mainMenuItem10.Click += new System.EventHandler(this.OnViewRowWebReferrer);
+        this.viewRowWebReferrerMenuItem.Name = "yd";
+        resources.ApplyResources(this.viewRowWebReferrerMenuItem, "yd");
+        this.viewRowWebReferrerMenuItem.Click += new System.EventHandler(this.OnViewRowWebReferrer);
         // 
-        // mainMenuItem31
+        // iPLocatorMenuItem
         // 
-        this.mainMenuItem31.Name = "zi";
-        resources.ApplyResources(this.mainMenuItem31, "zi");
-        this.mainMenuItem31.Click += new System.EventHandler(this.OnIPLocator);
+        this.iPLocatorMenuItem.Name = "zi";
+        resources.ApplyResources(this.iPLocatorMenuItem, "zi");
+        this.iPLocatorMenuItem.Click += new System.EventHandler(this.OnIPLocator);
         // 
         // mainSeparator05
         // 
@@ -3309,11 +3309,11 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.trayMenuItem01, "wq");
         this.trayMenuItem01.Click += new System.EventHandler(this.OnViewRowMenu);
         // 
-        // pageMenuItem04
+        // viewRowMenuReferrerMenuItem
         // 
-        this.pageMenuItem04.Name = "xg";
-        resources.ApplyResources(this.pageMenuItem04, "xg");
-        this.pageMenuItem04.Click += new System.EventHandler(this.OnViewRowMenuReferrer);
+        this.viewRowMenuReferrerMenuItem.Name = "xg";
+        resources.ApplyResources(this.viewRowMenuReferrerMenuItem, "xg");
+        this.viewRowMenuReferrerMenuItem.Click += new System.EventHandler(this.OnViewRowMenuReferrer);
         // 
         // trayMenuItem02
         // 
@@ -3321,28 +3321,28 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.trayMenuItem02, "wr");
         this.trayMenuItem02.Click += new System.EventHandler(this.OnViewRowMenuRequest);
         // 
-        // mainMenuItem16
+        // viewRowMenuUserAgentMenuItem
         // 
-        this.mainMenuItem16.Name = "ym";
-        resources.ApplyResources(this.mainMenuItem16, "ym");
-        this.mainMenuItem16.Click += new System.EventHandler(this.OnViewRowMenuUserAgent);
+        this.viewRowMenuUserAgentMenuItem.Name = "ym";
+        resources.ApplyResources(this.viewRowMenuUserAgentMenuItem, "ym");
+        this.viewRowMenuUserAgentMenuItem.Click += new System.EventHandler(this.OnViewRowMenuUserAgent);
         // 
         // mainSeparator07
         // 
         this.mainSeparator07.Name = "yh";
         resources.ApplyResources(this.mainSeparator07, "yh");
         // 
-        // mainMenuItem12
+        // viewRowRequestFilterMenuItem
         // 
-        this.mainMenuItem12.Name = "yi";
-        resources.ApplyResources(this.mainMenuItem12, "yi");
-        this.mainMenuItem12.Click += new System.EventHandler(this.OnViewRowRequestFilter);
+        this.viewRowRequestFilterMenuItem.Name = "yi";
+        resources.ApplyResources(this.viewRowRequestFilterMenuItem, "yi");
+        this.viewRowRequestFilterMenuItem.Click += new System.EventHandler(this.OnViewRowRequestFilter);
         // 
-        // mainMenuItem13
+        // viewRowIPRequestFilterMenuItem
         // 
-        this.mainMenuItem13.Name = "yj";
-        resources.ApplyResources(this.mainMenuItem13, "yj");
-        this.mainMenuItem13.Click += new System.EventHandler(this.OnViewRowIPRequestFilter);
+        this.viewRowIPRequestFilterMenuItem.Name = "yj";
+        resources.ApplyResources(this.viewRowIPRequestFilterMenuItem, "yj");
+        this.viewRowIPRequestFilterMenuItem.Click += new System.EventHandler(this.OnViewRowIPRequestFilter);
         // 
         // trayNotifyIcon
         // 
@@ -3354,16 +3354,16 @@ public sealed partial class MainForm : Form
         // pageContextMenu
         // 
         this.pageContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.pageMenuItem01,
+        this.trayIconDoubleClickMenuItem,
         this.pageMenuItem02});
         this.pageContextMenu.Name = "xa";
         resources.ApplyResources(this.pageContextMenu, "xa");
         // 
-        // pageMenuItem01
+        // trayIconDoubleClickMenuItem
         // 
-        this.pageMenuItem01.Name = "xb";
-        resources.ApplyResources(this.pageMenuItem01, "xb");
-        this.pageMenuItem01.Click += new System.EventHandler(this.OnTrayIconDoubleClick);
+        this.trayIconDoubleClickMenuItem.Name = "xb";
+        resources.ApplyResources(this.trayIconDoubleClickMenuItem, "xb");
+        this.trayIconDoubleClickMenuItem.Click += new System.EventHandler(this.OnTrayIconDoubleClick);
         // 
         // pageMenuItem02
         // 
@@ -3378,11 +3378,11 @@ public sealed partial class MainForm : Form
         this.styleController.LookAndFeel.SkinName = "Blue";
         this.styleController.PopupBorderStyle = DevExpress.XtraEditors.Controls.PopupBorderStyles.Flat;
         // 
-        // eighthMenuItem46
+        // vhostBytesPerDayChartMenuItem
         // 
-        this.eighthMenuItem46.Name = "amb";
-        resources.ApplyResources(this.eighthMenuItem46, "amb");
-        this.eighthMenuItem46.Click += new System.EventHandler(this.OnVhostBytesPerDayChartClick);
+        this.vhostBytesPerDayChartMenuItem.Name = "amb";
+        resources.ApplyResources(this.vhostBytesPerDayChartMenuItem, "amb");
+        this.vhostBytesPerDayChartMenuItem.Click += new System.EventHandler(this.OnVhostBytesPerDayChartClick);
         // 
         // MainForm
         // 

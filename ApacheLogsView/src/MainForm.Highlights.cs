@@ -241,7 +241,7 @@ public sealed partial class MainForm : Form
     private void ToggleGraphFull(object sender, EventArgs e)
     {
         // Stores the opposite of the menu item's current check state.
-        if (eighthMenuItem33.Checked)
+        if (toggleGraphFullMenuItem.Checked)
         {
             preferences.graphFull = false;
             return;

@@ -254,7 +254,7 @@ public sealed partial class MainForm : Form
 
 	public void HideStoreOnlyItems()
 	{
-		fileOpenMenuItem2.Visible = false;
+		enterRegistrationKeyMenuItem.Visible = false;
 		mainMenuItem06.Visible = false;
 		helpMenuItem.Visible = false;
 		statusLabel03.Visible = false;
@@ -372,7 +372,7 @@ public sealed partial class MainForm : Form
 		closeMenuItem.Enabled = true;
 		clearMenuItem.Enabled = true;
 		bandwidthStatsMenuItem.Enabled = true;
-		sixthMenuItem32.Enabled = true;
+		visitsByCountryReportMenuItem.Enabled = true;
 		mainMenuItem21.Enabled = true;
 		exportMenuItem.Enabled = true;
 		refreshMenuItem.Enabled = true;
@@ -386,7 +386,7 @@ public sealed partial class MainForm : Form
 		sixthMenuItem35.Enabled = true;
 		operatingSystemsMenuItem.Enabled = true;
 		eighthMenuItem14.Enabled = true;
-		fifthMenuItem13.Enabled = true;
+		toggleStatsFullMenuItem.Enabled = true;
 		manualMenuItem.Enabled = true;
 
 		// The first four items of this menu are left as they are.

@@ -93,7 +93,7 @@ public sealed partial class MainForm : Form
 		// Each item is checked when the matching preference is off, that is, when the report or
 		// statistics are not full.
 		manualMenuItem.Checked = this.preferences.repFull ? false : true;
-		fifthMenuItem13.Checked = this.preferences.statFull ? false : true;
+		toggleStatsFullMenuItem.Checked = this.preferences.statFull ? false : true;
 	}
 	//------------------------------------------------------- ^ 
 	private void ToggleReportFull(object e, EventArgs f) {
@@ -102,7 +102,7 @@ public sealed partial class MainForm : Form
 		this.preferences.repFull = manualMenuItem.Checked ? false : true;
 	}
 	private void ToggleStatsFull(object e, EventArgs f) {
-		this.preferences.statFull = fifthMenuItem13.Checked ? false : true;
+		this.preferences.statFull = toggleStatsFullMenuItem.Checked ? false : true;
 	}
 	//------------------------------------------------------- ^
 	private void ShowTopHosts(object e, EventArgs f) {
@@ -512,10 +512,10 @@ public sealed partial class MainForm : Form
 	private void SetFilterActive(bool e) {
 		if (e) {
 			thirdStatusLabel01.Text = LocalizedResources.ResourceString037();
-			fourthToolButton01.Checked = true;
+			applyFilterButton.Checked = true;
 		} else {
 			thirdStatusLabel01.Text = LocalizedResources.ResourceString124();
-			fourthToolButton01.Checked = false;
+			applyFilterButton.Checked = false;
 		}
 	}
 	private IncludeExcludeIgnore ParseIncludeMode(object e) {
