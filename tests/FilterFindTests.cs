@@ -210,16 +210,16 @@ public class FilterFindTests
         try
         {
             ToolStripItem box = ViewJobs.Get<ToolStripItem>(form, "fourthTextBox01");
-            ViewJobs.Click(form, "showTopHostsMenuItem"); // asked for /robots.txt
+            ViewJobs.Click(form, "fillIpFilterWithRobotsTxtIpsMenuItem"); // asked for /robots.txt
             Assert.Equal("192.0.2.20", box.Text);
-            ViewJobs.Click(form, "showTopRequestsMenuItem"); // robots by agent (hidden patterns)
+            ViewJobs.Click(form, "fillIpFilterWithBotIpsMenuItem"); // robots by agent (hidden patterns)
             Assert.Equal("192.0.2.20", box.Text);
-            ViewJobs.Click(form, "showTopAgentsMenuItem"); // top addresses
+            ViewJobs.Click(form, "fillIpFilterWithTopIpsMenuItem"); // top addresses
             Assert.Equal(new[] { "192.0.2.10", "198.51.100.1", "192.0.2.20", "203.0.113.5" }.OrderBy(x => x), box.Text.Split(';').OrderBy(x => x));
-            ViewJobs.Click(form, "showUniqueEntriesMenuItem"); // addresses with more than ten error lines: none here
+            ViewJobs.Click(form, "fillIpFilterWithErrorIpsMenuItem"); // addresses with more than ten error lines: none here
             Assert.Equal("", box.Text);
             AppHarness.OnDialog("InputDialog", d => { AppHarness.Field<Control>(d, "firstTextEdit").Text = form.GetCurrentLogLines()[0].Country; AppHarness.Click(d, "okButton"); });
-            ViewJobs.Click(form, "showSearchResultsMenuItem"); // by country
+            ViewJobs.Click(form, "fillIpFilterWithCountryIpsMenuItem"); // by country
             Assert.Equal("192.0.2.10;192.0.2.20", box.Text);
             ViewJobs.Click(form, "clearIpFilterTextMenuItem");
             Assert.Equal("", box.Text);
@@ -340,7 +340,7 @@ public class FilterFindTests
 
             form.GetCurrentListView().SelectedIndices.Clear();
             ViewJobs.Find("index", "198.");
-            ViewJobs.Click(form, "findNextMenuItem");
+            ViewJobs.Click(form, "findAllMenuItem");
             Assert.Equal(new[] { 5 }, ViewJobs.Selected(form));
 
             ViewJobs.Find("nothing");
@@ -413,23 +413,23 @@ public class FilterFindTests
             Assert.Equal("203.0.113.5", Clipboard.GetText());
             ViewJobs.Click(form, "trayMenuItem02");
             Assert.Equal(form.GetCurrentLogLines()[3].request, Clipboard.GetText());
-            ViewJobs.Click(form, "viewRowMenuReferrerMenuItem");
+            ViewJobs.Click(form, "copyRowReferrerMenuItem");
             Assert.Equal("http://example.org/a", Clipboard.GetText());
-            ViewJobs.Click(form, "viewRowMenuUserAgentMenuItem");
+            ViewJobs.Click(form, "copyRowUserAgentMenuItem");
             Assert.Equal("curl/8.0", Clipboard.GetText());
             // The scheme test is a hidden string: no referrer passes it, so a warning shows
             // instead of a browser.
             Assert.Single(ViewJobs.Click(form, "viewRowWebReferrerMenuItem"));
-            Assert.Single(ViewJobs.Click(form, "iPLocatorMenuItem")); // no host name for 203.0.113.5
+            Assert.Single(ViewJobs.Click(form, "lookupRowHostNameMenuItem")); // no host name for 203.0.113.5
 
             // Find similar: the dialog comes filled with the row's request (and address).
             view.SelectedIndices.Clear();
             view.SelectedIndices.Add(0);
             AppHarness.OnDialog("FilterForm", d => AppHarness.Click(d, "okButton"));
-            ViewJobs.Click(form, "viewRowRequestFilterMenuItem");
+            ViewJobs.Click(form, "findRowRequestMenuItem");
             Assert.Contains(5, ViewJobs.Selected(form));
             AppHarness.OnDialog("FilterForm", d => AppHarness.Click(d, "okButton"));
-            Assert.Single(ViewJobs.Click(form, "viewRowIPRequestFilterMenuItem"));
+            Assert.Single(ViewJobs.Click(form, "findRowIpAndRequestMenuItem"));
         }
         finally { ViewJobs.Close(form); }
     }
@@ -489,8 +489,8 @@ public class FilterFindTests
         MainForm form = ViewJobs.Start(true);
         try
         {
-            var toggles = new[] { new[] { "toggleMainToolStripMenuItem", "mainToolStrip" }, new[] { "toggleFilterToolStripMenuItem", "fourthToolStrip" }, new[] { "toggleViewToolStripMenuItem", "secondToolStrip" },
-                new[] { "toggleSortToolStripMenuItem", "fifthToolStrip" }, new[] { "toggleReportToolStripMenuItem", "thirdToolStrip" }, new[] { "clearFilterMenuItem", "fifthToolStrip" } };
+            var toggles = new[] { new[] { "toggleMainToolStripMenuItem", "mainToolStrip" }, new[] { "toggleFilterToolStripMenuItem", "fourthToolStrip" }, new[] { "toggleColumnSortToolStripMenuItem", "secondToolStrip" },
+                new[] { "toggleAdvancedFilterToolStripMenuItem", "fifthToolStrip" }, new[] { "toggleRefreshToolStripMenuItem", "thirdToolStrip" }, new[] { "clearFilterMenuItem", "fifthToolStrip" } };
             foreach (string[] t in toggles)
             {
                 ToolStrip strip = ViewJobs.Get<ToolStrip>(form, t[1]);

@@ -69,7 +69,7 @@ public class OpenLogTests : IDisposable
         Assert.Contains("Status", form.GetCurrentListView().Columns.Cast<ColumnHeader>().Select(c => (c as DLVColumnHeader).SortOrder));
         // The toolbar's Add log opens a tab of its own, here an IIS log (the dialog's first listed format).
         string iis = Log("192.0.2.1, -, 10/10/2026, 13:55:36, W3SVC1, SRV, 192.0.2.9, 15, 100, 2000, 200, 0, GET, /x.htm, -,");
-        Open("openLogFilesAndRefreshButton", Listed(0), iis);
+        Open("openLogFilesButton", Listed(0), iis);
         Assert.Equal(2, Tabs.TabPages.Count);
         LogLine line = form.GetCurrentLogLines().Single();
         Assert.Equal(new object[] { "192.0.2.1", 200, 2000 }, new object[] { line.ipaddr, line.code, line.Bytes_Sent });
@@ -344,7 +344,7 @@ public class OpenLogTests : IDisposable
             AppHarness.PumpUntil(() => !d.Visible, 30000);
             done = true;
         });
-        Item<ToolStripItem>("browseLogFileButton").PerformClick();
+        Item<ToolStripItem>("openLogSplitterButton").PerformClick();
         Assert.True(done);
     }
 

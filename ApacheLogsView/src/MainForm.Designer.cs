@@ -90,11 +90,11 @@ public sealed partial class MainForm : Form
         this.thirdToolButton03 = new System.Windows.Forms.ToolStripButton();
         this.eighthSeparator04 = new System.Windows.Forms.ToolStripSeparator();
         this.mainToolStrip = new System.Windows.Forms.ToolStrip();
-        this.openLogFilesAndRefreshButton = new System.Windows.Forms.ToolStripButton();
+        this.openLogFilesButton = new System.Windows.Forms.ToolStripButton();
         this.openLogFileButton = new System.Windows.Forms.ToolStripButton();
-        this.browseLogFileButton = new System.Windows.Forms.ToolStripButton();
+        this.openLogSplitterButton = new System.Windows.Forms.ToolStripButton();
         this.mainSeparator12 = new System.Windows.Forms.ToolStripSeparator();
-        this.confirmCloseLogButton = new System.Windows.Forms.ToolStripButton();
+        this.startOrContinueSearchButton = new System.Windows.Forms.ToolStripButton();
         this.eighthToolButton01 = new System.Windows.Forms.ToolStripButton();
         this.fourthToolStrip = new System.Windows.Forms.ToolStrip();
         this.fourthToolLabel01 = new System.Windows.Forms.ToolStripLabel();
@@ -116,11 +116,11 @@ public sealed partial class MainForm : Form
         this.seventhMenuItem28 = new System.Windows.Forms.ToolStripMenuItem();
         this.fourthTextBox01 = new System.Windows.Forms.ToolStripTextBox();
         this.fourthDropDown03 = new System.Windows.Forms.ToolStripDropDownButton();
-        this.showTopHostsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.showTopRequestsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.showSearchResultsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.showTopAgentsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.showUniqueEntriesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.fillIpFilterWithRobotsTxtIpsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.fillIpFilterWithBotIpsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.fillIpFilterWithCountryIpsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.fillIpFilterWithTopIpsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.fillIpFilterWithErrorIpsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.seventhSeparator01 = new System.Windows.Forms.ToolStripSeparator();
         this.clearIpFilterTextMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.fourthSeparator02 = new System.Windows.Forms.ToolStripSeparator();
@@ -151,7 +151,7 @@ public sealed partial class MainForm : Form
         this.addRemoteLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.closeLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.mainSeparator04 = new System.Windows.Forms.ToolStripSeparator();
-        this.reloadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.splitLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.thirdSeparator03 = new System.Windows.Forms.ToolStripSeparator();
         this.trayMenuItem03 = new System.Windows.Forms.ToolStripMenuItem();
         this.trayMenuItem04 = new System.Windows.Forms.ToolStripMenuItem();
@@ -170,7 +170,7 @@ public sealed partial class MainForm : Form
         this.pageSeparator01 = new System.Windows.Forms.ToolStripSeparator();
         this.startNewSearchMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.continueSearchMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.findNextMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.findAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.thirdSeparator04 = new System.Windows.Forms.ToolStripSeparator();
         this.showCurrentItemCountMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.mainSeparator06 = new System.Windows.Forms.ToolStripSeparator();
@@ -184,9 +184,9 @@ public sealed partial class MainForm : Form
         this.secondMenuItem06 = new System.Windows.Forms.ToolStripMenuItem();
         this.toggleMainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toggleFilterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.toggleViewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.toggleSortToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.toggleReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.toggleColumnSortToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.toggleAdvancedFilterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.toggleRefreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toolsMenuItem04 = new System.Windows.Forms.ToolStripMenuItem();
         this.openLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.sixthMenuItem34 = new System.Windows.Forms.ToolStripMenuItem();
@@ -415,15 +415,15 @@ public sealed partial class MainForm : Form
         this.statusLabel04 = new System.Windows.Forms.ToolStripStatusLabel();
         this.trayContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
         this.viewRowWebReferrerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.iPLocatorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.lookupRowHostNameMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.mainSeparator05 = new System.Windows.Forms.ToolStripSeparator();
         this.trayMenuItem01 = new System.Windows.Forms.ToolStripMenuItem();
-        this.viewRowMenuReferrerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.copyRowReferrerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.trayMenuItem02 = new System.Windows.Forms.ToolStripMenuItem();
-        this.viewRowMenuUserAgentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.copyRowUserAgentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.mainSeparator07 = new System.Windows.Forms.ToolStripSeparator();
-        this.viewRowRequestFilterMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.viewRowIPRequestFilterMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.findRowRequestMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.findRowIpAndRequestMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.trayNotifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
         this.pageContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
         this.trayIconDoubleClickMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -489,98 +489,98 @@ public sealed partial class MainForm : Form
         this.secondMenuItem10});
         resources.ApplyResources(this.secondSplitButton, "zz");
         this.secondSplitButton.Name = "zz";
-        this.secondSplitButton.ButtonClick += new System.EventHandler(this.ApplySelectedFilter);
+        this.secondSplitButton.ButtonClick += new System.EventHandler(this.SortBySelectedColumn);
         // 
         // secondMenuItem01
         // 
         this.secondMenuItem01.Name = "aaa";
         resources.ApplyResources(this.secondMenuItem01, "aaa");
         this.secondMenuItem01.Tag = "1";
-        this.secondMenuItem01.Click += new System.EventHandler(this.SetSelectedCategory);
+        this.secondMenuItem01.Click += new System.EventHandler(this.SelectSortColumn);
         // 
         // secondMenuItem02
         // 
         this.secondMenuItem02.Name = "aab";
         resources.ApplyResources(this.secondMenuItem02, "aab");
         this.secondMenuItem02.Tag = "2";
-        this.secondMenuItem02.Click += new System.EventHandler(this.SetSelectedCategory);
+        this.secondMenuItem02.Click += new System.EventHandler(this.SelectSortColumn);
         // 
         // secondMenuItem03
         // 
         this.secondMenuItem03.Name = "aac";
         resources.ApplyResources(this.secondMenuItem03, "aac");
         this.secondMenuItem03.Tag = "3";
-        this.secondMenuItem03.Click += new System.EventHandler(this.SetSelectedCategory);
+        this.secondMenuItem03.Click += new System.EventHandler(this.SelectSortColumn);
         // 
         // secondMenuItem04
         // 
         this.secondMenuItem04.Name = "aad";
         resources.ApplyResources(this.secondMenuItem04, "aad");
         this.secondMenuItem04.Tag = "4";
-        this.secondMenuItem04.Click += new System.EventHandler(this.SetSelectedCategory);
+        this.secondMenuItem04.Click += new System.EventHandler(this.SelectSortColumn);
         // 
         // eighthMenuItem37
         // 
         this.eighthMenuItem37.Name = "als";
         resources.ApplyResources(this.eighthMenuItem37, "als");
         this.eighthMenuItem37.Tag = "15";
-        this.eighthMenuItem37.Click += new System.EventHandler(this.SetSelectedCategory);
+        this.eighthMenuItem37.Click += new System.EventHandler(this.SelectSortColumn);
         // 
         // secondMenuItem05
         // 
         this.secondMenuItem05.Name = "aae";
         resources.ApplyResources(this.secondMenuItem05, "aae");
         this.secondMenuItem05.Tag = "5";
-        this.secondMenuItem05.Click += new System.EventHandler(this.SetSelectedCategory);
+        this.secondMenuItem05.Click += new System.EventHandler(this.SelectSortColumn);
         // 
         // thirdMenuItem01
         // 
         this.thirdMenuItem01.Name = "aav";
         resources.ApplyResources(this.thirdMenuItem01, "aav");
         this.thirdMenuItem01.Tag = "6";
-        this.thirdMenuItem01.Click += new System.EventHandler(this.SetSelectedCategory);
+        this.thirdMenuItem01.Click += new System.EventHandler(this.SelectSortColumn);
         // 
         // sixthMenuItem39
         // 
         this.sixthMenuItem39.Name = "ahf";
         resources.ApplyResources(this.sixthMenuItem39, "ahf");
         this.sixthMenuItem39.Tag = "10";
-        this.sixthMenuItem39.Click += new System.EventHandler(this.SetSelectedCategory);
+        this.sixthMenuItem39.Click += new System.EventHandler(this.SelectSortColumn);
         // 
         // sixthMenuItem30
         // 
         this.sixthMenuItem30.Name = "agv";
         resources.ApplyResources(this.sixthMenuItem30, "agv");
         this.sixthMenuItem30.Tag = "9";
-        this.sixthMenuItem30.Click += new System.EventHandler(this.SetSelectedCategory);
+        this.sixthMenuItem30.Click += new System.EventHandler(this.SelectSortColumn);
         // 
         // sixthMenuItem25
         // 
         this.sixthMenuItem25.Name = "agp";
         resources.ApplyResources(this.sixthMenuItem25, "agp");
         this.sixthMenuItem25.Tag = "7";
-        this.sixthMenuItem25.Click += new System.EventHandler(this.SetSelectedCategory);
+        this.sixthMenuItem25.Click += new System.EventHandler(this.SelectSortColumn);
         // 
         // sixthMenuItem26
         // 
         this.sixthMenuItem26.Name = "agq";
         resources.ApplyResources(this.sixthMenuItem26, "agq");
         this.sixthMenuItem26.Tag = "8";
-        this.sixthMenuItem26.Click += new System.EventHandler(this.SetSelectedCategory);
+        this.sixthMenuItem26.Click += new System.EventHandler(this.SelectSortColumn);
         // 
         // seventhMenuItem47
         // 
         this.seventhMenuItem47.Name = "aju";
         resources.ApplyResources(this.seventhMenuItem47, "aju");
         this.seventhMenuItem47.Tag = "11";
-        this.seventhMenuItem47.Click += new System.EventHandler(this.SetSelectedCategory);
+        this.seventhMenuItem47.Click += new System.EventHandler(this.SelectSortColumn);
         // 
         // secondMenuItem10
         // 
         this.secondMenuItem10.Name = "aaj";
         resources.ApplyResources(this.secondMenuItem10, "aaj");
         this.secondMenuItem10.Tag = "-1";
-        this.secondMenuItem10.Click += new System.EventHandler(this.SetSelectedCategory);
+        this.secondMenuItem10.Click += new System.EventHandler(this.SelectSortColumn);
         // 
         // sixthToolButton01
         // 
@@ -588,7 +588,7 @@ public sealed partial class MainForm : Form
         this.sixthToolButton01.Image = LocalizedResources.ResourceBitmap279();
         resources.ApplyResources(this.sixthToolButton01, "ahn");
         this.sixthToolButton01.Name = "ahn";
-        this.sixthToolButton01.Click += new System.EventHandler(this.ApplyFilterFromButton);
+        this.sixthToolButton01.Click += new System.EventHandler(this.SortAscendingOrDescending);
         // 
         // sixthToolButton02
         // 
@@ -596,7 +596,7 @@ public sealed partial class MainForm : Form
         this.sixthToolButton02.Image = LocalizedResources.ResourceBitmap280();
         resources.ApplyResources(this.sixthToolButton02, "aho");
         this.sixthToolButton02.Name = "aho";
-        this.sixthToolButton02.Click += new System.EventHandler(this.ApplyFilterFromButton);
+        this.sixthToolButton02.Click += new System.EventHandler(this.SortAscendingOrDescending);
         // 
         // fifthToolStrip
         // 
@@ -1028,20 +1028,20 @@ public sealed partial class MainForm : Form
         // 
         resources.ApplyResources(this.mainToolStrip, "xo");
         this.mainToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.openLogFilesAndRefreshButton,
+        this.openLogFilesButton,
         this.openLogFileButton,
-        this.browseLogFileButton,
+        this.openLogSplitterButton,
         this.mainSeparator12,
-        this.confirmCloseLogButton,
+        this.startOrContinueSearchButton,
         this.eighthToolButton01});
         this.mainToolStrip.Name = "xo";
         // 
-        // openLogFilesAndRefreshButton
+        // openLogFilesButton
         // 
-        this.openLogFilesAndRefreshButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-        resources.ApplyResources(this.openLogFilesAndRefreshButton, "xp");
-        this.openLogFilesAndRefreshButton.Name = "xp";
-        this.openLogFilesAndRefreshButton.Click += new System.EventHandler(this.OpenLogFilesAndRefresh);
+        this.openLogFilesButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+        resources.ApplyResources(this.openLogFilesButton, "xp");
+        this.openLogFilesButton.Name = "xp";
+        this.openLogFilesButton.Click += new System.EventHandler(this.OpenLogFiles);
         // 
         // openLogFileButton
         // 
@@ -1050,24 +1050,24 @@ public sealed partial class MainForm : Form
         this.openLogFileButton.Name = "zj";
         this.openLogFileButton.Click += new System.EventHandler(this.OpenLogFile);
         // 
-        // browseLogFileButton
+        // openLogSplitterButton
         // 
-        this.browseLogFileButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-        resources.ApplyResources(this.browseLogFileButton, "zf");
-        this.browseLogFileButton.Name = "zf";
-        this.browseLogFileButton.Click += new System.EventHandler(this.BrowseLogFile);
+        this.openLogSplitterButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+        resources.ApplyResources(this.openLogSplitterButton, "zf");
+        this.openLogSplitterButton.Name = "zf";
+        this.openLogSplitterButton.Click += new System.EventHandler(this.OpenLogSplitter);
         // 
         // mainSeparator12
         // 
         this.mainSeparator12.Name = "zg";
         resources.ApplyResources(this.mainSeparator12, "zg");
         // 
-        // confirmCloseLogButton
+        // startOrContinueSearchButton
         // 
-        this.confirmCloseLogButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-        resources.ApplyResources(this.confirmCloseLogButton, "zh");
-        this.confirmCloseLogButton.Name = "zh";
-        this.confirmCloseLogButton.Click += new System.EventHandler(this.ConfirmCloseLog);
+        this.startOrContinueSearchButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+        resources.ApplyResources(this.startOrContinueSearchButton, "zh");
+        this.startOrContinueSearchButton.Name = "zh";
+        this.startOrContinueSearchButton.Click += new System.EventHandler(this.StartOrContinueSearch);
         // 
         // eighthToolButton01
         // 
@@ -1224,45 +1224,45 @@ public sealed partial class MainForm : Form
         // 
         this.fourthDropDown03.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
         this.fourthDropDown03.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.showTopHostsMenuItem,
-        this.showTopRequestsMenuItem,
-        this.showSearchResultsMenuItem,
-        this.showTopAgentsMenuItem,
-        this.showUniqueEntriesMenuItem,
+        this.fillIpFilterWithRobotsTxtIpsMenuItem,
+        this.fillIpFilterWithBotIpsMenuItem,
+        this.fillIpFilterWithCountryIpsMenuItem,
+        this.fillIpFilterWithTopIpsMenuItem,
+        this.fillIpFilterWithErrorIpsMenuItem,
         this.seventhSeparator01,
         this.clearIpFilterTextMenuItem});
         resources.ApplyResources(this.fourthDropDown03, "acu");
         this.fourthDropDown03.Name = "acu";
         // 
-        // showTopHostsMenuItem
+        // fillIpFilterWithRobotsTxtIpsMenuItem
         // 
-        this.showTopHostsMenuItem.Name = "acv";
-        resources.ApplyResources(this.showTopHostsMenuItem, "acv");
-        this.showTopHostsMenuItem.Click += new System.EventHandler(this.ShowTopHosts);
+        this.fillIpFilterWithRobotsTxtIpsMenuItem.Name = "acv";
+        resources.ApplyResources(this.fillIpFilterWithRobotsTxtIpsMenuItem, "acv");
+        this.fillIpFilterWithRobotsTxtIpsMenuItem.Click += new System.EventHandler(this.FillIpFilterWithRobotsTxtIps);
         // 
-        // showTopRequestsMenuItem
+        // fillIpFilterWithBotIpsMenuItem
         // 
-        this.showTopRequestsMenuItem.Name = "ahu";
-        resources.ApplyResources(this.showTopRequestsMenuItem, "ahu");
-        this.showTopRequestsMenuItem.Click += new System.EventHandler(this.ShowTopRequests);
+        this.fillIpFilterWithBotIpsMenuItem.Name = "ahu";
+        resources.ApplyResources(this.fillIpFilterWithBotIpsMenuItem, "ahu");
+        this.fillIpFilterWithBotIpsMenuItem.Click += new System.EventHandler(this.FillIpFilterWithBotIps);
         // 
-        // showSearchResultsMenuItem
+        // fillIpFilterWithCountryIpsMenuItem
         // 
-        this.showSearchResultsMenuItem.Name = "acw";
-        resources.ApplyResources(this.showSearchResultsMenuItem, "acw");
-        this.showSearchResultsMenuItem.Click += new System.EventHandler(this.ShowSearchResults);
+        this.fillIpFilterWithCountryIpsMenuItem.Name = "acw";
+        resources.ApplyResources(this.fillIpFilterWithCountryIpsMenuItem, "acw");
+        this.fillIpFilterWithCountryIpsMenuItem.Click += new System.EventHandler(this.FillIpFilterWithCountryIps);
         // 
-        // showTopAgentsMenuItem
+        // fillIpFilterWithTopIpsMenuItem
         // 
-        this.showTopAgentsMenuItem.Name = "acx";
-        resources.ApplyResources(this.showTopAgentsMenuItem, "acx");
-        this.showTopAgentsMenuItem.Click += new System.EventHandler(this.ShowTopAgents);
+        this.fillIpFilterWithTopIpsMenuItem.Name = "acx";
+        resources.ApplyResources(this.fillIpFilterWithTopIpsMenuItem, "acx");
+        this.fillIpFilterWithTopIpsMenuItem.Click += new System.EventHandler(this.FillIpFilterWithTopIps);
         // 
-        // showUniqueEntriesMenuItem
+        // fillIpFilterWithErrorIpsMenuItem
         // 
-        this.showUniqueEntriesMenuItem.Name = "acy";
-        resources.ApplyResources(this.showUniqueEntriesMenuItem, "acy");
-        this.showUniqueEntriesMenuItem.Click += new System.EventHandler(this.ShowUniqueEntries);
+        this.fillIpFilterWithErrorIpsMenuItem.Name = "acy";
+        resources.ApplyResources(this.fillIpFilterWithErrorIpsMenuItem, "acy");
+        this.fillIpFilterWithErrorIpsMenuItem.Click += new System.EventHandler(this.FillIpFilterWithErrorIps);
         // 
         // seventhSeparator01
         // 
@@ -1433,7 +1433,7 @@ public sealed partial class MainForm : Form
         this.addRemoteLogMenuItem,
         this.closeLogMenuItem,
         this.mainSeparator04,
-        this.reloadMenuItem,
+        this.splitLogMenuItem,
         this.thirdSeparator03,
         this.trayMenuItem03,
         this.trayMenuItem04,
@@ -1449,7 +1449,7 @@ public sealed partial class MainForm : Form
         // 
         this.fileOpenMenuItem.Name = "wc";
         resources.ApplyResources(this.fileOpenMenuItem, "wc");
-        this.fileOpenMenuItem.Click += new System.EventHandler(this.OpenLogFilesAndRefresh);
+        this.fileOpenMenuItem.Click += new System.EventHandler(this.OpenLogFiles);
         // 
         // openLogFileMenuMenuItem
         // 
@@ -1486,11 +1486,11 @@ public sealed partial class MainForm : Form
         this.mainSeparator04.Name = "yc";
         resources.ApplyResources(this.mainSeparator04, "yc");
         // 
-        // reloadMenuItem
+        // splitLogMenuItem
         // 
-        this.reloadMenuItem.Name = "aby";
-        resources.ApplyResources(this.reloadMenuItem, "aby");
-        this.reloadMenuItem.Click += new System.EventHandler(this.OnReloadClick);
+        this.splitLogMenuItem.Name = "aby";
+        resources.ApplyResources(this.splitLogMenuItem, "aby");
+        this.splitLogMenuItem.Click += new System.EventHandler(this.OnSplitLogClick);
         // 
         // thirdSeparator03
         // 
@@ -1549,7 +1549,7 @@ public sealed partial class MainForm : Form
         this.pageSeparator01,
         this.startNewSearchMenuItem,
         this.continueSearchMenuItem,
-        this.findNextMenuItem,
+        this.findAllMenuItem,
         this.thirdSeparator04,
         this.showCurrentItemCountMenuItem,
         this.mainSeparator06,
@@ -1615,11 +1615,11 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.continueSearchMenuItem, "wl");
         this.continueSearchMenuItem.Click += new System.EventHandler(this.ContinueSearch);
         // 
-        // findNextMenuItem
+        // findAllMenuItem
         // 
-        this.findNextMenuItem.Name = "wo";
-        resources.ApplyResources(this.findNextMenuItem, "wo");
-        this.findNextMenuItem.Click += new System.EventHandler(this.OnFindNext);
+        this.findAllMenuItem.Name = "wo";
+        resources.ApplyResources(this.findAllMenuItem, "wo");
+        this.findAllMenuItem.Click += new System.EventHandler(this.OnFindAll);
         // 
         // thirdSeparator04
         // 
@@ -1684,9 +1684,9 @@ public sealed partial class MainForm : Form
         this.secondMenuItem06.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.toggleMainToolStripMenuItem,
         this.toggleFilterToolStripMenuItem,
-        this.toggleViewToolStripMenuItem,
-        this.toggleSortToolStripMenuItem,
-        this.toggleReportToolStripMenuItem});
+        this.toggleColumnSortToolStripMenuItem,
+        this.toggleAdvancedFilterToolStripMenuItem,
+        this.toggleRefreshToolStripMenuItem});
         this.secondMenuItem06.Name = "aaf";
         resources.ApplyResources(this.secondMenuItem06, "aaf");
         // 
@@ -1702,23 +1702,23 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.toggleFilterToolStripMenuItem, "aah");
         this.toggleFilterToolStripMenuItem.Click += new System.EventHandler(this.ToggleFilterToolStrip);
         // 
-        // toggleViewToolStripMenuItem
+        // toggleColumnSortToolStripMenuItem
         // 
-        this.toggleViewToolStripMenuItem.Name = "aai";
-        resources.ApplyResources(this.toggleViewToolStripMenuItem, "aai");
-        this.toggleViewToolStripMenuItem.Click += new System.EventHandler(this.ToggleViewToolStrip);
+        this.toggleColumnSortToolStripMenuItem.Name = "aai";
+        resources.ApplyResources(this.toggleColumnSortToolStripMenuItem, "aai");
+        this.toggleColumnSortToolStripMenuItem.Click += new System.EventHandler(this.ToggleColumnSortToolStrip);
         // 
-        // toggleSortToolStripMenuItem
+        // toggleAdvancedFilterToolStripMenuItem
         // 
-        this.toggleSortToolStripMenuItem.Name = "aan";
-        resources.ApplyResources(this.toggleSortToolStripMenuItem, "aan");
-        this.toggleSortToolStripMenuItem.Click += new System.EventHandler(this.ToggleSortToolStrip);
+        this.toggleAdvancedFilterToolStripMenuItem.Name = "aan";
+        resources.ApplyResources(this.toggleAdvancedFilterToolStripMenuItem, "aan");
+        this.toggleAdvancedFilterToolStripMenuItem.Click += new System.EventHandler(this.ToggleAdvancedFilterToolStrip);
         // 
-        // toggleReportToolStripMenuItem
+        // toggleRefreshToolStripMenuItem
         // 
-        this.toggleReportToolStripMenuItem.Name = "aar";
-        resources.ApplyResources(this.toggleReportToolStripMenuItem, "aar");
-        this.toggleReportToolStripMenuItem.Click += new System.EventHandler(this.ToggleReportToolStrip);
+        this.toggleRefreshToolStripMenuItem.Name = "aar";
+        resources.ApplyResources(this.toggleRefreshToolStripMenuItem, "aar");
+        this.toggleRefreshToolStripMenuItem.Click += new System.EventHandler(this.ToggleRefreshToolStrip);
         // 
         // toolsMenuItem04
         // 
@@ -1768,7 +1768,7 @@ public sealed partial class MainForm : Form
         // 
         this.sixthMenuItem34.Name = "agz";
         resources.ApplyResources(this.sixthMenuItem34, "agz");
-        this.sixthMenuItem34.Click += new System.EventHandler(this.OnCommonMenuClick);
+        this.sixthMenuItem34.Click += new System.EventHandler(this.OnHowToUnlockPage);
         // 
         // manualMenuItem
         // 
@@ -2638,7 +2638,7 @@ public sealed partial class MainForm : Form
         // 
         this.eighthMenuItem20.Name = "akv";
         resources.ApplyResources(this.eighthMenuItem20, "akv");
-        this.eighthMenuItem20.Click += new System.EventHandler(this.OnCommonMenuClick);
+        this.eighthMenuItem20.Click += new System.EventHandler(this.OnHowToUnlockPage);
         // 
         // toggleStatsFullMenuItem
         // 
@@ -3119,7 +3119,7 @@ public sealed partial class MainForm : Form
         // 
         this.eighthMenuItem34.Name = "alp";
         resources.ApplyResources(this.eighthMenuItem34, "alp");
-        this.eighthMenuItem34.Click += new System.EventHandler(this.OnCommonMenuClick);
+        this.eighthMenuItem34.Click += new System.EventHandler(this.OnHowToUnlockPage);
         // 
         // toggleGraphFullMenuItem
         // 
@@ -3137,13 +3137,13 @@ public sealed partial class MainForm : Form
         // 
         this.eighthMenuItem32.Name = "alm";
         resources.ApplyResources(this.eighthMenuItem32, "alm");
-        this.eighthMenuItem32.Click += new System.EventHandler(this.HighlightAllAsync);
+        this.eighthMenuItem32.Click += new System.EventHandler(this.ShowBehaviourFlowAsync);
         // 
         // eighthMenuItem35
         // 
         this.eighthMenuItem35.Name = "alq";
         resources.ApplyResources(this.eighthMenuItem35, "alq");
-        this.eighthMenuItem35.Click += new System.EventHandler(this.HighlightAllAsync);
+        this.eighthMenuItem35.Click += new System.EventHandler(this.ShowBehaviourFlowAsync);
         // 
         // viewMenuItem
         // 
@@ -3200,7 +3200,7 @@ public sealed partial class MainForm : Form
         // 
         this.mainMenuItem06.Name = "xx";
         resources.ApplyResources(this.mainMenuItem06, "xx");
-        this.mainMenuItem06.Click += new System.EventHandler(this.OnCommonMenuClick);
+        this.mainMenuItem06.Click += new System.EventHandler(this.OnHowToUnlockPage);
         // 
         // enterRegistrationKeyMenuItem
         // 
@@ -3274,15 +3274,15 @@ public sealed partial class MainForm : Form
         // 
         this.trayContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.viewRowWebReferrerMenuItem,
-        this.iPLocatorMenuItem,
+        this.lookupRowHostNameMenuItem,
         this.mainSeparator05,
         this.trayMenuItem01,
-        this.viewRowMenuReferrerMenuItem,
+        this.copyRowReferrerMenuItem,
         this.trayMenuItem02,
-        this.viewRowMenuUserAgentMenuItem,
+        this.copyRowUserAgentMenuItem,
         this.mainSeparator07,
-        this.viewRowRequestFilterMenuItem,
-        this.viewRowIPRequestFilterMenuItem});
+        this.findRowRequestMenuItem,
+        this.findRowIpAndRequestMenuItem});
         this.trayContextMenu.Name = "wp";
         resources.ApplyResources(this.trayContextMenu, "wp");
         // 
@@ -3292,11 +3292,11 @@ public sealed partial class MainForm : Form
         resources.ApplyResources(this.viewRowWebReferrerMenuItem, "yd");
         this.viewRowWebReferrerMenuItem.Click += new System.EventHandler(this.OnViewRowWebReferrer);
         // 
-        // iPLocatorMenuItem
+        // lookupRowHostNameMenuItem
         // 
-        this.iPLocatorMenuItem.Name = "zi";
-        resources.ApplyResources(this.iPLocatorMenuItem, "zi");
-        this.iPLocatorMenuItem.Click += new System.EventHandler(this.OnIPLocator);
+        this.lookupRowHostNameMenuItem.Name = "zi";
+        resources.ApplyResources(this.lookupRowHostNameMenuItem, "zi");
+        this.lookupRowHostNameMenuItem.Click += new System.EventHandler(this.OnLookupRowHostName);
         // 
         // mainSeparator05
         // 
@@ -3307,42 +3307,42 @@ public sealed partial class MainForm : Form
         // 
         this.trayMenuItem01.Name = "wq";
         resources.ApplyResources(this.trayMenuItem01, "wq");
-        this.trayMenuItem01.Click += new System.EventHandler(this.OnViewRowMenu);
+        this.trayMenuItem01.Click += new System.EventHandler(this.OnCopyRowIpAddress);
         // 
-        // viewRowMenuReferrerMenuItem
+        // copyRowReferrerMenuItem
         // 
-        this.viewRowMenuReferrerMenuItem.Name = "xg";
-        resources.ApplyResources(this.viewRowMenuReferrerMenuItem, "xg");
-        this.viewRowMenuReferrerMenuItem.Click += new System.EventHandler(this.OnViewRowMenuReferrer);
+        this.copyRowReferrerMenuItem.Name = "xg";
+        resources.ApplyResources(this.copyRowReferrerMenuItem, "xg");
+        this.copyRowReferrerMenuItem.Click += new System.EventHandler(this.OnCopyRowReferrer);
         // 
         // trayMenuItem02
         // 
         this.trayMenuItem02.Name = "wr";
         resources.ApplyResources(this.trayMenuItem02, "wr");
-        this.trayMenuItem02.Click += new System.EventHandler(this.OnViewRowMenuRequest);
+        this.trayMenuItem02.Click += new System.EventHandler(this.OnCopyRowRequest);
         // 
-        // viewRowMenuUserAgentMenuItem
+        // copyRowUserAgentMenuItem
         // 
-        this.viewRowMenuUserAgentMenuItem.Name = "ym";
-        resources.ApplyResources(this.viewRowMenuUserAgentMenuItem, "ym");
-        this.viewRowMenuUserAgentMenuItem.Click += new System.EventHandler(this.OnViewRowMenuUserAgent);
+        this.copyRowUserAgentMenuItem.Name = "ym";
+        resources.ApplyResources(this.copyRowUserAgentMenuItem, "ym");
+        this.copyRowUserAgentMenuItem.Click += new System.EventHandler(this.OnCopyRowUserAgent);
         // 
         // mainSeparator07
         // 
         this.mainSeparator07.Name = "yh";
         resources.ApplyResources(this.mainSeparator07, "yh");
         // 
-        // viewRowRequestFilterMenuItem
+        // findRowRequestMenuItem
         // 
-        this.viewRowRequestFilterMenuItem.Name = "yi";
-        resources.ApplyResources(this.viewRowRequestFilterMenuItem, "yi");
-        this.viewRowRequestFilterMenuItem.Click += new System.EventHandler(this.OnViewRowRequestFilter);
+        this.findRowRequestMenuItem.Name = "yi";
+        resources.ApplyResources(this.findRowRequestMenuItem, "yi");
+        this.findRowRequestMenuItem.Click += new System.EventHandler(this.OnFindRowRequest);
         // 
-        // viewRowIPRequestFilterMenuItem
+        // findRowIpAndRequestMenuItem
         // 
-        this.viewRowIPRequestFilterMenuItem.Name = "yj";
-        resources.ApplyResources(this.viewRowIPRequestFilterMenuItem, "yj");
-        this.viewRowIPRequestFilterMenuItem.Click += new System.EventHandler(this.OnViewRowIPRequestFilter);
+        this.findRowIpAndRequestMenuItem.Name = "yj";
+        resources.ApplyResources(this.findRowIpAndRequestMenuItem, "yj");
+        this.findRowIpAndRequestMenuItem.Click += new System.EventHandler(this.OnFindRowIpAndRequest);
         // 
         // trayNotifyIcon
         // 

@@ -213,7 +213,7 @@ public sealed partial class MainForm : Form
         }
     }
 
-    private void HighlightAllAsync(object sender, EventArgs e)
+    private void ShowBehaviourFlowAsync(object sender, EventArgs e)
     {
         HighlightWorker worker = new HighlightWorker();
         worker.Form = this;

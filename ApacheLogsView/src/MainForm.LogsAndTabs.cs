@@ -453,7 +453,7 @@ public sealed partial class MainForm : Form
 		// first file.
 		if (GetCurrentLoggerInfo() == null)
 		{
-			OpenLogFilesAndRefresh(sender, e);
+			OpenLogFiles(sender, e);
 			return;
 		}
 
@@ -558,7 +558,7 @@ public sealed partial class MainForm : Form
 		bb.Dispose();
 	}
 
-	private void OpenLogFilesAndRefresh(object sender, EventArgs e)
+	private void OpenLogFiles(object sender, EventArgs e)
 	{
 		OpenFileDialog openFileDialog = new OpenFileDialog();
 		openFileDialog.Filter = "All Files|*.*";

@@ -79,8 +79,8 @@ public sealed partial class MainForm : Form
 			FileUtils.DownloadFile(e.filename, e.remoteInfo);
 		}
 	}
-	private void OnReloadClick(object e, EventArgs f) {
-		BrowseLogFile(e, f);
+	private void OnSplitLogClick(object e, EventArgs f) {
+		OpenLogSplitter(e, f);
 	}
 	private void ShowCurrentItemCount(object e, EventArgs f) {
 		DummyListView _origItems = GetCurrentListView();
@@ -105,7 +105,7 @@ public sealed partial class MainForm : Form
 		this.preferences.statFull = toggleStatsFullMenuItem.Checked ? false : true;
 	}
 	//------------------------------------------------------- ^
-	private void ShowTopHosts(object e, EventArgs f) {
+	private void FillIpFilterWithRobotsTxtIps(object e, EventArgs f) {
 		#region UNIQUE 1
 		Statistics _statistics = BuildStatistics();
 		if (_statistics == null) {
@@ -137,7 +137,7 @@ public sealed partial class MainForm : Form
 		ipAddressTextBox.SelectionStart = 0;
 		#endregion
 	}
-	private void ShowTopRequests(object e, EventArgs f) {
+	private void FillIpFilterWithBotIps(object e, EventArgs f) {
 		#region UNIQUE 2
 		Statistics _statistics = BuildStatistics();
 		if (_statistics == null) {
@@ -165,7 +165,7 @@ public sealed partial class MainForm : Form
 		ipAddressTextBox.SelectionStart = 0;
 		#endregion
 	}
-	private void ShowSearchResults(object e, EventArgs f) {
+	private void FillIpFilterWithCountryIps(object e, EventArgs f) {
 		#region UNIQUE 3
 		Statistics _statistics = BuildStatistics();
 		if (_statistics == null) {
@@ -196,7 +196,7 @@ public sealed partial class MainForm : Form
 		ipAddressTextBox.SelectionStart = 0;
 		#endregion
 	}
-	private void ShowTopAgents(object e, EventArgs f) {
+	private void FillIpFilterWithTopIps(object e, EventArgs f) {
 		#region UNIQUE 4
 		Statistics _statistics = BuildStatistics();
 		if (_statistics == null) {
@@ -222,7 +222,7 @@ public sealed partial class MainForm : Form
 		ipAddressTextBox.SelectionStart = 0;
 		#endregion
 	}
-	private void ShowUniqueEntries(object e, EventArgs f) {
+	private void FillIpFilterWithErrorIps(object e, EventArgs f) {
 		#region UNIQUE 5
 		Statistics _statistics = BuildStatistics();
 		if (_statistics == null) {

@@ -120,7 +120,7 @@ public sealed partial class MainForm : Form
     /// Runs the current search, or starts one from the filter dialog when there is none. It keeps
     /// stepping through matches until none remain or the loop flag is cleared.
     /// </summary>
-    private void OnFindNext(object sender, System.EventArgs e)
+    private void OnFindAll(object sender, System.EventArgs e)
     {
         // Find the next matching line
 
@@ -178,7 +178,7 @@ public sealed partial class MainForm : Form
         }
     }
 
-    private void OnViewRowMenu( object sender, System.EventArgs e )
+    private void OnCopyRowIpAddress( object sender, System.EventArgs e )
     {
         DummyListView view = GetCurrentListView();
         if( view.SelectedIndices.Count > 0 )
@@ -190,7 +190,7 @@ public sealed partial class MainForm : Form
         }	
     }
 
-    private void OnIPLocator( object sender, System.EventArgs e )
+    private void OnLookupRowHostName( object sender, System.EventArgs e )
     {
         DummyListView view = GetCurrentListView();
         if( view.SelectedIndices.Count > 0 )
@@ -234,7 +234,7 @@ public sealed partial class MainForm : Form
         }	
     }
     
-    private void OnViewRowMenuRequest(object sender, System.EventArgs e)
+    private void OnCopyRowRequest(object sender, System.EventArgs e)
     {
         DummyListView view = GetCurrentListView();
         if( view.SelectedIndices.Count > 0 )
@@ -245,7 +245,7 @@ public sealed partial class MainForm : Form
         }	
     }
  	
-    private void OnViewRowMenuUserAgent( object sender, System.EventArgs e )
+    private void OnCopyRowUserAgent( object sender, System.EventArgs e )
     {
         DummyListView view = GetCurrentListView();
         if( view.SelectedIndices.Count > 0 )
@@ -258,7 +258,7 @@ public sealed partial class MainForm : Form
         }	
     }
 
-    private void OnViewRowRequestFilter( object sender, System.EventArgs e )
+    private void OnFindRowRequest( object sender, System.EventArgs e )
     {
         DummyListView view = GetCurrentListView();
         if( view.SelectedIndices.Count > 0 )
@@ -302,7 +302,7 @@ public sealed partial class MainForm : Form
         }
     }
     
-    private void OnViewRowIPRequestFilter(object sender, System.EventArgs e)
+    private void OnFindRowIpAndRequest(object sender, System.EventArgs e)
     {
         DummyListView view = GetCurrentListView();
         if( view.SelectedIndices.Count > 0 )
@@ -663,7 +663,7 @@ public sealed partial class MainForm : Form
         System.Diagnostics.Process.Start(ResourceStrings.ResolveString(-1626719512));
     }
 
-    private void OnCommonMenuClick(object sender, System.EventArgs e)
+    private void OnHowToUnlockPage(object sender, System.EventArgs e)
     {
         System.Diagnostics.Process.Start(ResourceStrings.ResolveString(-1626733442));
     }
@@ -705,7 +705,7 @@ public sealed partial class MainForm : Form
         ShowRemoteMessageLog(sender, e);
     }
 
-    private void OnViewRowMenuReferrer(object sender, System.EventArgs e)
+    private void OnCopyRowReferrer(object sender, System.EventArgs e)
     {
         DummyListView view = GetCurrentListView();
         if( view.SelectedIndices.Count > 0 )

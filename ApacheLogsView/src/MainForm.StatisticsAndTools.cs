@@ -712,7 +712,7 @@ public sealed partial class MainForm : Form
         WorldReport.ShowReport(world.BMP, ResourceStrings.ResolveString(-1626729049) + LocalizedResources.ResourceString230() + name);
     }
 
-    private void BrowseLogFile(object sender, EventArgs e)
+    private void OpenLogSplitter(object sender, EventArgs e)
     {
         OpenFileDialog dialog = new OpenFileDialog();
         dialog.Title = ResourceStrings.ResolveString(-1626705051);
@@ -724,7 +724,7 @@ public sealed partial class MainForm : Form
         LogSplitterForm.Open(dialog.FileName, this.logParser);
     }
 
-    private void ConfirmCloseLog(object sender, EventArgs e)
+    private void StartOrContinueSearch(object sender, EventArgs e)
     {
         // Without a status model, a new search starts straight away.
         if (this.statusModel == null)
@@ -836,7 +836,7 @@ public sealed partial class MainForm : Form
         listview.SortColumn(criteria, ascending);
     }
 
-    private void ApplySelectedFilter(object sender, EventArgs e)
+    private void SortBySelectedColumn(object sender, EventArgs e)
     {
         DummyListView listview = this.GetCurrentListView();
         if (listview == null)
@@ -882,7 +882,7 @@ public sealed partial class MainForm : Form
         }
     }
 
-    private void ApplyFilterFromButton(object sender, EventArgs e)
+    private void SortAscendingOrDescending(object sender, EventArgs e)
     {
         DummyListView listview = this.GetCurrentListView();
         if (listview == null)
@@ -900,7 +900,7 @@ public sealed partial class MainForm : Form
             this.secondSplitButton.ShowDropDown();
             return;
         }
-        // Unlike ApplySelectedFilter, a null or empty Tag reaches the sort here, which then falls
+        // Unlike SortBySelectedColumn, a null or empty Tag reaches the sort here, which then falls
         // back to Ip.
         try
         {
@@ -928,7 +928,7 @@ public sealed partial class MainForm : Form
         }
     }
 
-    private void SetSelectedCategory(object sender, EventArgs e)
+    private void SelectSortColumn(object sender, EventArgs e)
     {
         // sender must be a ToolStripMenuItem. Its Tag becomes the key read by the sort and filter
         // handlers.
@@ -947,17 +947,17 @@ public sealed partial class MainForm : Form
         this.fourthToolStrip.Visible = !this.fourthToolStrip.Visible;
     }
 
-    private void ToggleViewToolStrip(object sender, EventArgs e)
+    private void ToggleColumnSortToolStrip(object sender, EventArgs e)
     {
         this.secondToolStrip.Visible = !this.secondToolStrip.Visible;
     }
 
-    private void ToggleSortToolStrip(object sender, EventArgs e)
+    private void ToggleAdvancedFilterToolStrip(object sender, EventArgs e)
     {
         this.fifthToolStrip.Visible = !this.fifthToolStrip.Visible;
     }
 
-    private void ToggleReportToolStrip(object sender, EventArgs e)
+    private void ToggleRefreshToolStrip(object sender, EventArgs e)
     {
         this.thirdToolStrip.Visible = !this.thirdToolStrip.Visible;
     }
