@@ -488,7 +488,7 @@ public sealed partial class MainForm : Form
     /// </summary>
     private sealed class ExportTableWorker
     {
-        public Dictionary<string, int> VhostCounts;
+        public Dictionary<string, int> IpCounts;
         public System.Text.StringBuilder Output;
 
         internal void Run()
@@ -497,17 +497,17 @@ public sealed partial class MainForm : Form
             cache.Entries = new ConcurrentDictionary<string, string>();
             // Parallel.ForEach returns only after every lookup has finished. By then every address
             // has a non-null entry for the lookups below.
-            Parallel.ForEach<string>(VhostCounts.Keys, cache.ResolveAndStore);
-            // The text follows VhostCounts key order. The table rows below follow the
+            Parallel.ForEach<string>(IpCounts.Keys, cache.ResolveAndStore);
+            // The text follows IpCounts key order. The table rows below follow the
             // ConcurrentDictionary's own order, which may differ.
-            foreach (string address in VhostCounts.Keys)
+            foreach (string address in IpCounts.Keys)
             {
-                Output.AppendFormat(ResourceStrings.ResolveString(-1626726797), address, cache.Entries[address], VhostCounts[address]);
+                Output.AppendFormat(ResourceStrings.ResolveString(-1626726797), address, cache.Entries[address], IpCounts[address]);
             }
             List<GARVEDEX.Common.Tuple<string, string, int>> rows = new List<GARVEDEX.Common.Tuple<string, string, int>>();
             foreach (string address in cache.Entries.Keys)
             {
-                rows.Add(new GARVEDEX.Common.Tuple<string, string, int>(address, cache.Entries[address], VhostCounts[address]));
+                rows.Add(new GARVEDEX.Common.Tuple<string, string, int>(address, cache.Entries[address], IpCounts[address]));
             }
             ChartHost.ShowRecords(LocalizedResources.ResourceString247() + ResourceStrings.ResolveString(-1626726899),
                 Output.ToString(), new int[] { 30, 70, 13 }, rows.ToArray(), true);

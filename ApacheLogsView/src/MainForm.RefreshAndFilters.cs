@@ -111,7 +111,7 @@ public sealed partial class MainForm : Form
 		if (_statistics == null) {
 			MessageBox.Show(this, LocalizedResources.ResourceString128(), "No Log", MessageBoxButtons.OK, MessageBoxIcon.Hand); return;
 		}
-		Dictionary<string, int> _dict = _statistics.IpsRequestingExtension();
+		Dictionary<string, int> _dict = _statistics.IpsRequestingRobotsTxt();
 		StringBuilder _result = new StringBuilder(100);
 		// Keys are joined with ';', one of the separators RunFilter splits on.
 		foreach (string item in _dict.Keys) {

@@ -11,7 +11,7 @@ public sealed partial class MainForm : Form
     {
         /// <summary>
         /// For each UniqueTuple, only the first line in list order is kept. Lines whose address is
-        /// a key of the dictionary from IpsRequestingExtension are left out.
+        /// a key of the dictionary from IpsRequestingRobotsTxt are left out.
         /// </summary>
         internal void LoadNewVisitorLines()
         {
@@ -25,7 +25,7 @@ public sealed partial class MainForm : Form
 
                 // Only take the LogLines that have a unique IP address and a unique UniqueTuple
                 // This way we will remove spiders and browsers
-                Dictionary<string, int> hostsAboveTreshold = new Statistics(Lines).IpsRequestingExtension();
+                Dictionary<string, int> hostsAboveTreshold = new Statistics(Lines).IpsRequestingRobotsTxt();
                 foreach (LogLine logLine in Lines)
                 {
                     // Both tests must pass. A line from an excluded address never claims its

@@ -1093,7 +1093,7 @@ public sealed partial class MainForm : Form
             {
                 this.Owner.Invoke(new CursorHandler(this.Owner.SetCursor), Cursors.AppStarting);
 
-                var counters = new Statistics(this.Lines, 25).RequestsFromReferrer(this.Category);
+                var counters = new Statistics(this.Lines, 25).RequestsFromExternalReferrers(this.Category);
                 // CountByRequest fills report1 in place; the emptiness check after the finally
                 // reads the result.
                 this.Owner.CountByRequest(this.Lines, report1, counters);

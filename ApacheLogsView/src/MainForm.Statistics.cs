@@ -116,17 +116,17 @@ public sealed partial class MainForm : Form
 				return;
 			}
 
-			worker.VhostCounts = stat.CountTopClientIps ();
-			// VhostCounts and Output, with its header line, are filled before the worker is
+			worker.IpCounts = stat.CountTopClientIps ();
+			// IpCounts and Output, with its header line, are filled before the worker is
 			// started, because Run only gets the worker object.
 			worker.Output = new StringBuilder (100);
 			worker.Output.AppendLine (ResourceStrings.ResolveString(-1626703827));
 
 			// More than 50 entries only raises an information box. The report still starts
 			// afterwards.
-			if (worker.VhostCounts.Count > 50)
+			if (worker.IpCounts.Count > 50)
 			{
-				MessageBox.Show (this, string.Concat (ResourceStrings.ResolveString(-1626703409), worker.VhostCounts.Count, ResourceStrings.ResolveString(-1626703479)),
+				MessageBox.Show (this, string.Concat (ResourceStrings.ResolveString(-1626703409), worker.IpCounts.Count, ResourceStrings.ResolveString(-1626703479)),
 					ResourceStrings.ResolveString(-1626720142), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 
@@ -415,7 +415,7 @@ public sealed partial class MainForm : Form
 			return;
 		}
 
-		Dictionary<string, int> res = stat.IpsRequestingExtension ();
+		Dictionary<string, int> res = stat.IpsRequestingRobotsTxt ();
 
 		StringBuilder html = new StringBuilder (100);
 		html.AppendLine (ResourceStrings.ResolveString(-1626701881));
@@ -438,7 +438,7 @@ public sealed partial class MainForm : Form
 
 		// This is the same query, header and row format as ShowRobotsTxtIps. Only the window title
 		// differs.
-		Dictionary<string, int> res = stat.IpsRequestingExtension ();
+		Dictionary<string, int> res = stat.IpsRequestingRobotsTxt ();
 
 		StringBuilder html = new StringBuilder (100);
 		html.AppendLine (ResourceStrings.ResolveString(-1626701881));
@@ -459,7 +459,7 @@ public sealed partial class MainForm : Form
 			return;
 		}
 
-		Dictionary<string, int> res = stat.UserAgentsRequestingExtension ();
+		Dictionary<string, int> res = stat.UserAgentsRequestingRobotsTxt ();
 
 		StringBuilder html = new StringBuilder (100);
 		html.AppendLine (ResourceStrings.ResolveString(-1626701852));
@@ -691,7 +691,7 @@ public sealed partial class MainForm : Form
 		if (string.IsNullOrEmpty (text))
 			return ;
 
-		Dictionary<string, int> res = stat.ReferrersContaining (text);
+		Dictionary<string, int> res = stat.HotlinkingReferrers (text);
 
 		StringBuilder html = new StringBuilder (1000);
 		html.AppendLine (ResourceStrings.ResolveString(-1626702691));
@@ -801,7 +801,7 @@ public sealed partial class MainForm : Form
 		if (string.IsNullOrEmpty (text))
 			return ;
 
-		Dictionary<string, int> res = stat.RequestsFromReferrer (text);
+		Dictionary<string, int> res = stat.RequestsFromExternalReferrers (text);
 
 		StringBuilder html = new StringBuilder (1000);
 		html.AppendLine (ResourceStrings.ResolveString(-1626702430));

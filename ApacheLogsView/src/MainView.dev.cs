@@ -995,7 +995,7 @@ public sealed partial class MainForm : Form {
 				Owner.Invoke(new CursorHandler(Owner.SetCursor), Cursors.AppStarting);
 				// ContainsKey on a Dictionary is a hash lookup, so this pass stays linear in the
 				// number of lines.
-				Dictionary<string, int> ipCounts = new Statistics(Lines).IpsRequestingExtension();
+				Dictionary<string, int> ipCounts = new Statistics(Lines).IpsRequestingRobotsTxt();
 				foreach (LogLine line in Lines) {
 					if (ipCounts.ContainsKey(line.ipaddr)) {
 						result.Add(line);

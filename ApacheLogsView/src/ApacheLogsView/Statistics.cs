@@ -1681,7 +1681,7 @@ namespace ApacheLogsView
         /// Hits per address for lines where ExistsInString reports "/robots.txt" in the request.
         /// The result is not sorted or trimmed.
         /// </summary>
-        public Dictionary<string, int> IpsRequestingExtension()
+        public Dictionary<string, int> IpsRequestingRobotsTxt()
         {
             Dictionary<string, int> robots = new Dictionary<string, int>();
 
@@ -1708,7 +1708,7 @@ namespace ApacheLogsView
         /// Hits per agent for lines where ExistsInString reports "/robots.txt" in the request. The
         /// result is not sorted or trimmed.
         /// </summary>
-        public Dictionary<string, int> UserAgentsRequestingExtension()
+        public Dictionary<string, int> UserAgentsRequestingRobotsTxt()
         {
             Dictionary<string, int> robots = new Dictionary<string, int>();
 
@@ -1926,7 +1926,7 @@ namespace ApacheLogsView
         /// eight marker strings after index 0. Six of these IDs are also used as patterns in
         /// PageHitsByDay.
         /// </summary>
-        public Dictionary<string, int> ReferrersContaining(string domain)
+        public Dictionary<string, int> HotlinkingReferrers(string domain)
         {
             Dictionary<string, int> searches = new Dictionary<string, int>();
 
@@ -2045,7 +2045,7 @@ namespace ApacheLogsView
         /// Counts the request texts of lines whose referrer does not contain `target`, ignoring
         /// case. Null, empty and "-" referrers are skipped, and all entries are returned.
         /// </summary>
-        public Dictionary<string, int> RequestsFromReferrer(string target)
+        public Dictionary<string, int> RequestsFromExternalReferrers(string target)
         {
             Dictionary<string, int> searches = new Dictionary<string, int>();
 
