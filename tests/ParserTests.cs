@@ -54,6 +54,35 @@ public class ParserTests
         Assert.Equal(timetaken, ll.timetaken);
     }
 
+    // Layouts a user types as a custom format: three fields split on spaces, the status as the last
+    // field, the server address (%A) with no port, and a quoted time ending in its zone.
+    [Theory]
+    [InlineData("%h %t %{User-Agent}i", "192.0.2.1 [10/Oct/2023:13:55:36 +0000] curl/8.0", 0, 0)]
+    [InlineData("%h %t \"%r\" %>s", "192.0.2.1 [10/Oct/2023:13:55:36 +0000] \"GET /s HTTP/1.1\" 404", 404, 0)]
+    [InlineData("%A %t \"%r\" %>s %b", "192.0.2.1 [10/Oct/2023:13:55:36 +0000] \"GET /a HTTP/1.1\" 200 5", 200, 0)]
+    [InlineData("%h \"%r\" %>s %b \"%{%Y/%m/%d %H:%M:%S}t %z\"", "192.0.2.1 \"GET /q HTTP/1.1\" 200 5 \"2023/10/10 13:55:36 +0100\"", 200, 100)]
+    public void CustomLayouts(string format, string line, int code, int timeshift)
+    {
+        var ll = Access(format, line);
+        Assert.Equal("192.0.2.1", ll.ipaddr);
+        Assert.Equal(new DateTime(2023, 10, 10, 13, 55, 36), ll.dt);
+        Assert.Equal(code, ll.code);
+        Assert.Equal(timeshift, ll.timeshift);
+    }
+
+    // A date that only the free parse reads, and that falls before 2005, drops the date pattern; the
+    // lines after it are still read.
+    [Fact]
+    public void ALineFromBefore2005LeavesTheLinesAfterIt()
+    {
+        var li = new LoggerInfo("access.log", 0, "%h %{date-yyyy}t %>s");
+        string old = "192.0.2.1 01/01/2001 200", next = "192.0.2.2 10/10/2023 404";
+        Assert.Equal(2001, parser.parseAccessLogEntry(ref old, li).dt.Year);
+        var ll = parser.parseAccessLogEntry(ref next, li);
+        Assert.Equal(new DateTime(2023, 10, 10), ll.dt);
+        Assert.Equal(404, ll.code);
+    }
+
     [Fact]
     public void CustomFormatIsKeptAndParses()
     {
@@ -134,6 +163,24 @@ public class ParserTests
         Assert.Equal(new DateTime(2023, 10, 11, 14, 32, 52), ll.dt.AddTicks(-(ll.dt.Ticks % TimeSpan.TicksPerSecond)));
         Assert.Equal(type == ErrorLogType.Apache22 ? 4 : type == ErrorLogType.Apache24 ? 3 : 5, ll.code);
         Assert.Equal(request, ll.request);
+    }
+
+    // nginx client addresses of any length, and a mod_rewrite line with its zone.
+    [Fact]
+    public void NginxAddressesAndRewriteLines()
+    {
+        foreach (string ip in new[] { "1.2.3.4", "::1" })
+        {
+            string line = "2023/10/11 14:32:52 [error] 1234#0: *5 open() failed, client: " + ip + ", server: example.com, request: \"GET /y HTTP/1.1\", host: \"example.com\"";
+            var ll = parser.parseNginxErrorLogEntry(ref line, new LoggerInfo());
+            Assert.Equal(ip, ll.ipaddr);
+            Assert.Equal("GET /y HTTP/1.1", ll.request);
+        }
+        string rewrite = "192.0.2.1 - - [10/Oct/2023:13:55:36 +0200] [www.example.com/sid#55d1][rid#7f10/initial] (2) init rewrite engine with requested uri /x";
+        var rw = parser.parseRewriteLogEntry(ref rewrite, new LoggerInfo());
+        Assert.Equal(new DateTime(2023, 10, 10, 13, 55, 36), rw.dt);
+        Assert.Equal(2, rw.code);
+        Assert.Equal("init rewrite engine with requested uri /x", rw.useragent);
     }
 
     [Fact]

@@ -120,9 +120,10 @@ namespace GARVEDEX.Parser
                 if (_formats == null)
                 {
                     // A separator is tried in turn only while the previous one left the format as
-                    // a single piece: the current split value, then tab, then ';', ',' and '|'.
-                    // The first that gives two or more pieces wins. If none does, split ends as
-                    // '|' and the whole format stays one token.
+                    // a single piece: the current split value, then tab, then ';', ',' and '|',
+                    // then space again (ResetFormats starts a short format at ','). The first that
+                    // gives two or more pieces wins. If none does, split ends as '|' and the whole
+                    // format stays one token.
                     _formats = this.format.Split(split);
                     if (_formats.Length <= 1)
                     {
@@ -151,6 +152,12 @@ namespace GARVEDEX.Parser
                     if (_formats.Length <= 1)
                     {
                         split = '|';
+                        _formats = this.format.Split(split);
+                    }
+
+                    if (_formats.Length <= 1 && this.format.Split(_split, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                    {
+                        split = ' ';
                         _formats = this.format.Split(split);
                     }
 

@@ -41,9 +41,9 @@ namespace GARVEDEX.Parser
         }
 
         /// <summary>
-        /// Characters stripped around nginx fields: spaces, commas, quotes and the label colon.
+        /// Characters stripped around nginx fields: spaces, commas and quotes.
         /// </summary>
-        private static char[] splitsChars = { ' ', ',', '"', ':' };
+        private static char[] splitsChars = { ' ', ',', '"' };
         /// <summary>
         /// Characters stripped around access log values; this includes '-', so a "-" placeholder
         /// trims down to an empty string.
@@ -181,9 +181,9 @@ namespace GARVEDEX.Parser
 
                 secondspace = line.IndexOf('[');
                 thirdspace = line.IndexOf(']', secondspace);
-                // The timestamp keeps the bracket content without its last five characters and is
-                // then parsed as "dd/MMM/yyyy:HH:mm:ss".
-                var del = line.Substring(secondspace + 1, thirdspace - (secondspace + 1) - 5);
+                // The timestamp keeps the bracket content without its last six characters (" +hhmm")
+                // and is then parsed as "dd/MMM/yyyy:HH:mm:ss".
+                var del = line.Substring(secondspace + 1, thirdspace - (secondspace + 1) - 6);
                 var del2 = line.Substring(thirdspace - (secondspace + 1) - 5, thirdspace - (secondspace + 1));
 
                 secondspace = line.IndexOf('[', thirdspace);
@@ -496,7 +496,7 @@ namespace GARVEDEX.Parser
                 var ipst = line.IndexOf(", client: ");
                 if (ipst > 0)
                 {
-                    ll.ipaddr = nextChr(line, ipst + 8, ',', 10).Trim(splitsChars);
+                    ll.ipaddr = nextChr(line, ipst + 10, ',', 1).Trim(splitsChars);
                     if (ip2c.CityData)
                         ip2c.getCountryCityName(ll.ipaddr, out ll.country, out ll.city);
                     else
@@ -505,12 +505,12 @@ namespace GARVEDEX.Parser
                 var reqst = line.IndexOf(", request: ");
                 if (reqst > 0)
                 {
-                    ll.request = nextChr(line, reqst + 9, ',', 12).Trim(splitsChars);
+                    ll.request = nextChr(line, reqst + 11, ',', 10).Trim(splitsChars);
                 }
                 var refst = line.IndexOf(", referrer: ");
                 if (refst > 0)
                 {
-                    ll.referrer = nextChr(line, refst + 10, '"', 12).Trim(splitsChars);
+                    ll.referrer = nextChr(line, refst + 12, '"', 10).Trim(splitsChars);
                 }
 
                 if (li.adjustTimeHours != 0)
@@ -566,7 +566,7 @@ namespace GARVEDEX.Parser
                             {
                                 j = nextChr(ref s, split, i + 1);
                                 var j2 = nextChr(ref s, ':', i + 1);
-                                if (j2 >= 0)
+                                if (j2 < j)
                                     ll.ipaddr = s.Substring(i, j2 - i).Trim(trimchars);
                                 else
                                     ll.ipaddr = s.Substring(i, j - i).Trim(trimchars);
@@ -702,11 +702,11 @@ namespace GARVEDEX.Parser
                             {
                                 j = nextChr(ref s, '"', i);
                                 int j2 = nextChr(ref s, '"', j + 1);
-                                // The time text starts at i + 1 and the offset is read from the
-                                // six characters before the closing quote, so the quoted value
-                                // must end in a five-character zone such as "+0100".
-                                time = s.Substring(i + 1, j2 - (j + 1) - 6).Trim(trimchars);
-                                ll.timeshift = nextChr(s.Substring(j2 - 6, 5));
+                                // The time text starts after the opening quote and the offset is
+                                // read from the five characters before the closing quote, so the
+                                // quoted value must end in a five-character zone such as "+0100".
+                                time = s.Substring(j + 1, j2 - (j + 1) - 6).Trim(trimchars);
+                                ll.timeshift = nextChr(s.Substring(j2 - 5, 5));
 
                                 i = j2 + 1;
                                 break;
@@ -730,7 +730,7 @@ namespace GARVEDEX.Parser
                                 // When the configured date pattern itself contains the separator,
                                 // such as a space between date and time, the date spans two
                                 // fields, so the end is moved to the following separator.
-                                if (li.dateParse.IndexOf(split) > 0)
+                                if (li.dateParse != null && li.dateParse.IndexOf(split) > 0)
                                 {
                                     j = nextChr(ref s, split, j + 2);
                                     time = s.Substring(i + 1, j - (i + 1)).Trim(new char[] { '"' });
@@ -747,7 +747,7 @@ namespace GARVEDEX.Parser
                         case LogLineComponents.DateSimple:
                             {
                                 j = nextChr(ref s, split, i + 1);
-                                if (li.dateParse.IndexOf(split) > 0)
+                                if (li.dateParse != null && li.dateParse.IndexOf(split) > 0)
                                 {
                                     j = nextChr(ref s, split, j + 2);
                                     time = s.Substring(i + 1, j - (i + 1));
@@ -799,7 +799,7 @@ namespace GARVEDEX.Parser
                         case LogLineComponents.STATUS:
                         case LogLineComponents.STATUS2:
                             {
-                                var jj = s.IndexOf(split, i + 1);
+                                var jj = nextChr(ref s, split, i + 1);
                                 status = s.Substring(i + 1, jj - (i + 1));
 
                                 i = jj;
