@@ -16,7 +16,7 @@ using Xunit;
 // sshd (SFTP). They log in the local user alvtest, whom .ci/run makes (password below).
 public sealed class RemoteServers : IDisposable
 {
-    public const string User = "alvtest", Password = "alvtest-pw";
+    public const string User = "alvtest", Password = "alvtest-pw", KeyPass = "key-pass";
     public static readonly string[] Lines = {
         "192.0.2.7 - - [10/Oct/2026:13:55:36 +0000] \"GET /remote.html HTTP/1.1\" 200 2326 \"-\" \"curl/8.0\"",
         "198.51.100.9 - - [10/Oct/2026:14:01:02 +0000] \"GET /gone HTTP/1.1\" 404 128 \"-\" \"curl/8.0\"" };
@@ -34,7 +34,8 @@ public sealed class RemoteServers : IDisposable
         Run("openssl", "req -x509 -newkey rsa:2048 -nodes -days 2 -subj /CN=127.0.0.1 -keyout key.pem -out cert.pem");
         Run("ssh-keygen", "-q -t ed25519 -N \"\" -f host_key");
         Run("ssh-keygen", "-q -t ed25519 -N \"\" -f user_key"); // SSH.NET 2020 reads ed25519 keys; its ECDSA needs CNG
-        File.Copy(KeyFile + ".pub", Path.Combine(Dir, "authorized_keys"));
+        Run("ssh-keygen", "-q -t rsa -b 2048 -m PEM -N " + KeyPass + " -f user_key_pw"); // SSH.NET 2020 reads a locked key only as PEM, and signs with ssh-rsa
+        File.WriteAllText(Path.Combine(Dir, "authorized_keys"), File.ReadAllText(KeyFile + ".pub") + File.ReadAllText(KeyFile + "_pw.pub"));
         Ftp = FreePort(); FtpImplicit = FreePort(); Sftp = FreePort();
         string ftp = "listen=YES\nlisten_address=127.0.0.1\nbackground=NO\nanonymous_enable=NO\nlocal_enable=YES\npam_service_name=vsftpd\n"
             + "seccomp_sandbox=NO\nsecure_chroot_dir=" + Dir + "/empty\nlog_ftp_protocol=YES\nvsftpd_log_file=" + Dir + "/vsftpd.log\n"
@@ -44,7 +45,7 @@ public sealed class RemoteServers : IDisposable
         Start("/usr/sbin/vsftpd", Config("ftps.conf", ftp + "listen_port=" + FtpImplicit + "\nimplicit_ssl=YES\n"), FtpImplicit);
         Directory.CreateDirectory("/run/sshd");
         Start("/usr/sbin/sshd", "-D -e -f " + Config("sshd.conf", "ListenAddress 127.0.0.1\nPort " + Sftp + "\nHostKey " + Dir + "/host_key\nPidFile " + Dir
-            + "/sshd.pid\nUsePAM no\nPasswordAuthentication yes\nAuthorizedKeysFile " + Dir + "/authorized_keys\nStrictModes no\nSubsystem sftp internal-sftp\n"), Sftp);
+            + "/sshd.pid\nUsePAM no\nPasswordAuthentication yes\nPubkeyAcceptedAlgorithms +ssh-rsa\nAuthorizedKeysFile " + Dir + "/authorized_keys\nStrictModes no\nSubsystem sftp internal-sftp\n"), Sftp);
         // The servers' certificate is self-signed.
         ServicePointManager.ServerCertificateValidationCallback = (s, cert, chain, errors) => true;
     }
@@ -197,17 +198,20 @@ public class RemoteLogTests : IClassFixture<RemoteServers>
         finally { Close(form); }
     }
 
-    // FTPS (TLS negotiated) and FTPES (TLS from the start) through the FtpClient replacement, SFTP with a
-    // password and with a key file through SSH.NET; the error-log entry of the File menu for the last.
+    // FTPS (TLS from the start) and FTPES (TLS negotiated) through the FtpClient replacement, SFTP with a
+    // password, with a key file and with a key file locked by the pass typed in the password box through
+    // SSH.NET; the error-log entry of the File menu for the key files.
     [Theory]
-    [InlineData("OpenRemoteLog", ProtocolConstants.PROTOCOL_FTPS, false)]
-    [InlineData("OpenRemoteLog", ProtocolConstants.PROTOCOL_FTPES, false)]
-    [InlineData("OpenRemoteLog", ProtocolConstants.PROTOCOL_SFTP, false)]
-    [InlineData("AddRemoteLog", ProtocolConstants.PROTOCOL_SFTP, true)]
-    public void ARemoteLogIsDownloadedOverEachProtocol(string handler, int protocol, bool withKey)
+    [InlineData("OpenRemoteLog", ProtocolConstants.PROTOCOL_FTPS, null)]
+    [InlineData("OpenRemoteLog", ProtocolConstants.PROTOCOL_FTPES, null)]
+    [InlineData("OpenRemoteLog", ProtocolConstants.PROTOCOL_SFTP, null)]
+    [InlineData("AddRemoteLog", ProtocolConstants.PROTOCOL_SFTP, "")]
+    [InlineData("AddRemoteLog", ProtocolConstants.PROTOCOL_SFTP, "_pw")]
+    public void ARemoteLogIsDownloadedOverEachProtocol(string handler, int protocol, string key)
     {
-        int port = protocol == ProtocolConstants.PROTOCOL_SFTP ? servers.Sftp : protocol == ProtocolConstants.PROTOCOL_FTPES ? servers.FtpImplicit : servers.Ftp;
-        MainForm form = Open(handler, d => Enter(d, protocol, port, withKey ? "" : RemoteServers.Password, servers.Log, withKey ? servers.KeyFile : null));
+        int port = protocol == ProtocolConstants.PROTOCOL_SFTP ? servers.Sftp : protocol == ProtocolConstants.PROTOCOL_FTPS ? servers.FtpImplicit : servers.Ftp;
+        string password = key == null ? RemoteServers.Password : key == "" ? "" : RemoteServers.KeyPass;
+        MainForm form = Open(handler, d => Enter(d, protocol, port, password, servers.Log, key == null ? null : servers.KeyFile + key));
         try
         {
             Assert.True(AppHarness.PumpUntil(() => Shown(form).Length == 2));

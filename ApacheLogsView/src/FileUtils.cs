@@ -49,11 +49,11 @@ public sealed class FileUtils
         client.DataConnectionConnectTimeout = 25000;
         client.DataConnectionReadTimeout = 35000;
 
-        // Value 2 negotiates TLS explicitly after connecting, and value 3 uses implicit TLS from
-        // the start. Data channels are encrypted in both cases.
+        // Value 2 (FTPS) uses implicit TLS from the start, and value 3 (FTPES) negotiates TLS
+        // explicitly after connecting. Data channels are encrypted in both cases.
         if (protocol == 2)
         {
-            client.EncryptionMode = FtpEncryptionMode.Explicit;
+            client.EncryptionMode = FtpEncryptionMode.Implicit;
             client.DataConnectionEncryption = true;
             client.SslProtocols = SslProtocols.Tls | SslProtocols.Tls11 | SslProtocols.Tls12;
 
@@ -62,7 +62,7 @@ public sealed class FileUtils
         }
         else if (protocol == 3)
         {
-            client.EncryptionMode = FtpEncryptionMode.Implicit;
+            client.EncryptionMode = FtpEncryptionMode.Explicit;
             client.DataConnectionEncryption = true;
             client.SslProtocols = SslProtocols.Tls | SslProtocols.Tls11 | SslProtocols.Tls12;
 
@@ -404,7 +404,7 @@ public sealed class FileUtils
 
             if(!string.IsNullOrWhiteSpace(remoteInfo.KeyFile))
             {
-                Renci.SshNet.PrivateKeyFile pkey = new Renci.SshNet.PrivateKeyFile(remoteInfo.KeyFile);
+                Renci.SshNet.PrivateKeyFile pkey = string.IsNullOrWhiteSpace(pass) ? new Renci.SshNet.PrivateKeyFile(remoteInfo.KeyFile) : new Renci.SshNet.PrivateKeyFile(remoteInfo.KeyFile, pass);
 
                 client = new Renci.SshNet.SftpClient(remoteInfo.Host, remoteInfo.Port, remoteInfo.User, pkey);
                 Debug.Info("SFTP connect with KeyFile");
@@ -513,8 +513,8 @@ public sealed class FileUtils
 
 /// <summary>
 /// Protocol numbers kept in RemoteInfo.Protocol and FtpHistory.Protocol; they are the indexes of
-/// the choices in RemoteLoginForm's protocol box. FileUtils runs 2 with explicit and 3 with
-/// implicit TLS.
+/// the choices in RemoteLoginForm's protocol box. FileUtils runs 2 with implicit and 3 with
+/// explicit TLS.
 /// </summary>
 public static class ProtocolConstants
 {
