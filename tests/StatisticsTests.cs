@@ -118,6 +118,22 @@ public class StatisticsTests
         finally { Jobs.Close(form); }
     }
 
+    // Referring sites count one referred hit per address and hour, whoever came first.
+    [Fact]
+    public void ReferringSitesCountEachAddressOncePerHour()
+    {
+        MainForm form = Jobs.Start(true,
+            "192.0.2.10 - - [10/Oct/2026:08:05:00 +0000] \"GET /a HTTP/1.1\" 200 10 \"http://a.example/x\" \"curl/8.0\" 1500",
+            "198.51.100.7 - - [10/Oct/2026:08:15:00 +0000] \"GET /b HTTP/1.1\" 200 10 \"http://a.example/y\" \"curl/8.0\" 1500",
+            "198.51.100.7 - - [10/Oct/2026:08:25:00 +0000] \"GET /c HTTP/1.1\" 200 10 \"http://a.example/z\" \"curl/8.0\" 1500");
+        try
+        {
+            var sites = (System.Collections.Generic.Dictionary<string, int>)Jobs.Run(form, "ShowReferringSites", "");
+            Assert.Equal(2, sites.Values.Sum());
+        }
+        finally { Jobs.Close(form); }
+    }
+
     // Clicks the toolbar button; returns the type and caption of the first window it opens. Each
     // window it opens is closed again: an error box at once, a dialog after it has shown a while.
     static string Opens(ChartHost host, string button)

@@ -1890,12 +1890,12 @@ namespace ApacheLogsView
                     if (!searches.ContainsKey(domain))
                     {
                         searches.Add(domain, 1);
-                        already_tried.Add(fullip, 0);
                     }
                     else
                     {
                         searches[domain]++;
                     }
+                    already_tried.Add(fullip, 0);
 
                 }
                 catch
