@@ -996,7 +996,7 @@ namespace ApacheLogsView
 				string appDataFolder = TextFileReporting.AppDataFolder;
 
 				DataSet ds = new DataSet();
-				string reportFullPath = FileTransfer.DownloadReport(appDataFolder, dbLoadAllDates, archivedCheckBoxChecked, ReportLibrary.EnumReportType.VisitorsByReferrer, "", ref ds);
+				string reportFullPath = FileTransfer.DownloadReport(appDataFolder, dbLoadAllDates, archivedCheckBoxChecked, ReportLibrary.EnumReportType.VisitorsByReferrer, "@Referrer='" + sReferrer.Replace("'", "''") + "'", ref ds);
 
 				Process.Start(reportFullPath);
 				// The <REFERRER> placeholder in the log text is replaced with the entered
