@@ -852,9 +852,7 @@ namespace ApacheLogsView
                         // 6 status code
                         case LogLineComponents.STATUS:
                         case LogLineComponents.STATUS2:
-                            // Plain IndexOf is used here, so when the status is the last field on
-                            // the line it returns -1 and Substring throws, dropping the line.
-                            int status_e = s.IndexOf(delimiter, start_e + 1);
+                            int status_e = stringIndexOf(ref s, delimiter, start_e + 1);
                             status = s.Substring(start_e + 1, status_e - (start_e + 1));
                             start_e = status_e;
                             break;
